@@ -1,0 +1,12 @@
+using System.ComponentModel;
+
+namespace Cyvolor
+{
+    partial class ZZ_Revision
+    {
+        /// <summary> 
+        /// Erforderliche Designervariable.
+        /// </summary>
+        private IContainer components = null;
+    }
+}

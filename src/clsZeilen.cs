@@ -1,0 +1,34 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace Cyvolor
+{
+	internal class clsZeilen
+	{
+
+		public static int Zeilenzähler(String text, int breite, Font f, out int Zeilenhoehe)
+		{	
+			RichTextBox RTB = new RichTextBox();
+			RTB.Width   = breite - 3;
+			RTB.WordWrap= true;
+			RTB.Font    = f;
+			RTB.Text    = text;
+			int s       = RTB.GetLineFromCharIndex(RTB.Text.Length) + 1;
+			float ga = f.GetHeight(RTB.CreateGraphics());
+			Zeilenhoehe = (int)Math.Ceiling(ga) + 1;
+			return(s);
+		}
+
+
+		public static int Textbreite(System.Windows.Forms.Label lbl)
+		//returns the width of controls text
+		{
+			System.Drawing.Graphics gfx = lbl.CreateGraphics();
+			SizeF sz;
+			sz = new SizeF();
+			sz = gfx.MeasureString(lbl.Text,lbl.Font);
+			return Convert.ToInt32(sz.Width);
+		}
+	}
+}
