@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Cyvolor.com.dradafen_it.MultiPlugin.Utils;
 using JRO;
 
 namespace Cyvolor

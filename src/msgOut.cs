@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Cyvolor.My;
-using Cyvolor.MyControls;
 using Cyvolor.Properties;
 
 namespace Cyvolor

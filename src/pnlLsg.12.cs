@@ -1,4 +1,5 @@
 using System;
+using DiffMatchPatch;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -626,9 +627,9 @@ namespace Cyvolor
                 // RTB2 shows the new text, so deletions have no position in it; RTB1 shows the old
                 // text, so insertions are skipped there. That keeps curPos in line with each box's
                 // own text.
-                if (RTB == RTB2 && aDiff.operation == Operation.DELETE)
+                if (RTB == RTB2 && aDiff.operation == DiffMatchPatch.Operation.DELETE)
                     continue; // goto next iteration
-                if (RTB == RTB1 && aDiff.operation == Operation.INSERT)
+                if (RTB == RTB1 && aDiff.operation == DiffMatchPatch.Operation.INSERT)
                     continue; // goto next iteration
                 PaintChunk = new Chunk();
 
@@ -649,7 +650,7 @@ namespace Cyvolor
             {
                 RTB.Select(AChunk.startpos, AChunk.length);
                 RTB.SelectionBackColor = AChunk.BackColor;
-                // colors1[1] is the DELETE color (Operation.DELETE is 1 in diff-match-patch); text
+                // colors1[1] is the INSERT color (Operation.INSERT is 1 in diff-match-patch); text
                 // with that color is also struck through.
                 if (AChunk.BackColor == colors1[1])
                 {

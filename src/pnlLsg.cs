@@ -1,4 +1,5 @@
 using System;
+using DiffMatchPatch;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;

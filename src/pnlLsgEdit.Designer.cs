@@ -10,7 +10,6 @@ using System.Security.Cryptography;
 using System.Web;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using MyDataReceiver;
 
 namespace Cyvolor
 {

@@ -7,9 +7,6 @@ using System.Data.OleDb;
 using System.Runtime.InteropServices;
 using JRO;
 using System.Drawing;
-using static Cyvolor.frmSuche;
-using Cyvolor.Funktionen;
-using Cyvolor.Funktionen.File;
 
 namespace Cyvolor
 {

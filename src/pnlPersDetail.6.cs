@@ -361,18 +361,7 @@ namespace Cyvolor
 
         #endregion
 
-        /// <summary>
-        /// Designer pattern: the components container is disposed only when called from Dispose()
-        /// rather than the finalizer. base.Dispose must still run in both cases.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
+
 
     }
 

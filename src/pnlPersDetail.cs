@@ -180,7 +180,6 @@ namespace Cyvolor
         private DataGridViewTextBoxColumn dgvDokus_colPfad;
         private DataGridViewTextBoxColumn dgvDokus_colACL;
         private DataGridViewImageColumn dgvDokus_colGo;
-        private IContainer components;
         /// <summary>
         /// Panel for one contact's details. basisform must be non-null: Load and Resize read its
         /// rights and labels without checking it.

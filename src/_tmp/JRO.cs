@@ -1,0 +1,1 @@
+namespace JRO { public class JetEngineClass {} }

@@ -1,0 +1,1 @@
+namespace Cyvolor { public class MyTable {} }
