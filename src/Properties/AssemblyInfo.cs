@@ -10,3 +10,4 @@ using System.Runtime.InteropServices;
 [assembly: ComVisible(false)]
 [assembly: AssemblyVersion("10.0.0.0")]
 [assembly: AssemblyFileVersion("10.0.0.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Cyvolor.Tests")]
