@@ -35,6 +35,7 @@ class clsIconLoader
 
     public static Bitmap IconToAlphaBitmap(Icon ico)
     {        
+            if (ico == null) return new Bitmap(16, 16); // kein Shell-Icon: leeres Bild
             ICONINFO ii = new ICONINFO();
             GetIconInfo(ico.Handle, out ii);
 
@@ -92,7 +93,7 @@ class clsIconLoader
         else
             Win32.SHGetFileInfo(FilePath, 0, ref info, (uint)Marshal.SizeOf(info), Win32.SHGFI_ICON | Win32.SHGFI_LARGEICON);
 
-        return Icon.FromHandle(info.hIcon);
+        return info.hIcon == IntPtr.Zero ? null : Icon.FromHandle(info.hIcon);
     }
 }
 

@@ -123,7 +123,7 @@ namespace Cyvolor
             {
                 try
                 {
-                    Icon FileIcon = Cyvolor.clsIconLoader.GetIcon(Quelle, true);
+                    Icon FileIcon = clsIconLoader.GetIcon(Quelle, true);
                     MemoryStream strmIcon = new MemoryStream();
                     clsIconLoader.IconToAlphaBitmap(FileIcon).Save(strmIcon, System.Drawing.Imaging.ImageFormat.Png);
                     Icon = System.Convert.ToBase64String(strmIcon.ToArray());
