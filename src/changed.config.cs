@@ -1005,7 +1005,7 @@ namespace Cyvolor
         /// </summary>
         private void LlblPWdel_C()
         {
-            if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Passwort löschen?", "Soll das gespeicherte Passwort gelöscht werden?") == msgResult.Ja)
+            if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Passwort löschen?", "Soll das gespeicherte Passwort gelöscht werden?") == cyvolorResult.Yes)
             {
                 clsConfigXML.Schreiben("UserKey", "", Basisform.xmlConfig);
                 Basisform.MsgShow(msgTyp.OK, msgButton.None, "Cyvolor! - Löschen erfolgreich!", "Das gespeicherte Passwort wurde gelöscht!");
@@ -1034,7 +1034,7 @@ namespace Cyvolor
                 Basisform.MsgShow(msgTyp.Info, msgButton.None, "Cyvolor! - kein Fehlerprotokoll!", "Es sind keine Programmfehler protokolliert.");
                 return;
             }
-            if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Protokolldatei löschen?", "Soll das Fehlerprotokoll gelöscht werden?") == msgResult.Ja)
+            if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Protokolldatei löschen?", "Soll das Fehlerprotokoll gelöscht werden?") == cyvolorResult.Yes)
             {
                 try
                 {

@@ -77,7 +77,7 @@ namespace Cyvolor
             }
         }
 
-        internal static string AesDecryptFromBase64(string Text, frmSplashScreen MySplash)
+        internal static string AesDecryptFromBase64(string Text, frmSplashScreen MySplash = null)
         { 
             // Check arguments.
             //

@@ -1178,7 +1178,7 @@ namespace Cyvolor
                 return null;
             }
         }
-        internal static DataRow[] Suchen2(string Tabelle, string Bedingungen, string Sort, frmBase Basisform, bool TriState)
+        internal static DataRow[] Suchen2(string Tabelle, string Bedingungen, string Sort, frmBase Basisform, bool TriState = false)
         {
             try
             {
@@ -1286,7 +1286,7 @@ namespace Cyvolor
                 // Neue Werte in den Datensatz schreiben
                 foreach (MyOleDBParameter s in Parameters)
                 {
-                    if (s.Typ != MyOleDBValueType.Changeable)
+                    if (s.Typ != OleDbType.Empty)
                         myRow[s.Spalte] = s.Wert;
                 }
                 return true;

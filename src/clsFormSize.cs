@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 class clsFormSize
 {
-    public static void Anpassen(Control Formular, int ClientHeight, int ClientWidth, bool FixMaxSize)
+    public static void Anpassen(Control Formular, int ClientHeight, int ClientWidth, bool FixMaxSize = false)
     {
         int aktuelleFormularHoehe = Formular.ClientSize.Height;
         int aktuelleFormularBreite = Formular.ClientSize.Width;

@@ -6,7 +6,7 @@ namespace Cyvolor
 
     public class clsMsg
     {
-        public static cyvolorResult show(string msgTyp, string msgButton, string titel, string text, frmBase Basisform)
+        public static cyvolorResult show(string msgTyp, string msgButton, string titel, string text, frmBase Basisform = null)
         {
             frmMessagebox _box = new frmMessagebox(msgTyp, msgButton, titel, text, Basisform,"",false);
 

@@ -26,7 +26,7 @@ namespace Cyvolor
 
         #region Voids
 
-        internal static void ConnDBOpen(frmBase Basisform)
+        internal static void ConnDBOpen(frmBase Basisform = null)
         {
             ConnDB = new OleDbConnection(OleDBProvider + strConn + DBPasswortDeclaration + DBPasswort);
             ConnDB.Open();
@@ -41,7 +41,7 @@ namespace Cyvolor
             GC.Collect();
         }
 
-        internal static void DS_Aendern(string Tabelle, int PrimaryKeyId, List<MyOleDBParameter> Parameters, frmBase Basisform)
+        internal static void DS_Aendern(string Tabelle, int PrimaryKeyId, List<MyOleDBParameter> Parameters, frmBase Basisform = null)
         {
             string TableId = getPrimeKey(Tabelle);
             if (TableId == "")
@@ -189,7 +189,7 @@ namespace Cyvolor
             }
         }
 
-        internal static int DS_Neu(string Tabelle, List<MyOleDBParameter> Parameters, frmBase Basisform)
+        internal static int DS_Neu(string Tabelle, List<MyOleDBParameter> Parameters, frmBase Basisform = null)
         {
             int PrimaryKeyId = -1; // -1 = Fehler
             string strColumns = "";
@@ -326,7 +326,7 @@ namespace Cyvolor
             return PrimaryKeyId;
         }
 
-        internal static void DS_LeereTabelle(string Tabelle, frmBase Basisform)
+        internal static void DS_LeereTabelle(string Tabelle, frmBase Basisform = null)
         {
             OleDbCommand cmd = new OleDbCommand("Delete * from " + Tabelle, ConnDB);
 
@@ -340,7 +340,7 @@ namespace Cyvolor
             }
         }
 
-        internal static void DS_ResetAutowert(string Tabelle, string AutowertSpalte, frmBase Basisform)
+        internal static void DS_ResetAutowert(string Tabelle, string AutowertSpalte, frmBase Basisform = null)
         {
             //Primary Key ermitteln
             string Schluessel = getPrimeKey(Tabelle);
@@ -365,7 +365,7 @@ namespace Cyvolor
 
         #region Functions
 
-        internal static DataTable DS_Suchen(string Tabelle, string Felder, string Bedingungen, List<MyOleDBParameter> Parameters, string sort, frmBase Basisform, bool Checksum)
+        internal static DataTable DS_Suchen(string Tabelle, string Felder, string Bedingungen, List<MyOleDBParameter> Parameters = null, string sort = null, frmBase Basisform = null, bool Checksum = false)
         {
             DataTable returnTabelle = new DataTable();
             DataTable Tabelle2 = new DataTable();

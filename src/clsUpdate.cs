@@ -525,7 +525,7 @@ namespace Cyvolor
 
 
 
-		internal static bool CheckForUpdate(string UpdateFolder, string UpdateAnwendung, frmBase Basisform)
+		internal static bool CheckForUpdate(string UpdateFolder, string UpdateAnwendung, frmBase Basisform = null)
 		{
 			FileInfo   Prog     = new FileInfo(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\" + System.Windows.Forms.Application.CompanyName + @"\Cyvolor!.log");
 			bool       beenden  = false;

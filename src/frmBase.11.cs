@@ -93,7 +93,7 @@ namespace Cyvolor
         /// builds later. Any tooltip already shown is removed first, so only one MyToolTip exists
         /// at a time.
         /// </summary>
-        internal void ToolTipShow(object sender, string Text, bool Rechts)
+        internal void ToolTipShow(object sender, string Text, bool Rechts = false)
         {
             ToolTipStop();
 
@@ -378,7 +378,7 @@ namespace Cyvolor
         /// further dialogs. Done is true only when the file and the database entry were both
         /// removed.
         /// </summary>
-        internal YesNoAllDone AlloneFile(String Datei, Control frm, Boolean Frage, Boolean Merken, Boolean bgw)
+        internal YesNoAllDone AlloneFile(String Datei, Control frm, Boolean Frage, Boolean Merken = false, Boolean bgw = false)
         {
             //Rückgabe: Flag Yes/No für Dateilöschen, Flag all = gib beim nächsten Aufruf alle weiteren Flag_YN vor
             YesNoAllDone Ret = new YesNoAllDone(false, false, false, false);
@@ -570,7 +570,7 @@ namespace Cyvolor
         /// also belong to no group before the user is asked. On deletion its personal documents in
         /// tblLinksP are removed as well.
         /// </summary>
-        internal YesNoAllDone AlloneName(String Name, Control frm, Boolean Frage, Boolean Merken, Boolean bgw)
+        internal YesNoAllDone AlloneName(String Name, Control frm, Boolean Frage, Boolean Merken = false, Boolean bgw = false)
         {
             var sAllonefile = true;
 

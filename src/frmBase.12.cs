@@ -123,7 +123,7 @@ namespace Cyvolor
             {
                 try
                 {
-                    Icon FileIcon = Cyvolor.clsIconLoader.GetIcon(Quelle, true);
+                    Icon FileIcon = clsIconLoader.GetIcon(Quelle, true);
                     MemoryStream strmIcon = new MemoryStream();
                     clsIconLoader.IconToAlphaBitmap(FileIcon).Save(strmIcon, System.Drawing.Imaging.ImageFormat.Png);
                     Icon = System.Convert.ToBase64String(strmIcon.ToArray());
@@ -975,7 +975,7 @@ namespace Cyvolor
                     letzteKomp = System.Convert.ToDateTime(Row[0]["LastKomp"]);
                     if (letzteKomp.AddDays(intervall) < System.DateTime.Now)
                     {
-                        if (MsgShow(msgTyp.Info, msgButton.JaNein, "Cyvolor! - Datenbank komprimieren!", "Die Datenbank wurde seit " + intervall.ToString() + " Tagen nicht mehr komprimiert!\r\n\r\nMöchten Sie die Datenbank jetzt komprimieren?") == MsgRes.Ja)
+                        if (MsgShow(msgTyp.Info, msgButton.JaNein, "Cyvolor! - Datenbank komprimieren!", "Die Datenbank wurde seit " + intervall.ToString() + " Tagen nicht mehr komprimiert!\r\n\r\nMöchten Sie die Datenbank jetzt komprimieren?") == cyvolorResult.Yes)
                         {
                             //Komp
                             Menue_lblDB_pnlSub_lblKomp_C();
@@ -990,7 +990,7 @@ namespace Cyvolor
                 catch
                 {
                     //nicht komprimiert worden
-                    if (MsgShow(msgTyp.Info, msgButton.JaNein, "Cyvolor! - Datenbank komprimieren!", "Die Datenbank wurde seit längerem nicht mehr komprimiert!\r\n\r\nMöchten Sie die Datenbank jetzt komprimieren?") == MsgRes.Ja)
+                    if (MsgShow(msgTyp.Info, msgButton.JaNein, "Cyvolor! - Datenbank komprimieren!", "Die Datenbank wurde seit längerem nicht mehr komprimiert!\r\n\r\nMöchten Sie die Datenbank jetzt komprimieren?") == cyvolorResult.Yes)
                     {
                         //Komp
                         Menue_lblDB_pnlSub_lblKomp_C();

@@ -162,7 +162,7 @@ namespace Cyvolor
         /// <summary>
         /// Erstellt eine Hashtable aus einem tblLoesungen-Datensatz zur Doku der Änderungen
         /// </summary>
-        internal Hashtable DatensatzHashtable(int DSID, bool neu)
+        internal Hashtable DatensatzHashtable(int DSID, bool neu = false)
         {
             // Returns null when no tblLoesungen row exists for DSID. Otherwise the table always
             // holds Thema, Loesung, AccessList, Kategorien, Namen, Gruppen, Dateien and Index.

@@ -26,7 +26,7 @@ namespace Cyvolor
         /// by ID from tblNamen or, when Revision is set, from tblNamenNeu. It returns "" if no row
         /// is found.
         /// </summary>
-        internal string KontaktAnzeigeLang(List<MyOleDBParameter> lstKontakt, int ID, bool Revision)
+        internal string KontaktAnzeigeLang(List<MyOleDBParameter> lstKontakt, int ID, bool Revision = false)
         {
             // Anzeige im Kontakte - TabControl:
             // Format lt. Benutzer_KontaktAnzeige:
@@ -521,6 +521,7 @@ namespace Cyvolor
                                 int Exporte = 0;
                                 ctrl.Refresh();
 
+                                DirectoryInfo Dir = null;
                                 // This loop repeats until a folder exists or has been created.
                                 // Cancelling the folder dialog aborts the whole delete before
                                 // anything is removed.
@@ -536,7 +537,7 @@ namespace Cyvolor
                                     }
                                     this.Refresh();
 
-                                    DirectoryInfo Dir = new System.IO.DirectoryInfo(frmBase_folderBrowserDialog1.SelectedPath.ToString());
+                                    Dir = new System.IO.DirectoryInfo(frmBase_folderBrowserDialog1.SelectedPath.ToString());
                                     // Exsistenztest
                                     if ((Dir.Exists == false)) {
                                         if ((MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - ungültiger Ordner!", "Der Zielordner exisitiert nicht,\r\nsoll er erstellt werden?") == cyvolorResult.Yes)) {

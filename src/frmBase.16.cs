@@ -15,7 +15,7 @@ namespace Cyvolor
 {
     public partial class frmBase : Form
     {
-        internal void User_NeuRevision(bool bolMessi)
+        internal void User_NeuRevision(bool bolMessi = false)
         {
             var str = string.Empty;
             var num = 0; // neu

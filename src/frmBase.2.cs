@@ -376,7 +376,7 @@ namespace Cyvolor
                         }
                         else if (cc.Name == "pnlLsg")
                         {
-                            if (Benutzer_SuchOption == Suchpanel.Datum_Autor)
+                            if (Benutzer_SuchOption == Suchpanel.AenderungsdatumAutor)
                             {
                                 ((pnlLsg)cc).pnlSuche_DatumAutor_txtDSNr.Focus();
                                 break;

@@ -389,7 +389,7 @@ public partial class frmBase : Form
     private void chkAdminsuche_CheckedChanged(object sender, EventArgs e)
     {
         Benutzer_Adminsuche = chkAdminsuche.Checked;
-        User_NeuRevision(Save: false);
+        User_NeuRevision(false);
     }
 
     private void pBoxAdminsuche_Click(object sender, EventArgs e)
@@ -438,7 +438,7 @@ public partial class frmBase : Form
                 }
                 if (!Convert.ToBoolean(tabControl.Tag))
                 {
-                    TabChange(tabControl.TabName, Refresh: true);
+                    TabChange(tabControl.TabName, true);
                 }
                 return;
             }
@@ -549,7 +549,7 @@ public partial class frmBase : Form
             if (!TabIsOpen(Tabtyp.Notizen) && TabNew(Tabtyp.Notizen, out panel))
             {
                 TabcontainerAktiv.Status = "Notizen";
-                Toplabel(Value: false, TabcontainerAktiv, Changed: true);
+                Toplabel(false, TabcontainerAktiv, true);
             }
         }
     }

@@ -299,7 +299,7 @@ namespace Cyvolor
 			// Answering no keeps the program open.
 			if (this.Cursor == Cursors.WaitCursor)
 			{
-				if (this.MsgShow(Cyvolor.msgTyp.Frage, Cyvolor.msgButton.JaNein, "Cyvolor! - Speichern abbrechen?", "Cyvolor! arbeitet noch an einem Speichervorgang. Soll\r\ndieser abgebrochen und Cyvolor! beendet werden?") == Cyvolor.msgRueckgabe.Ja)
+				if (this.MsgShow(Cyvolor.msgTyp.Frage, Cyvolor.msgButton.JaNein, "Cyvolor! - Speichern abbrechen?", "Cyvolor! arbeitet noch an einem Speichervorgang. Soll\r\ndieser abgebrochen und Cyvolor! beendet werden?") == Cyvolor.cyvolorResult.Yes)
 				{
 					this.Close();
 					return;

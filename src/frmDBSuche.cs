@@ -213,8 +213,8 @@ namespace Cyvolor
                 // folder must be completely empty.
                 if (!newdir.Exists)
                 {
-                    DialogResult Result = clsMsg.show(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - ungültiger Ordner!", "Der Zielordner exisitiert nicht, soll er erstellt werden?", Basisform);
-                    if (Result == DialogResult.None)
+                    cyvolorResult Result = clsMsg.show(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - ungültiger Ordner!", "Der Zielordner exisitiert nicht, soll er erstellt werden?", Basisform);
+                    if (Result == cyvolorResult.Yes)
                     {
                         try
                         {

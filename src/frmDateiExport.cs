@@ -327,7 +327,7 @@ namespace Cyvolor
 					{
 						// Only a folder that does not exist can be created here; after creating
 						// it, the check for subfolders still runs.
-						if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - ungültiger Ordner!", "Der Zielordner exisitiert nicht,\r\nsoll er erstellt werden?") == DialogResult.Yes)
+						if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - ungültiger Ordner!", "Der Zielordner exisitiert nicht,\r\nsoll er erstellt werden?") == cyvolorResult.Yes)
 						{
 							try
 							{
@@ -477,7 +477,7 @@ namespace Cyvolor
 
 		private void pnlDateiname_tsiIDel_Click(object sender, EventArgs e)
 		{
-			if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Datei löschen?", "Soll die Datei \"" + pnlDateiname_lblDateiname.Text + "\" gelöscht werden?") == DialogResult.Yes)
+			if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Datei löschen?", "Soll die Datei \"" + pnlDateiname_lblDateiname.Text + "\" gelöscht werden?") == cyvolorResult.Yes)
 			{
 				Refresh();
 				FileInfo fileInfo = new FileInfo(new DirectoryInfo(pnlStart_txtDokuPfad.Text.Trim()) + "\\" + pnlDateiname_lblDateiname.Text);
@@ -505,7 +505,7 @@ namespace Cyvolor
 
 		private void pnlDateiname_tsiIRename_Click(object sender, EventArgs e)
 		{
-			if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Datei umbenennen?", "Soll die Datei in \"" + pnlDateiname_txtDateinameNeu.Text + pnlDateiname_txtDateinameNeu2.Text + "\" umbenannt werden?") == DialogResult.Yes)
+			if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Datei umbenennen?", "Soll die Datei in \"" + pnlDateiname_txtDateinameNeu.Text + pnlDateiname_txtDateinameNeu2.Text + "\" umbenannt werden?") == cyvolorResult.Yes)
 			{
 				Refresh();
 				DirectoryInfo directoryInfo = new DirectoryInfo(pnlStart_txtDokuPfad.Text.Trim());
@@ -589,13 +589,13 @@ namespace Cyvolor
 							switch (Basisform.DateiCRCtest(text, array[0]["CRC"].ToString()))
 							{
 								case 0:
-									if (Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Dateifehler!", "CRC-Prüfung nicht möglich, die Datei \" " + sDateiAktuell + "\" wurde nicht gefunden! Soll der Export abgebrochen werden?") == DialogResult.Yes)
+									if (Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Dateifehler!", "CRC-Prüfung nicht möglich, die Datei \" " + sDateiAktuell + "\" wurde nicht gefunden! Soll der Export abgebrochen werden?") == cyvolorResult.Yes)
 									{
 										return;
 									}
 									break;
 								case -1:
-									if (Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Dateifehler!", "CRC-Fehler beim Entschlüsseln der Datei \" " + sDateiAktuell + "\", die verschlüsselte Datei entspricht nicht dem Original! Soll der Export abgebrochen werden?") == DialogResult.Yes)
+									if (Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Dateifehler!", "CRC-Fehler beim Entschlüsseln der Datei \" " + sDateiAktuell + "\", die verschlüsselte Datei entspricht nicht dem Original! Soll der Export abgebrochen werden?") == cyvolorResult.Yes)
 									{
 										return;
 									}
@@ -611,7 +611,7 @@ namespace Cyvolor
 							}
 						}
 					}
-					else if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Dateifehler!", "Soll der Export abgebrochen werden?") == DialogResult.Yes)
+					else if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Dateifehler!", "Soll der Export abgebrochen werden?") == cyvolorResult.Yes)
 					{
 						return;
 					}
@@ -710,7 +710,7 @@ namespace Cyvolor
 				catch (Exception ex)
 				{
 					clsErrorLog.Fehler(18002, "bgw_DateiImport_DoWork", "bgw_DateiImport_DoWork (Eextrahieren des Icons der zu importierenden Datei)", ex.Message, Basisform.LogFile.ToString(), Basisform);
-					if (Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Datei nicht gespeichert - Fehler 18002!", "Fehler beim Extrahieren des Dateiicons der Datei \"" + text2 + "\"!\r\nSoll der Import abgebrochen werden?") == DialogResult.Yes)
+					if (Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Datei nicht gespeichert - Fehler 18002!", "Fehler beim Extrahieren des Dateiicons der Datei \"" + text2 + "\"!\r\nSoll der Import abgebrochen werden?") == cyvolorResult.Yes)
 					{
 						return;
 					}
@@ -722,7 +722,7 @@ namespace Cyvolor
 				// file counts as not imported.
 				if (!clsKryptoFile.EncrpytFile_AES(text, path + text3, Basisform, true))
 				{
-					if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Import abbrechen?", "Fehler beim Veschlüsseln einer Datei, Soll der Import abgebrochen werden?") == DialogResult.Yes)
+					if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Import abbrechen?", "Fehler beim Veschlüsseln einer Datei, Soll der Import abgebrochen werden?") == cyvolorResult.Yes)
 					{
 						return;
 					}
@@ -738,7 +738,7 @@ namespace Cyvolor
 						// without a database row.
 						if (text5 == "")
 						{
-							if (Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Speicherfehler!", "Fehler bei der CRC-Prüfung der Datei \"" + text2 + "\"!\r\nSoll der Import abgebrochen werden?") == DialogResult.Yes)
+							if (Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Speicherfehler!", "Fehler bei der CRC-Prüfung der Datei \"" + text2 + "\"!\r\nSoll der Import abgebrochen werden?") == cyvolorResult.Yes)
 							{
 								return;
 							}
@@ -747,7 +747,7 @@ namespace Cyvolor
 					}
 					else
 					{
-						if (Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Speicherfehler", "Fehler beim Speichern der Datei \"" + text2 + "\"!\r\nDie verschlüsselte Datei wurde nicht gefunden! Soll der Import abgebrochen werden?") == DialogResult.Yes)
+						if (Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Speicherfehler", "Fehler beim Speichern der Datei \"" + text2 + "\"!\r\nDie verschlüsselte Datei wurde nicht gefunden! Soll der Import abgebrochen werden?") == cyvolorResult.Yes)
 						{
 							return;
 						}
@@ -774,7 +774,7 @@ namespace Cyvolor
 						// no archive file exists without a matching row.
 						new FileInfo(path + text3).Delete();
 						clsErrorLog.Fehler(18003, "bgw_DateiImport_DoWork", "bgw_DateiImport_DoWork (Speichern der neuen Datei in der Datenbank)", ex.Message, Basisform.LogFile.ToString(), Basisform);
-						if (Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Fehler 18003!", "Fehler beim Speichern der Datei \"" + text2 + "\"!\r\nSoll der Import abgebrochen werden?") == DialogResult.Yes)
+						if (Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Fehler 18003!", "Fehler beim Speichern der Datei \"" + text2 + "\"!\r\nSoll der Import abgebrochen werden?") == cyvolorResult.Yes)
 						{
 							return;
 						}

@@ -73,7 +73,7 @@ namespace Cyvolor
         {
             // Deletion happens only after the user answers Yes. Basisform is used here without a
             // null check.
-            if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - alles löschen?", "Alle Einträge löschen?") == msgResult.Yes)
+            if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - alles löschen?", "Alle Einträge löschen?") == cyvolorResult.Yes)
             {
                 this.Refresh();
                 try

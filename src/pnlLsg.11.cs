@@ -58,7 +58,7 @@ namespace Cyvolor
 			list.Add(new MyOleDBParameter(to_FieldName, num));
 			// The proposed values are stored in the *New columns. Approval copies them into the
 			// live columns together with an extended history.
-			DataTable dataTable = clsSQL.DS_Suchen(text, "LinkNameNew, AccessListNew, History", to_FieldName + " = ?", list, null, Basisform, Error_Verbose: true);
+			DataTable dataTable = clsSQL.DS_Suchen(text, "LinkNameNew, AccessListNew, History", to_FieldName + " = ?", list, null, Basisform);
 			if (dataTable.Rows.Count > 0)
 			{
 				string text3 = "";
@@ -133,13 +133,13 @@ namespace Cyvolor
 					Suchname = "- Datensatzsuche -";
 					SuchnameKurz = "- Datensatzsuche -";
 					Tabcontainer.Status = "lsgA";
-					Basisform.Toplabel(red: false, Tabcontainer, subOnly: true);
+					Basisform.Toplabel(false, Tabcontainer, true);
 				}
 				else if (Suchname != "- Datensatzsuche -")
 				{
 					Suchname = "- Datensatzsuche -";
 					SuchnameKurz = "- Datensatzsuche -";
-					Basisform.Toplabel(red: false, Tabcontainer, subOnly: true);
+					Basisform.Toplabel(false, Tabcontainer, true);
 				}
 			}
 			lblPers.Text = "(0)";
@@ -341,7 +341,7 @@ namespace Cyvolor
 					string value = dgvThemen.Rows[i].Cells[4].Value.ToString();
 					int num = Convert.ToInt32(dgvThemen.Rows[i].Cells[0].Value);
 					string sInfo = num + "-" + value;
-					Basisform.Ungelesene_CheckInfoDSforDelete(sInfo, all: true);
+					Basisform.Ungelesene_CheckInfoDSforDelete(sInfo, true);
 				}
 			}
 		}

@@ -17,7 +17,7 @@ namespace Cyvolor
             // "-c" marks a change proposal; the work stops if Revision_Aktuell reports the
             // revision is no longer current.
             if (!Revision_Aktuell("-c", revId)) return;
-            if (Basisform.MsgShow(frmBase.msgTyp.Frage, frmBase.msgButton.JaNein, "Cyvolor! - Datensatz freigeben?", "Soll der geänderte Datensatz freigegeben werden?") == frmBase.cyvolorResult.No) return;
+            if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Datensatz freigeben?", "Soll der geänderte Datensatz freigegeben werden?") == cyvolorResult.No) return;
             Refresh();
             // The timer is stopped for the whole approval and started again on every exit path
             // after this point. The early return when no proposal is found leaves the status text
@@ -57,7 +57,7 @@ namespace Cyvolor
                     if (Convert.ToDateTime(Convert.ToDateTime(dtfreigabe.Rows[0]["Bis"])).AddDays(3d) < DateTime.Now.Date)
                     {
                         string strAntwort = "Das Enddatum des Termin-Datensatzes liegt bereits über 3 Tage zurück. Damit wird der Datensatz direkt nach der Freigabe gelöscht. Speichern fortsetzen?";
-                        if (Basisform.MsgShow(frmBase.msgTyp.Info, frmBase.msgButton.JaNein, "Cyvolor! - abgelaufener Termindatensatz!", strAntwort) == frmBase.cyvolorResult.No)
+                        if (Basisform.MsgShow(msgTyp.Info, msgButton.JaNein, "Cyvolor! - abgelaufener Termindatensatz!", strAntwort) == cyvolorResult.No)
                         {
                             Basisform.SEnde();
                             Cursor = Cursors.Default;
@@ -82,7 +82,7 @@ namespace Cyvolor
             DataTable dt = clsSQL.DS_Suchen("tblLoesungen", "Namen, Gruppen, Links, AccessList", "tblLoesungen_id  = ?", ParaList2, null, Basisform, true);
             if (dt.Rows.Count == 0)
             {
-                Basisform.MsgShow(frmBase.msgTyp.Info, frmBase.msgButton.Ok, "Cyvolor! - Speicherabbruch!", "Fehler beim Ändern des Datensatzes! Der Original-Datensatz ist nicht mehr verfügbar!");
+                Basisform.MsgShow(msgTyp.Info, msgButton.Ok, "Cyvolor! - Speicherabbruch!", "Fehler beim Ändern des Datensatzes! Der Original-Datensatz ist nicht mehr verfügbar!");
                 Basisform.SEnde();
                 Cursor = Cursors.Default;
                 Basisform.frmBase_Timer.Start();
@@ -139,7 +139,7 @@ namespace Cyvolor
             if (altHash == null)
             {
                 Basisform.SEnde();
-                Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Speicherabbruch!", "Der gesuchte Datensatz wurde nicht mehr gefunden, Speichern wird abgebrochen!");
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherabbruch!", "Der gesuchte Datensatz wurde nicht mehr gefunden, Speichern wird abgebrochen!");
                 Cursor = Cursors.Default;
                 Basisform.frmBase_Timer.Start();
                 return;
@@ -156,7 +156,7 @@ namespace Cyvolor
                 clsErrorLog.Fehler(8049, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz freigeben -> Änderung der Lösung speichern)", e.Message, Basisform.LogFile.ToString(), Basisform);
                 Basisform.SEnde();
                 Cursor = Cursors.Default;
-                Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Speicherabbruch, Fehler 8049!", "Fehler beim Speichern der Änderungen des Revisions-Datensatzes." + "\r\n" + e.Message);
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherabbruch, Fehler 8049!", "Fehler beim Speichern der Änderungen des Revisions-Datensatzes." + "\r\n" + e.Message);
                 Refresh();
                 Basisform.frmBase_Timer.Start();
                 return;
@@ -172,7 +172,7 @@ namespace Cyvolor
             catch (Exception e)
             {
                 clsErrorLog.Fehler(8050, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz freigeben -> freigegeben -> Vorschlag aus tblLoesungenNeu löschen)", e.Message, Basisform.LogFile.ToString(), Basisform);
-                Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Fehler 8050!", "Fehler beim Löschen des Änderungsvorschlages!" + "\r\n" + e.Message);
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 8050!", "Fehler beim Löschen des Änderungsvorschlages!" + "\r\n" + e.Message);
                 Refresh();
             }
 
@@ -221,7 +221,7 @@ namespace Cyvolor
                         catch (Exception e)
                         {
                             clsErrorLog.Fehler(8051, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz freigeben -> neuen Kontakt freigeben)", e.Message, Basisform.LogFile.ToString(), Basisform);
-                            Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Fehler 8051!", "Fehler beim Freigeben eines neuen Kontaktes!" + "\r\n" + e.Message);
+                            Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 8051!", "Fehler beim Freigeben eines neuen Kontaktes!" + "\r\n" + e.Message);
                             Refresh();
                         }
                     }
@@ -255,7 +255,7 @@ namespace Cyvolor
                         catch (Exception e)
                         {
                             clsErrorLog.Fehler(8052, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz freigeben -> neue Datei freigeben)", e.Message, Basisform.LogFile.ToString(), Basisform);
-                            Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Fehler 8052!", "Fehler beim Freigeben der neuen Datei!" + "\r\n" + e.Message);
+                            Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 8052!", "Fehler beim Freigeben der neuen Datei!" + "\r\n" + e.Message);
                             Refresh();
                         }
                     }
@@ -341,7 +341,7 @@ namespace Cyvolor
                                 catch (Exception e)
                                 {
                                     clsErrorLog.Fehler(8053, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz freigeben -> nicht mehr vorh. Index -> von der Lösung entfernen", e.Message, Basisform.LogFile.ToString(), Basisform);
-                                    Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Fehler 8053!", "Fehler beim Entfernen eines Keywords!" + "\r\n" + e.Message);
+                                    Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 8053!", "Fehler beim Entfernen eines Keywords!" + "\r\n" + e.Message);
                                     Refresh();
                                 }
                             }
@@ -387,7 +387,7 @@ namespace Cyvolor
                                 catch (Exception e)
                                 {
                                     clsErrorLog.Fehler(8054, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz freigeben -> nicht mehr vorh. Index -> von der Lösung entfernen", e.Message, Basisform.LogFile.ToString(), Basisform);
-                                    Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Fehler 8054!", "Fehler beim Entfernen eines Keywords!" + "\r\n" + e.Message);
+                                    Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 8054!", "Fehler beim Entfernen eines Keywords!" + "\r\n" + e.Message);
                                     Refresh();
                                 }
                             }
@@ -429,7 +429,7 @@ namespace Cyvolor
                             catch (Exception e)
                             {
                                 clsErrorLog.Fehler(8055, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz freigeben -> vorh. Index -> zu Lösung hinzufügen)", e.Message, Basisform.LogFile.ToString(), Basisform);
-                                Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Fehler 8055!", "Fehler beim Entfernen eines Keywords!" + "\r\n" + e.Message);
+                                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 8055!", "Fehler beim Entfernen eines Keywords!" + "\r\n" + e.Message);
                                 Refresh();
                             }
                         }
@@ -446,7 +446,7 @@ namespace Cyvolor
                         catch (Exception e)
                         {
                             clsErrorLog.Fehler(8056, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz freigeben -> alten Index freigeben", e.Message, Basisform.LogFile.ToString(), Basisform);
-                            Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Fehler 8056!", "Fehler beim Freigeben eines neuen Indexes!" + "\r\n" + e.Message);
+                            Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 8056!", "Fehler beim Freigeben eines neuen Indexes!" + "\r\n" + e.Message);
                         }
                     }
                 }
@@ -487,7 +487,7 @@ namespace Cyvolor
                             catch (Exception e)
                             {
                                 clsErrorLog.Fehler(8057, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz freigeben -> nicht mehr vorh. Index -> von der Lösung entfernen", e.Message, Basisform.LogFile.ToString(), Basisform);
-                                Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Fehler 8057!", "Fehler beim Entfernen eines Keywords!" + "\r\n" + e.Message);
+                                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 8057!", "Fehler beim Entfernen eines Keywords!" + "\r\n" + e.Message);
                                 Refresh();
                             }
                         }
@@ -512,7 +512,7 @@ namespace Cyvolor
                     catch (Exception e)
                     {
                         clsErrorLog.Fehler(8058, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz freigeben -> Index aus tblIndexAdd löschen)", e.Message, Basisform.LogFile.ToString(), Basisform);
-                        Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Fehler 8058!", "Fehler beim Löschen eines Index-Vorschlages!" + "\r\n" + e.Message);
+                        Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 8058!", "Fehler beim Löschen eines Index-Vorschlages!" + "\r\n" + e.Message);
                         Refresh();
                     }
                 }
@@ -540,7 +540,7 @@ namespace Cyvolor
                 clsErrorLog.Fehler(8059, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz freigeben -> Datensatz aus der Revisionsliste löschen)", e.Message, Basisform.LogFile.ToString(), Basisform);
                 Basisform.SEnde();
                 Cursor = Cursors.Default;
-                Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Fehler 8059!", "Fehler beim Löschen des Änderungsvorschlages aus der Revisionsliste!" + "\r\n" + e.Message);
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 8059!", "Fehler beim Löschen des Änderungsvorschlages aus der Revisionsliste!" + "\r\n" + e.Message);
                 Refresh();
                 Basisform.frmBase_Timer.Start();
                 return;
@@ -565,30 +565,30 @@ namespace Cyvolor
             /* --- Info an die User verschicken falls gewünscht -------------------------------- */
             if (!Basisform.SingleUser && Basisform.DSChangeInfo == true)
             {
-                frmBase.cyvolorResult u;
+                cyvolorResult u;
                 if (Basisform.DSChangeMailInfo)
                 {
                     // The "all" choice (YesAll) is only offered when mail info is on; it both
                     // marks the record as unread and sends mail.
-                    u = Basisform.MsgShow(frmBase.msgTyp.Frage, frmBase.msgButton.JaNeinAlle, "Cyvolor! - Freigabe erfolgt!", "Sollen  die Datenbank-Benutzer von dem geänderten Datensatz informiert werden?", "Mail-Info verschicken", true);
+                    u = Basisform.MsgShow(msgTyp.Frage, msgButton.JaNeinAlle, "Cyvolor! - Freigabe erfolgt!", "Sollen  die Datenbank-Benutzer von dem geänderten Datensatz informiert werden?", "Mail-Info verschicken", true);
                 }
                 else
                 {
-                    u = Basisform.MsgShow(frmBase.msgTyp.Frage, frmBase.msgButton.JaNein, "Cyvolor! - Freigabe erfolgt!", "Sollen  die Datenbank-Benutzer von dem geänderten Datensatz informiert werden?");
+                    u = Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Freigabe erfolgt!", "Sollen  die Datenbank-Benutzer von dem geänderten Datensatz informiert werden?");
                 }
 
-                if (u == frmBase.cyvolorResult.Yes || u == frmBase.cyvolorResult.YesAll)
+                if (u == cyvolorResult.Yes || u == cyvolorResult.YesAll)
                 {
                     // The entry is marked unread for the users in the new AccessList, with the key
                     // "suchId-c".
                     Basisform.Ungelesene_Add(suchId + "-c", accesslist);
-                    if (Basisform.MsgShow(frmBase.msgTyp.Frage, frmBase.msgButton.JaNein, "Cyvolor! - Originaldaten sichern?", "Sollen die Originaldaten des Datensatzes noch einmal aufrufbar sein?") == frmBase.cyvolorResult.Yes)
+                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Originaldaten sichern?", "Sollen die Originaldaten des Datensatzes noch einmal aufrufbar sein?") == cyvolorResult.Yes)
                     {
                         Hashtable newHash = null;
                         newHash = Basisform.DatensatzHashtable(suchId, true);
                         if (newHash == null)
                         {
-                            Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Speicherabbruch!", "Der geänderte Datensatz wurde nicht mehr gefunden, Daher werden die Änderungen nicht protokolliert!");
+                            Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherabbruch!", "Der geänderte Datensatz wurde nicht mehr gefunden, Daher werden die Änderungen nicht protokolliert!");
                         }
                         else
                         {
@@ -609,7 +609,7 @@ namespace Cyvolor
                                 catch (Exception e)
                                 {
                                     clsErrorLog.Fehler(8072, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz speichern -> Original-Datensatz in tblLoesungenNeu aktualisieren)", e.Message, Basisform.LogFile.ToString(), Basisform);
-                                    Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Fehler 8072!", "Fehler beim Sichern des Original-Datensatzes." + "\r\n" + e.Message);
+                                    Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 8072!", "Fehler beim Sichern des Original-Datensatzes." + "\r\n" + e.Message);
                                 }
                             }
                             else
@@ -622,14 +622,14 @@ namespace Cyvolor
                                 catch (Exception e)
                                 {
                                     clsErrorLog.Fehler(8060, Tabcontainer.Status, "Rev_Lsg_AenderungAnnehmen (geänderten Datensatz freigeben -> Original-Datensatz in tblLoesungenNeu speichern)", e.Message, Basisform.LogFile.ToString(), Basisform);
-                                    Basisform.MsgShow(frmBase.msgTyp.Warnung, frmBase.msgButton.Ok, "Cyvolor! - Fehler 8060!", "Fehler beim Sichern des Original-Datensatzes." + "\r\n" + e.Message);
+                                    Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 8060!", "Fehler beim Sichern des Original-Datensatzes." + "\r\n" + e.Message);
                                 }
                             }
                         }
                     }
                 }
 
-                if (u == frmBase.cyvolorResult.YesAll)
+                if (u == cyvolorResult.YesAll)
                 {
                     /* --- Mail-Infos versenden ---------------------------------------- */
                     Basisform.MailInfo(KeyWord, 1, suchId, accesslist);
@@ -642,7 +642,7 @@ namespace Cyvolor
 
             // Keine User über die Änderung informieren
             else
-                Basisform.MsgShow(frmBase.msgTyp.OK, frmBase.msgButton.None, "Cyvolor! - Freigabe erfolgt!", "Der Datensatz wurde freigegeben!");
+                Basisform.MsgShow(msgTyp.OK, msgButton.None, "Cyvolor! - Freigabe erfolgt!", "Der Datensatz wurde freigegeben!");
 
             Basisform.frmBase_Timer.Start();
             Refresh();

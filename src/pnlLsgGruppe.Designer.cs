@@ -108,7 +108,7 @@ namespace Cyvolor
                             }
                             catch (Exception ex)
                             {
-                                clsErrorLog.Fehler(Convert.ToInt32(10006), Tabcontainer.Status, "bgwSafeKategorien_DoWork (LsgGruppe bearbeiten -> Kategorien der Datensätze ändern)", ex.Message,
+                                clsErrorLog.Fehler(10006, Tabcontainer.Status, "bgwSafeKategorien_DoWork (LsgGruppe bearbeiten -> Kategorien der Datensätze ändern)", ex.Message,
                                                     Basisform.LogFile.ToString(), Basisform);
                                 Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 10006!", "Fehler beim Speichern eines Datensatzes!\r\n" + ex.Message);
                                 strRC = dblZaehlerAenderung.ToString() + " von " + dblZaehlerAuswahl.ToString();
@@ -667,7 +667,7 @@ namespace Cyvolor
                             }
                             catch (Exception ex)
                             {
-                                clsErrorLog.Fehler(Convert.ToInt32(10011), Tabcontainer.Status, "bgwSafeDateien_DoWork (LsgGruppe bearbeiten -> Dateianlagen eines Datensatzes ändern)", 
+                                clsErrorLog.Fehler(10011, Tabcontainer.Status, "bgwSafeDateien_DoWork (LsgGruppe bearbeiten -> Dateianlagen eines Datensatzes ändern)", 
                                                                                                 ex.Message, Basisform.LogFile.ToString(), Basisform);
                                 Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 10011!", "Fehler beim Speichern eines Datensatzes!\r\n" + ex.Message);
                                 strRC = dblZaehlerAenderung.ToString() + " von " + dblZaehlerAuswahl.ToString();

@@ -235,7 +235,7 @@ namespace Cyvolor {
         }
 
         internal Boolean LoescheNotiz(pnlNotiz CurrNotiz) {
-            if(this.Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Notiz löschen?", "Soll die Notiz geschlossen werden?") == DialogResult.None) {
+            if(this.Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Notiz löschen?", "Soll die Notiz geschlossen werden?") == cyvolorResult.Yes) {
                 int NotizID = CurrNotiz.pnlNotizID;
                 try {
                     clsSQL.DS_Loeschen("tblNotizen", NotizID, Basisform);

@@ -697,7 +697,7 @@ namespace Cyvolor
             for (int i = dgvGruppen.Rows.Count - 1; i > -1; i--) {
                 if (this.dgvGruppen.Rows[i].Cells[2].Value.ToString() == "neu") {
                     string gNeu = dgvGruppen.Rows[i].Cells[1].Value.ToString();
-                    if (Basisform.MsgShow(msgTyp.Frage,msgButton.JaNein,"Cyvolor! - Gruppe löschen?","Soll die neue Gruppe3 \"" + gNeu + "\" gelöscht werden?") == cyvolorResult.Ja) {
+                    if (Basisform.MsgShow(msgTyp.Frage,msgButton.JaNein,"Cyvolor! - Gruppe löschen?","Soll die neue Gruppe3 \"" + gNeu + "\" gelöscht werden?") == cyvolorResult.Yes) {
                         exit = true;
                         int iCountNeueGruppen = Convert.ToInt32(this.dgvGruppen.Rows[i].Cells[0].Value);
                         if (tblKontakte.Rows.Count > 0) {

@@ -811,7 +811,7 @@ namespace Cyvolor
             }
 
             // Sollen weitere Kontakt eingetragen werden
-            if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - weitere Eingaben?", Kommentar) == DialogResult.None)
+            if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - weitere Eingaben?", Kommentar) == cyvolorResult.Yes)
             {
                 pnlPersEdit_reloadCbo();
                 // Maske zurücksetzen

@@ -73,7 +73,7 @@ namespace Cyvolor
                 if (this.dgvMailP.SelectedCells[0].Value != null)
                 {
                     // msgResult.Standard is the result this code treats as consent to delete.
-                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Mailadresse entfernen?", "Soll die markierte Mailadresse\r\n" + this.dgvMailP.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == msgResult.Standard)
+                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Mailadresse entfernen?", "Soll die markierte Mailadresse\r\n" + this.dgvMailP.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
                         this.dgvMailP.Rows.Remove(this.dgvMailP.Rows[this.dgvMailP.SelectedCells[0].RowIndex]);
                         this.MailPCount();
@@ -180,7 +180,7 @@ namespace Cyvolor
             {
                 if (this.dgvMailD.SelectedCells[0].Value != null)
                 {
-                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Mailadresse entfernen?", "Soll die markierte Mailadresse\r\n" + this.dgvMailD.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == msgResult.Standard)
+                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Mailadresse entfernen?", "Soll die markierte Mailadresse\r\n" + this.dgvMailD.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
                         this.dgvMailD.Rows.Remove(this.dgvMailD.Rows[this.dgvMailD.SelectedCells[0].RowIndex]);
                         this.MailDCount();
@@ -266,7 +266,7 @@ namespace Cyvolor
             {
                 if (this.dgvTelD.SelectedCells[0].Value != null)
                 {
-                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Telefon-Nummer entfernen?", "Soll die markierte Telefonnummer\r\n" + this.dgvTelD.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == msgResult.Standard)
+                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Telefon-Nummer entfernen?", "Soll die markierte Telefonnummer\r\n" + this.dgvTelD.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
                         this.dgvTelD.Rows.Remove(this.dgvTelD.Rows[this.dgvTelD.SelectedCells[0].RowIndex]);
                         this.TelDCount();
@@ -311,7 +311,7 @@ namespace Cyvolor
             {
                 if (this.dgvTelP.SelectedCells[0].Value != null)
                 {
-                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Telefon-Nummer entfernen?", "Soll die markierte Telefonnummer\r\n" + this.dgvTelP.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == msgResult.Standard)
+                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Telefon-Nummer entfernen?", "Soll die markierte Telefonnummer\r\n" + this.dgvTelP.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
                         this.dgvTelP.Rows.Remove(this.dgvTelP.Rows[this.dgvTelP.SelectedCells[0].RowIndex]);
                         this.TelPCount();
@@ -449,7 +449,7 @@ namespace Cyvolor
             {
                 if (this.dgvTelDM.SelectedCells[0].Value != null)
                 {
-                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Telefon-Nummer entfernen?", "Soll die markierte Telefonnummer\r\n" + this.dgvTelDM.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == msgResult.Standard)
+                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Telefon-Nummer entfernen?", "Soll die markierte Telefonnummer\r\n" + this.dgvTelDM.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
                         this.dgvTelDM.Rows.Remove(this.dgvTelDM.Rows[this.dgvTelDM.SelectedCells[0].RowIndex]);
                         this.TelDMCount();
@@ -535,7 +535,7 @@ namespace Cyvolor
             {
                 if (this.dgvTelPM.SelectedCells[0].Value != null)
                 {
-                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Telefon-Nummer entfernen?", "Soll die markierte Telefonnummer\r\n" + this.dgvTelPM.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == msgResult.Standard)
+                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Telefon-Nummer entfernen?", "Soll die markierte Telefonnummer\r\n" + this.dgvTelPM.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
                         this.dgvTelPM.Rows.Remove(this.dgvTelPM.Rows[this.dgvTelPM.SelectedCells[0].RowIndex]);
                         this.TelPMCount();

@@ -362,7 +362,7 @@ namespace Cyvolor
               // the whole run, and No skips only this contact.
               if (str2 == ",")
               {
-                cyvolorResult answer = this.Basisform.MsgShow(msgTyp.Frage, msgButton.JaNeinAbbruch, "Cyvolor! - Datensatzzugriff einschränken?", "Folgender Kontakt war bisher für alle Gruppen freigegeben:\r\n" + "\"" + this.Basisform.KontaktAnzeigeLang((DataRow) null, num3, false) + "\"\r\n" + "Soll der Datensatz jetzt nur noch für die angegebenen Gruppen zugänglich sein?");
+                cyvolorResult answer = this.Basisform.MsgShow(msgTyp.Frage, msgButton.JaNeinAbbruch, "Cyvolor! - Datensatzzugriff einschränken?", "Folgender Kontakt war bisher für alle Gruppen freigegeben:\r\n" + "\"" + this.Basisform.KontaktAnzeigeLang(null, num3, false) + "\"\r\n" + "Soll der Datensatz jetzt nur noch für die angegebenen Gruppen zugänglich sein?");
                 if (answer == cyvolorResult.Abort)
                 {
                   hashtable2.Add((object) "intKontakte", (object) num1);
@@ -422,7 +422,7 @@ namespace Cyvolor
                   // the contact stays closed, and Cancel stops the run.
                   if (str2 == ",")
                   {
-                    cyvolorResult cyvolorResult = this.Basisform.MsgShow(msgTyp.Frage, msgButton.JaNeinAbbruch, "Cyvolor! - Kontakt komplett freigeben?", "Folgender Kontakt war bisher nur für bestimmte Gruppen " + "zugänglich. Alle diese Gruppen werden jetzt entfernt:\r\n" + "\"" + this.Basisform.KontaktAnzeigeLang((DataRow) null, num3, false) + "\"\r\n" + "Damit wäre der Kontakt nur noch für Administratoren zugänglich? " + "Soll der Kontakt für alle Benutzer freigegeben werden?");
+                    cyvolorResult cyvolorResult = this.Basisform.MsgShow(msgTyp.Frage, msgButton.JaNeinAbbruch, "Cyvolor! - Kontakt komplett freigeben?", "Folgender Kontakt war bisher nur für bestimmte Gruppen " + "zugänglich. Alle diese Gruppen werden jetzt entfernt:\r\n" + "\"" + this.Basisform.KontaktAnzeigeLang(null, num3, false) + "\"\r\n" + "Damit wäre der Kontakt nur noch für Administratoren zugänglich? " + "Soll der Kontakt für alle Benutzer freigegeben werden?");
                     if (cyvolorResult == cyvolorResult.Abort)
                     {
                       hashtable2.Add((object) "intKontakte", (object) num1);

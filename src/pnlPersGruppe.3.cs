@@ -194,7 +194,7 @@ namespace Cyvolor
                 {
                     string Bez = this.pnlTab_pnlGrp_dgvGruppeAdd.Rows[aL].Cells[1].Value.ToString();
                     if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Gruppe löschen?", "Soll die neue, nicht verwendete Gruppe3 \"" +
-                        Bez + "\" gelöscht werden?") == DialogResult.None) // Abfrage
+                        Bez + "\" gelöscht werden?") == cyvolorResult.Yes) // Abfrage
                     {
                         int ID = Convert.ToInt32(this.pnlTab_pnlGrp_dgvGruppeAdd.Rows[aL].Cells[0].Value);
                         // Group ids are stored between commas. Searching for ",ID," matches group
@@ -430,7 +430,7 @@ namespace Cyvolor
                 if (this.pnlTab_pnlGrp_dgvGruppeAdd.Rows[i].Cells[2].Value.ToString() == "neu")
                 {
                     string Bez = this.pnlTab_pnlGrp_dgvGruppeAdd.Rows[i].Cells[1].Value.ToString();
-                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Gruppe löschen?", "Soll die neue, nicht verwendete Gruppe3 \"" + Bez + "\" gelöscht werden?") == DialogResult.None) // Abfrage
+                    if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Gruppe löschen?", "Soll die neue, nicht verwendete Gruppe3 \"" + Bez + "\" gelöscht werden?") == cyvolorResult.Yes) // Abfrage
                     {
                         int ID = Convert.ToInt32(this.pnlTab_pnlGrp_dgvGruppeAdd.Rows[i].Cells[0].Value);
 

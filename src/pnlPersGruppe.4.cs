@@ -627,7 +627,7 @@ namespace Cyvolor
 			{
 				var message = Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Kontakte löschen?", "Sollen alle ausgewählten Kontakte und damit verbundene Dokumente gelöscht werden?");
 
-				if ((int)message == (int)msgButton.Ja)
+				if ((int)message == (int)cyvolorResult.Yes)
 				{
 					frmSpeichern frmSpeicher = new frmSpeichern(Basisform);
 
