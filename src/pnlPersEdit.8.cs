@@ -72,7 +72,7 @@ namespace Cyvolor
                 // confirmation, and only then are the counter and the save flag updated.
                 if (this.dgvMailP.SelectedCells[0].Value != null)
                 {
-                    // msgResult.Standard is the result this code treats as consent to delete.
+                    // cyvolorResult.Yes is the result this code treats as consent to delete.
                     if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Mailadresse entfernen?", "Soll die markierte Mailadresse\r\n" + this.dgvMailP.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
                         this.dgvMailP.Rows.Remove(this.dgvMailP.Rows[this.dgvMailP.SelectedCells[0].RowIndex]);
