@@ -889,6 +889,13 @@ namespace Cyvolor.Properties {
             }
         }
         
+        internal static global::System.Drawing.Bitmap NORMETO {
+            get {
+                object obj = ResourceManager.GetObject("NORMETO", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static global::System.Drawing.Bitmap Notes_16 {
             get {
                 object obj = ResourceManager.GetObject("Notes_16", resourceCulture);
