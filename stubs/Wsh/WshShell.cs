@@ -1,0 +1,49 @@
+// Stand-in for the Windows Script Host shell object (COM class "WScript.Shell", WshShell of
+// IWshRuntimeLibrary / wshom.ocx), which does not exist outside Windows. Only CreateShortcut is
+// provided: it returns a shortcut object (IWshShortcut) whose Save() writes a real shortcut file at
+// the given path. The file is a freedesktop.org desktop entry (text) naming the target, the format
+// Linux desktops use for shortcuts; an .exe target is started through mono.
+using System;
+using System.IO;
+using System.Text;
+
+namespace IWshRuntimeLibrary
+{
+    public class WshShell
+    {
+        /// <summary>Liefert das Verknüpfungsobjekt für die Datei PathLink (wird erst mit Save geschrieben).</summary>
+        public object CreateShortcut(string PathLink)
+        {
+            return new WshShortcut(PathLink);
+        }
+    }
+
+    internal class WshShortcut : IWshShortcut
+    {
+        private readonly string pfad;
+
+        internal WshShortcut(string PathLink)
+        {
+            pfad = Path.GetFullPath(PathLink);
+            TargetPath = "";
+            WorkingDirectory = "";
+        }
+
+        public string FullName => pfad;
+        public string TargetPath { get; set; }
+        public string WorkingDirectory { get; set; }
+
+        public void Save()
+        {
+            string exec = "\"" + TargetPath + "\"";
+            if (TargetPath.EndsWith(".exe", StringComparison.OrdinalIgnoreCase)) { exec = "mono " + exec; }
+            StringBuilder sb = new StringBuilder();
+            sb.Append("[Desktop Entry]\n");
+            sb.Append("Type=Application\n");
+            sb.Append("Name=" + Path.GetFileNameWithoutExtension(pfad) + "\n");
+            sb.Append("Exec=" + exec + "\n");
+            if (WorkingDirectory != "") { sb.Append("Path=" + WorkingDirectory + "\n"); }
+            File.WriteAllText(pfad, sb.ToString(), new UTF8Encoding(false));
+        }
+    }
+}
