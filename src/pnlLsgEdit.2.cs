@@ -312,7 +312,7 @@ namespace Cyvolor
             if (((MyComboItem)chkListGroups.Items[j]).ID.ToString() == strID)
             {
               // bin ich Admin?
-              if (Basisform.Benutzer_Gruppe != 1)
+              if (Basisform.Benutzer_Gruppe != NutzerGruppe.A)
               {
                 if (!Basisform.Benutzer_UsergruppenDB.Contains("," + strID + ","))
                 {
