@@ -438,7 +438,7 @@ public partial class frmBase : Form
                 }
                 if (!Convert.ToBoolean(tabControl.Tag))
                 {
-                    TabChange(tabControl.TabName, Refresh: true);
+                    TabChange(tabControl.TabName, true);
                 }
                 return;
             }

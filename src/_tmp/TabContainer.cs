@@ -1,1 +1,0 @@
-namespace Cyvolor { public class TabContainer : System.Windows.Forms.UserControl {} }
