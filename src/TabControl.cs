@@ -95,7 +95,7 @@ namespace Cyvolor
             Graphics g = e.Graphics;
             g.Clear(Aktiv ? Color.AliceBlue : Color.LightSteelBlue);
             g.DrawRectangle(Pens.SteelBlue, 0, 0, pnl1.Width - 1, pnl1.Height);
-            g.DrawImage(bild, new Rectangle(5, (pnl1.Height - 16) / 2, 16, 16));
+            using (bild) g.DrawImage(bild, new Rectangle(5, (pnl1.Height - 16) / 2, 16, 16));
             Color farbe = _Typ == Tabtyp.Messi && Basisform.MessiAlarm ? Color.Firebrick : Color.Navy;
             using (Font f = new Font("Calibri", 9f, Aktiv ? FontStyle.Bold : FontStyle.Regular))
                 TextRenderer.DrawText(g, text, f, new Rectangle(24, 0, pnl1.Width - 47, pnl1.Height), farbe,
