@@ -383,6 +383,7 @@ namespace Cyvolor
       else
       {
         pnlGruppen pnlGrp = new pnlGruppen(Basisform, Tabcontainer);
+        pnlGrp.PersPanel = (pnlPers)Tabcontainer.PanelRef("pnlPers");
         pnlGrp.Location = new Point(0, 0);
         pnlGrp.Size = Tabcontainer.ClientSize;
         Tabcontainer.Controls.Add(pnlGrp);

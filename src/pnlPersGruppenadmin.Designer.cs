@@ -2,6 +2,8 @@ namespace Cyvolor
 {
     public partial class pnlPersGruppe : System.Windows.Forms.UserControl
     {
+        #region Vom Komponenten-Designer generierter Code
+
         private void InitializeComponent()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -1827,5 +1829,126 @@ namespace Cyvolor
             ((System.ComponentModel.ISupportInitialize)(this.pnlTab_pnlACL_dgvACLAdd)).EndInit();
             this.ResumeLayout(false);
         }
+
+        #endregion
+
+        private System.ComponentModel.IContainer components = null;
+        internal System.Windows.Forms.DataGridView dgvPers;
+        private System.Windows.Forms.DataGridViewTextBoxColumn pnlLsgGruppe_dgvDatensaetze_colIndex;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn pnlLsgGruppe_dgvDatensaetze_colChk;
+        private System.Windows.Forms.DataGridViewTextBoxColumn pnlLsgGruppe_dgvDatensaetze_colText;
+        private System.Windows.Forms.Panel pnlTab;
+        private System.Windows.Forms.Label pnlTab_lblTabreiterD;
+        private System.Windows.Forms.Label pnlTab_lblTabreiterGrp;
+        private System.Windows.Forms.Label pnlTab_lblTabreiterACL;
+        private System.Windows.Forms.Label pnlTab_Grundlinie;
+        private System.Windows.Forms.Panel pnlTab_pnlD;
+        private System.Windows.Forms.Label pnlTab_pnlD_RahmenUnten;
+        private System.Windows.Forms.Label pnlTab_pnlD_RahmenRechts;
+        private System.Windows.Forms.Label pnlTab_pnlD_RahmenLinks;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboLand;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxZusatz;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxHomepage;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxFax;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxStr;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxOrt;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxAbt;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxFa;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxTelefon3;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboTelStandard;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboMailStandard;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboTelDel;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboMailDel;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboOrt;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboTelAdd;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboMailAdd;
+        private System.Windows.Forms.TextBox pnlTab_pnlD_txtFax;
+        private System.Windows.Forms.TextBox pnlTab_pnlD_txtStrasseZusatz;
+        private System.Windows.Forms.TextBox pnlTab_pnlD_txtStrasseNr;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboAbt;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboFa;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboHomepage;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboPLZ;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboStrasse;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblPLZ_Ort;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblStr_Nr_Zusatz;
+        private System.Windows.Forms.ComboBox pnlTab_pnlD_cboZusatz;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxTelStandard;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxTelDel;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxTelAdd;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxMailStandard;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxMailDel;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxMailAdd;
+        private System.Windows.Forms.PictureBox pnlTab_pnlD_pBoxLand;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblNeu;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblTel;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblMailAdd;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblMailDel;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblHomepage;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblZusatz;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblOrt;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblLand;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblPLZ;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblFax;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblAbt;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblFa;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblStrasse;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblNr;
+        private System.Windows.Forms.Label pnlTab_pnlD_lblStrasseZusatz;
+        private System.Windows.Forms.Panel pnlTab_pnlGrp;
+        private System.Windows.Forms.Label pnlTab_pnlGrp_RahmenUnten;
+        private System.Windows.Forms.Label pnlTab_pnlGrp_RahmenRechts;
+        private System.Windows.Forms.Label pnlTab_pnlGrp_RahmenLinks;
+        private System.Windows.Forms.CheckBox pnlTab_pnlGrp_chkDelAlle;
+        private System.Windows.Forms.PictureBox pnlTab_pnlGrp_pBoxGrpDelSafe;
+        private System.Windows.Forms.PictureBox pnlTab_pnlGrp_pBoxGrpAddSafe;
+        private System.Windows.Forms.PictureBox pnlTab_pnlGrp_pBoxGrpAddAdd;
+        private System.Windows.Forms.PictureBox pnlTab_pnlGrp_pBoxGrpAddDel;
+        internal System.Windows.Forms.DataGridView pnlTab_pnlGrp_dgvGruppeDel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn frmPersGruppe_dgvGruppeDel_colID;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn frmPersGruppe_dgvGruppeDel_colChk;
+        private System.Windows.Forms.DataGridViewTextBoxColumn frmPersGruppe_dgvGruppeDel_colGruppe;
+        internal System.Windows.Forms.DataGridView pnlTab_pnlGrp_dgvGruppeAdd;
+        private System.Windows.Forms.DataGridViewTextBoxColumn frmPersGruppe_dgvGruppeAdd_colID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn frmPersGruppe_dgvGruppeAdd_coGruppe;
+        private System.Windows.Forms.DataGridViewTextBoxColumn frmPersGruppe_dgvGruppeAdd_colNeu;
+        private System.Windows.Forms.Label pnlTab_pnlGrp_lblGruppeDel;
+        private System.Windows.Forms.Label pnlTab_pnlGrp_lblGruppeAdd;
+        private System.Windows.Forms.Label lblDokuExport;
+        private System.ComponentModel.BackgroundWorker bgw_Safe;
+        private System.Windows.Forms.FolderBrowserDialog FolderBrowserDialog;
+        private System.ComponentModel.BackgroundWorker bgwExport;
+        private System.ComponentModel.BackgroundWorker bgwDel;
+        private System.Windows.Forms.CheckBox chkAlle;
+        private System.Windows.Forms.Panel pnlTab_pnlACL;
+        private System.Windows.Forms.PictureBox pnlTab_pnlACL_pBoxACLDelInfo;
+        private System.Windows.Forms.PictureBox pnlTab_pnlACL_pBoxSecure;
+        private System.Windows.Forms.Panel pnlTab_pnlACL_pnlFreigeben;
+        private System.Windows.Forms.CheckBox pnlTab_pnlACL_chkFreigeben;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.CheckBox pnlTab_pnlACL_chkDelAlle;
+        private System.Windows.Forms.PictureBox pnlTab_pnlACL_pBoxACLDelSafe;
+        private System.Windows.Forms.PictureBox pnlTab_pnlACL_pBoxACLAddSafe;
+        private System.Windows.Forms.PictureBox pnlTab_pnlACL_pBoxACLAddAdd;
+        private System.Windows.Forms.PictureBox pnlTab_pnlACL_pBoxACLAddDel;
+        private System.Windows.Forms.DataGridView pnlTab_pnlACL_dgvACLDel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn frmPersGruppe_dgvACLDel_colID;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn frmPersGruppe_dgvACLDel_colChk;
+        private System.Windows.Forms.DataGridViewTextBoxColumn frmPersGruppe_dgvACLDel_colText;
+        private System.Windows.Forms.DataGridView pnlTab_pnlACL_dgvACLAdd;
+        private System.Windows.Forms.DataGridViewTextBoxColumn frmPersGruppe_dgvACLAdd_colID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn frmPersGruppe_dgvACLAdd_colText;
+        private System.Windows.Forms.Label pnlTab_pnlACL_lblACLAdd;
+        private System.Windows.Forms.Label pnlTab_pnlACL_lblACLDel;
+        private System.Windows.Forms.Label lblAuswahl;
     }
 }
