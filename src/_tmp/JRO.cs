@@ -1,1 +1,0 @@
-namespace JRO { public class JetEngineClass {} }
