@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
 using Cyvolor;
 using Xunit;
 
@@ -27,6 +29,39 @@ namespace Cyvolor.Tests
             clsSQL.strConn = Datei;
             clsSQL.ConnDBOpen();
             return Datei;
+        }
+
+        /// <summary>
+        /// Beantwortet jede Meldung (clsMsg.show → frmMessagebox, modal) mit der nächsten geplanten Antwort
+        /// (danach mit der letzten) und merkt sich ihre Titel. Läuft in der Nachrichtenschleife des modalen Dialogs.
+        /// </summary>
+        internal sealed class Meldungen : IDisposable
+        {
+            internal readonly List<string> Titel = new List<string>();
+            private readonly Queue<cyvolorResult> Antworten;
+            private cyvolorResult Letzte;
+            private readonly Timer Uhr = new Timer { Interval = 50 };
+
+            internal Meldungen(params cyvolorResult[] antworten)
+            {
+                Antworten = new Queue<cyvolorResult>(antworten);
+                Letzte = antworten.Length > 0 ? antworten[antworten.Length - 1] : cyvolorResult.OK;
+                Uhr.Tick += (s, e) =>
+                {
+                    foreach (Form F in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                    {
+                        if (F is frmMessagebox Box && Box.Visible)
+                        {
+                            Titel.Add(Box.lblTitel.Text);
+                            Box.msgResult = Antworten.Count > 0 ? Antworten.Dequeue() : Letzte;
+                            Box.Close();
+                        }
+                    }
+                };
+                Uhr.Start();
+            }
+
+            public void Dispose() { Uhr.Stop(); Uhr.Dispose(); }
         }
     }
 }
