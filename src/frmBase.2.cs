@@ -23,8 +23,12 @@ namespace Cyvolor
         /// and settings are written. A "No" in the prompt cancels the close and resets the cursor,
         /// so none of the later steps run.
         /// </summary>
+        // Mono löst bei Application.Exit erneut OnClosing dieses Fensters aus: dann nichts mehr tun
+        private bool bolAnwendungBeendet = false;
+
         protected override void OnClosing(CancelEventArgs e)
         {
+            if (bolAnwendungBeendet) return;
             bool FormClose = false;
 
             Cursor = System.Windows.Forms.Cursors.WaitCursor;
@@ -202,6 +206,7 @@ namespace Cyvolor
 
             // Application.Exit is called here, after the settings and the export have been
             // written.
+            bolAnwendungBeendet = true;
             Application.Exit();
         }
 

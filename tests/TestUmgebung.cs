@@ -32,6 +32,36 @@ namespace Cyvolor.Tests
         }
 
         /// <summary>
+        /// Legt wie Program.Main auf einer leeren Datenbank den ersten Benutzer (Administrator) an und öffnet das
+        /// Hauptfenster wie nach der Anmeldung (frmBase_Load lädt die Daten über frmSplashScreen). Meldungen beim
+        /// Start (z. B. "komprimieren?") werden mit "nein" beantwortet.
+        /// </summary>
+        internal static frmBase Hauptfenster(string Benutzer = "admin", string Passwort = "geheim")
+        {
+            NeueDatenbank();
+            List<MyOleDBParameter> Werte = new List<MyOleDBParameter>
+            {
+                new MyOleDBParameter("benutzername", Benutzer), new MyOleDBParameter("passwort", clsHash.getMd5Hash(Passwort)),
+                new MyOleDBParameter("gruppe", 1), new MyOleDBParameter("aktiv", true), new MyOleDBParameter("PCKonto", false),
+                new MyOleDBParameter("login", true), new MyOleDBParameter("lastlogout", DateTime.Now), new MyOleDBParameter("lastlogin", DateTime.Now),
+                new MyOleDBParameter("FrontendVersion", "10.0.0.0"), new MyOleDBParameter("mailinfo", false), new MyOleDBParameter("ungelesene", ","),
+                new MyOleDBParameter("ChangeDate", DateTime.Now), new MyOleDBParameter("ChangeFrom", Benutzer), new MyOleDBParameter("Webupdate", true),
+                new MyOleDBParameter("mailinfoconfig", true), new MyOleDBParameter("Splitter", 180), new MyOleDBParameter("Startpanel", "Loesung"),
+                new MyOleDBParameter("StartToTray", false), new MyOleDBParameter("MinToTray", false), new MyOleDBParameter("KreuzToMin", false),
+                new MyOleDBParameter("KontaktAnzeige", "0,1,1,3,"), new MyOleDBParameter("Suche", 0), new MyOleDBParameter("KontaktDetailsPrivat", false),
+                new MyOleDBParameter("useOhamail", true), new MyOleDBParameter("UserGroup", ",")
+            };
+            int Id = clsSQL.DS_Neu("tblBenutzer", Werte);
+            frmBase Basis = new frmBase(Id, null, 0);
+            using (new Meldungen(cyvolorResult.No))
+            {
+                Basis.Show();
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            }
+            return Basis;
+        }
+
+        /// <summary>
         /// Beantwortet jede Meldung (clsMsg.show → frmMessagebox, modal) mit der nächsten geplanten Antwort
         /// (danach mit der letzten) und merkt sich ihre Titel. Läuft in der Nachrichtenschleife des modalen Dialogs.
         /// </summary>
