@@ -20,7 +20,8 @@ namespace Cyvolor.Tests
         private const string Crc = "3421780262";
 
         /// <summary>
-        /// Ordner mit update.xml (Layout wie clsUpdate es liest: Patch Cyvolor_99999 für alle Programmversionen) und
+        /// Ordner mit update.xml (Layout wie clsUpdate es liest, wie im README: Patch Cyvolor_99999 für alle Programmversionen,
+        /// dahinter der Teil der portablen Version) und
         /// patch/Cyvolor_99999.bin, bereitgestellt über http://127.0.0.1:port
         /// </summary>
         private sealed class Webserver : IDisposable
@@ -36,6 +37,7 @@ namespace Cyvolor.Tests
                 File.WriteAllText(Path.Combine(Ordner, "update.xml"),
                     "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Update>\n <Version version=\"99.9.9.9\" von=\"0.0.0.0\" bis=\"99.9.9.9\">\n" +
                     "  <Datei Typ=\"Patch\"><Name>Cyvolor_99999.bin</Name><CRC>" + CrcInXml + "</CRC><Pfad>/patch</Pfad><LastWrite>14.12.2026</LastWrite></Datei>\n" +
+                    "  <Portabel><DateiP Name=\"Cyvolor!.bin\"><CRCP>1</CRCP><PfadP>/portabel</PfadP></DateiP></Portabel>\n" +
                     " </Version>\n</Update>\n");
 
                 TcpListener Frei = new TcpListener(IPAddress.Loopback, 0);
