@@ -38,6 +38,8 @@ namespace Cyvolor.Tests
         /// </summary>
         internal static frmBase Hauptfenster(string Benutzer = "admin", string Passwort = "geheim")
         {
+            // Application.Exit beim Schließen eines früheren Hauptfensters hinterlässt unter Mono eine Quit-Nachricht
+            Application.DoEvents();
             NeueDatenbank();
             List<MyOleDBParameter> Werte = new List<MyOleDBParameter>
             {
