@@ -602,6 +602,7 @@ namespace Cyvolor {
 
                 #region Sperrung und Datenbankverzeichnis prüfen
                 DataTable dtSpecial = clsSQL.DS_Suchen("tblSpecial", "DBLocked, DBLockedFrom, DBFolder", "", null, null, null, true);
+                if(dtSpecial.Rows.Count == 0) { return; } // Integritätsprüfung fehlgeschlagen (Meldung kam schon): beenden
                 boDBGesperrt = Convert.ToBoolean(dtSpecial.Rows[0]["DBLocked"]);
                 strWer = dtSpecial.Rows[0]["DBLockedFrom"].ToString();
                 string strDBFolder = dtSpecial.Rows[0]["DBFolder"].ToString().Trim();
@@ -760,6 +761,7 @@ namespace Cyvolor {
                 if(tblBenutzer.Rows.Count == 0) {
                     clsMsg.show(msgTyp.Error, msgButton.Ok, "Cyvolor! - Anmeldefehler 1035", "Anmeldung verweigert, bitte Überprüfen Sie Benutzername und Kennwort!");
                     //Loginfehler
+                    Loginfehler();
                     continue;
                 }
                 iPersonenindex = Convert.ToInt32(tblBenutzer.Rows[0]["id_Benutzer"]);
@@ -990,6 +992,7 @@ namespace Cyvolor {
 
             #region Benutzerdaten in der Cyvolor!.ini sichern
             if(doUserChange) {
+                clsConfigXML.Schreiben("UserName", strBenutzerName, XMLConfig);
                 if(boPasswortSafe) {
                     string tmpCrypt = clsAES.AesEncrytToBase64(strBenutzerKennwort);
                     clsConfigXML.Schreiben("UserKey", tmpCrypt, XMLConfig);

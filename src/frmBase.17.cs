@@ -98,6 +98,7 @@ namespace Cyvolor
                     new MyOleDBParameter("lastlogin", DateTime.Now)
                 };
                 clsSQL.DS_Aendern("tblBenutzer", Benutzer_ID, anmeldung, this);
+                DBKompSafe = true; // angemeldet: beim Beenden sichern und abmelden (OnClosing)
             }
             catch (Exception ex)
             {
