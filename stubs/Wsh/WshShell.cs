@@ -35,8 +35,10 @@ namespace IWshRuntimeLibrary
 
         public void Save()
         {
-            string exec = "\"" + TargetPath + "\"";
-            if (TargetPath.EndsWith(".exe", StringComparison.OrdinalIgnoreCase)) { exec = "mono " + exec; }
+            // das Programm setzt Pfade mit "\\" zusammen: für den Eintrag in die Schreibweise dieses Systems
+            string ziel = TargetPath.Replace('\\', Path.DirectorySeparatorChar);
+            string exec = "\"" + ziel + "\"";
+            if (ziel.EndsWith(".exe", StringComparison.OrdinalIgnoreCase)) { exec = "mono " + exec; }
             StringBuilder sb = new StringBuilder();
             sb.Append("[Desktop Entry]\n");
             sb.Append("Type=Application\n");
