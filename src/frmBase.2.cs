@@ -577,7 +577,7 @@ namespace Cyvolor
             // Tag to choose between reusing the tab (1 or 2) and opening a new tab (any other
             // value).
             Rectangle R1 = new Rectangle(SenderMenueItem.Width - 37, 7, 30, SenderMenueItem.Height - 14);
-            if (R1.Contains(e.Location))
+            if (R1.Contains(ItemPunkt(SenderMenueItem)))
             {
                 if (e.Button == MouseButtons.Left) SenderMenueItem.Tag = 4;
                 else SenderMenueItem.Tag = 3;
@@ -590,6 +590,17 @@ namespace Cyvolor
             SenderMenueItem.Invalidate();
         }
 
+        /// <summary>
+        /// Mausposition relativ zum Item. Mono gibt e.Location eines ToolStripItems relativ zur
+        /// ganzen Leiste an (.NET relativ zum Item), daher aus der Cursorposition gerechnet.
+        /// </summary>
+        private static Point ItemPunkt(ToolStripItem tsi)
+        {
+            Point P = tsi.Owner.PointToClient(Control.MousePosition);
+            P.Offset(-tsi.Bounds.X, -tsi.Bounds.Y);
+            return P;
+        }
+
         private void Menue_Submenue_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             ToolStripMenuItem SenderMenueItem = (ToolStripMenuItem)sender;
@@ -597,7 +608,7 @@ namespace Cyvolor
             // Tag is used as a bool here. It is true while the pointer is over the rightmost 40
             // pixels. The item is repainted only when that changes.
             Rectangle R1 = new Rectangle(SenderMenueItem.Width - 40, 0, 40, SenderMenueItem.Height);
-            Point P = new Point(e.X, e.Y);
+            Point P = ItemPunkt(SenderMenueItem);
 
             if (R1.Contains(P))
             {
