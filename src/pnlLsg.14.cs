@@ -13,7 +13,8 @@ namespace Cyvolor
         {
             pnlLsg_Reset(false);
 
-            if (dgvThemen.SelectedCells.Count > 0) {
+            // Mono wählt die erste Zeile schon in Rows.Add, bevor deren Werte gesetzt sind: dann noch nichts anzeigen.
+            if (dgvThemen.SelectedCells.Count > 0 && dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value != null) {
                 bool bGefunden = true;
                 DSStatus = dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value.ToString();
                 int intID = Convert.ToInt32(dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[0].Value);

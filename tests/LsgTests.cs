@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Cyvolor;
+using Xunit;
+
+namespace Cyvolor.Tests
+{
+    /// <summary>
+    /// Lösungen: die Suchen von pnlLsg, Speichern eines Nicht-Redakteurs als Revision und deren Freigabe.
+    /// </summary>
+    public class LsgTests
+    {
+        /// <summary>Legt einen Datensatz an wie pnlLsgEdit_NewSafe eines Redakteurs (DS_Neu mit Dataset-Nachtrag).</summary>
+        private static int Eintrag(frmBase B, string Thema, string Text, string Kat3 = ",", string Links = ",", string Von = "admin")
+        {
+            string Rtf;
+            using (RichTextBox R = new RichTextBox { Text = Text }) { Rtf = R.Rtf.Trim(); }
+            return clsSQL.DS_Neu("tblLoesungen", new List<MyOleDBParameter>
+            {
+                new MyOleDBParameter("AccessList", ","), new MyOleDBParameter("Kategorie3_id", Kat3), new MyOleDBParameter("Stichwort", Thema),
+                new MyOleDBParameter("Loesung", Rtf), new MyOleDBParameter("Namen", ","), new MyOleDBParameter("Gruppen", ","),
+                new MyOleDBParameter("Links", Links), new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("CreateFrom", Von),
+                new MyOleDBParameter("ChangeDate", DateTime.Now), new MyOleDBParameter("ChangeFrom", Von),
+                new MyOleDBParameter("Von", Convert.ToDateTime("01.01.1900")), new MyOleDBParameter("Bis", Convert.ToDateTime("01.01.1900")),
+                new MyOleDBParameter("History", "erstellt\r\n---"), new MyOleDBParameter("Freigabe", true)
+            }, B);
+        }
+
+        private static int Index(frmBase B, string Text, params int[] Ids)
+        {
+            return clsSQL.DS_Neu("tblIndex", new List<MyOleDBParameter>
+            {
+                new MyOleDBParameter("Freigabe", true), new MyOleDBParameter("IndexText", Text), new MyOleDBParameter("Ind_Lsg", "," + string.Join(",", Ids) + ",")
+            }, B);
+        }
+
+        /// <summary>Ein privates Feld des Panels (Designer-Steuerelemente, dtIndex2).</summary>
+        private static T Feld<T>(object O, string Name) => (T)O.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(O);
+
+        private static List<int> Treffer(pnlLsg Lsg)
+        {
+            List<int> Ids = new List<int>();
+            foreach (DataGridViewRow Zeile in Lsg.dgvThemen.Rows) { Ids.Add(Convert.ToInt32(Zeile.Cells[0].Value)); }
+            Ids.Sort();
+            return Ids;
+        }
+
+        [Fact]
+        public void JedeSucheListetDieRichtigenDatensaetze()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+                int a = Eintrag(B, "Drucker", "Der Drucker druckt nicht", Kat3: ",5,");
+                int b = Eintrag(B, "Netzwerk", "Kabel prüfen", Kat3: ",5,6,", Links: ",9,", Von: "bert");
+                int c = Eintrag(B, "Mail", "Postfach voll");
+                int i1 = Index(B, "Hardware", a, b);
+                int i2 = Index(B, "Kabel", b, c);
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    // Volltext ("exakt") über den RTF-Text
+                    Lsg.pnlSuche_Volltext_txtVolltext.Text = "druckt";
+                    Feld<ComboBox>(Lsg, "pnlSuche_Volltext_cboSuchOpt").Text = "exakt";
+                    typeof(pnlLsg).GetMethod("Suche_Volltext", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Lsg, null);
+                    Assert.Equal(new List<int> { a }, Treffer(Lsg));
+
+                    // Index: erster Begriff füllt Feld 2 mit den übrigen Indizes, zweiter schneidet
+                    Assert.True(Lsg.Suche_Index(i1, -1, true));
+                    Assert.Equal(new List<int> { a, b }, Treffer(Lsg));
+                    Assert.Equal("Kabel", Assert.Single(Feld<DataTable>(Lsg, "dtIndex2").Rows.Cast<DataRow>())[0]);
+                    Assert.True(Lsg.Suche_Index(i1, i2, false));
+                    Assert.Equal(new List<int> { b }, Treffer(Lsg));
+
+                    Lsg.Kat3_SuchID = 6;
+                    Assert.True(Lsg.Suche_Kategorien());
+                    Assert.Equal(new List<int> { b }, Treffer(Lsg));
+
+                    Assert.True(Lsg.Suche_DatensatzID(c, ""));
+                    Assert.Equal(new List<int> { c }, Treffer(Lsg));
+                    Assert.Equal("lsgA", B.TabcontainerAktiv.Status);
+                    Assert.False(Lsg.Suche_DatensatzID(999, ""));
+                    Assert.Empty(Treffer(Lsg));
+
+                    Lsg.UserListe();
+                    Feld<ComboBox>(Lsg, "pnlSuche_DatumAutor_cboAutoren").Text = "bert";
+                    Assert.True(Lsg.Suche_Autoren());
+                    Assert.Equal(new List<int> { b }, Treffer(Lsg));
+
+                    Assert.True(Lsg.Suche_Dateien("Plan.pdf", 9));
+                    Assert.Equal(new List<int> { b }, Treffer(Lsg));
+
+                    // "neue Datensätze": die Ungelesenen des Benutzers
+                    clsSQL.DS_Aendern("tblBenutzer", B.Benutzer_ID, new List<MyOleDBParameter> { new MyOleDBParameter("ungelesene", "," + a + "-n," + c + "-c,") }, B);
+                    Assert.True(Lsg.Suche_NeueDS());
+                    Assert.Equal(new List<int> { a, c }, Treffer(Lsg));
+                    Assert.Equal(new List<string> { "Cyvolor! - kein Suchergebnis!" }, M.Titel);
+                }
+            }
+            finally { B.Close(); }
+        }
+    }
+}
