@@ -11,10 +11,14 @@ namespace Cyvolor
     {
         private void dgvThemen_SelectionChanged(object sender, EventArgs e)
         {
+            // Mono wählt die erste Zeile schon in Rows.Add, bevor deren Werte gesetzt sind: erst nach dem Füllen anzeigen.
+            if (dgvThemen.SelectedCells.Count > 0 && dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value == null) {
+                BeginInvoke(new EventHandler(dgvThemen_SelectionChanged), sender, e);
+                return;
+            }
             pnlLsg_Reset(false);
 
-            // Mono wählt die erste Zeile schon in Rows.Add, bevor deren Werte gesetzt sind: dann noch nichts anzeigen.
-            if (dgvThemen.SelectedCells.Count > 0 && dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value != null) {
+            if (dgvThemen.SelectedCells.Count > 0) {
                 bool bGefunden = true;
                 DSStatus = dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value.ToString();
                 int intID = Convert.ToInt32(dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[0].Value);
