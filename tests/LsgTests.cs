@@ -52,6 +52,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void JedeSucheListetDieRichtigenDatensaetze()
         {
+            Warten();
             frmBase B = TestUmgebung.Hauptfenster();
             try
             {
@@ -101,7 +102,49 @@ namespace Cyvolor.Tests
                     Assert.Equal(new List<string> { "Cyvolor! - kein Suchergebnis!" }, M.Titel);
                 }
             }
-            finally { B.Close(); }
+            finally { B.Close(); Warten(); }
+        }
+
+        /// <summary>Arbeitet die Nachrichten ab, auch das Beenden (Application.Exit) eines vorher geschlossenen Hauptfensters.</summary>
+        private static void Warten() { for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
+
+        [Fact]
+        public void AenderungEinesNichtRedakteursWirdRevisionUndNachFreigabeUebernommen()
+        {
+            Warten();
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+                int a = Eintrag(B, "Drucker", "alter Text");
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    Assert.True(Lsg.Suche_DatensatzID(a, ""));
+                    Warten();
+                    B.Benutzer_Redakteur = false;
+                    Lsg.CopyDStoEdit(false);
+                    pnlLsgEdit Edit = (pnlLsgEdit)B.TabcontainerAktiv.PanelRef("pnlLsgEdit");
+                    Edit.rxtLsg.Text = "neuer Text";
+                    Assert.True(Edit.pnlLsgEdit_ChangeSafe());
+                }
+                // Vorschlag in tblLoesungenNeu und ",id-c," in der Revisionsliste; das Original bleibt
+                string Revision = clsDataSet.Suchen("tblSpecial", "", "", B)[0]["Revision"].ToString();
+                Assert.Matches("^,[0-9]+-c,$", Revision);
+                Assert.Contains("alter Text", clsDataSet.Suchen("tblLoesungen", "tblLoesungen_id = " + a, "", B)[0]["Loesung"].ToString());
+
+                B.Benutzer_Redakteur = true;
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.No))
+                {
+                    B.RevisionenAnzeigen();
+                    Warten();
+                    pnlLsg Rev = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+                    Assert.Equal("Revision-C-lsgA", B.TabcontainerAktiv.Status);
+                    Rev.Rev_Lsg_AenderungAnnehmen();
+                }
+                Assert.Contains("neuer Text", clsDataSet.Suchen("tblLoesungen", "tblLoesungen_id = " + a, "", B)[0]["Loesung"].ToString());
+                Assert.Equal(",", clsDataSet.Suchen("tblSpecial", "", "", B)[0]["Revision"].ToString());
+            }
+            finally { B.Close(); Warten(); }
         }
     }
 }
