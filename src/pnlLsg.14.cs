@@ -468,7 +468,7 @@ namespace Cyvolor
                 //Verweis auf einen anderen Datensatz
                 int intDatensatzID = -1;
                 string strNummer = "";
-                for (int i = 20; i < strLink.Length; i++) {
+                for (int i = 24; i < strLink.Length; i++) {
                     string strZeichen = strLink.Substring(i, 1);
                     if (!int.TryParse(strZeichen, out intDatensatzID)) break;
                     strNummer += strZeichen;

@@ -866,7 +866,7 @@ namespace Cyvolor
         // ermiittelte ID
         string strLoesID = "";
 
-        for (int i = 20; i < linktext.Length; i++)
+        for (int i = 24; i < linktext.Length; i++)
         {
           string strIsInt = linktext.Substring(i, 1);
           if (!Int32.TryParse(strIsInt, out vtblLoesungen_id))
