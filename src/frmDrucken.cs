@@ -36,6 +36,8 @@ namespace Cyvolor {
             if (printDialog1.ShowDialog() == DialogResult.OK) {
                 // Both branches close the form; on OK it closes before printing starts.
                 Close();
+                // Monos Vorschau (PrintPreviewControl) lässt ihren Vorschau-Controller am Dokument stehen
+                Dokument.PrintController = new StandardPrintController();
                 Dokument.Print();
             } else {
                 Close();
