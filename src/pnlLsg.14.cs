@@ -11,6 +11,11 @@ namespace Cyvolor
     {
         private void dgvThemen_SelectionChanged(object sender, EventArgs e)
         {
+            // Mono wählt die erste Zeile schon in Rows.Add, bevor deren Werte gesetzt sind: erst nach dem Füllen anzeigen.
+            if (dgvThemen.SelectedCells.Count > 0 && dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value == null) {
+                BeginInvoke(new EventHandler(dgvThemen_SelectionChanged), sender, e);
+                return;
+            }
             pnlLsg_Reset(false);
 
             if (dgvThemen.SelectedCells.Count > 0) {
@@ -463,7 +468,7 @@ namespace Cyvolor
                 //Verweis auf einen anderen Datensatz
                 int intDatensatzID = -1;
                 string strNummer = "";
-                for (int i = 20; i < strLink.Length; i++) {
+                for (int i = 24; i < strLink.Length; i++) {
                     string strZeichen = strLink.Substring(i, 1);
                     if (!int.TryParse(strZeichen, out intDatensatzID)) break;
                     strNummer += strZeichen;
