@@ -300,19 +300,19 @@ namespace Cyvolor
             else if (Convert.ToInt32(strVerknuepfung[2]) == 5) {
                 AnzeigeAus3 = E_Tel_2;
             }
-            else if (Convert.ToInt32(strVerknuepfung[2]) == 5) {
+            else if (Convert.ToInt32(strVerknuepfung[2]) == 6) {
                 AnzeigeAus3 = E_Mob_2;
             }
-            else if (Convert.ToInt32(strVerknuepfung[2]) == 5) {
+            else if (Convert.ToInt32(strVerknuepfung[2]) == 7) {
                 AnzeigeAus3 = E_Fax_2;
             }
-            else if (Convert.ToInt32(strVerknuepfung[2]) == 5) {
+            else if (Convert.ToInt32(strVerknuepfung[2]) == 8) {
                 AnzeigeAus3 = E_Mail_2;
             }
-            else if (Convert.ToInt32(strVerknuepfung[2]) == 6) {
+            else if (Convert.ToInt32(strVerknuepfung[2]) == 9) {
                 AnzeigeAus3 = E_Zusatz1;
             }
-            else if (Convert.ToInt32(strVerknuepfung[2]) == 7) {
+            else if (Convert.ToInt32(strVerknuepfung[2]) == 10) {
                 AnzeigeAus3 = E_Zusatz2;
             }
 

@@ -274,6 +274,9 @@ namespace Cyvolor
                         case "StrassePrivat":
                             Pers_StrassePrivat = parKontakt.Wert.ToString();
                             break;
+                        case "StrasseNrPrivat":
+                            Pers_StrasseNrPrivat = parKontakt.Wert.ToString();
+                            break;
                         case "ZusatzStrassePrivat":
                             Pers_ZusatzStrassePrivat = parKontakt.Wert.ToString();
                             break;

@@ -330,7 +330,7 @@ namespace Cyvolor
                         }
                         if ((dResult[i]["Strasse"].ToString() != "") && (!this.pnlTab_pnlD_cboStrasse.Items.Contains(dResult[i]["Strasse"].ToString())))
                         {
-                            this.pnlTab_pnlD_cboStrasse.Items.Add(dResult[i][""].ToString());
+                            this.pnlTab_pnlD_cboStrasse.Items.Add(dResult[i]["Strasse"].ToString());
                         }
                         if ((dResult[i]["PLZ"].ToString() != "") && (!this.pnlTab_pnlD_cboPLZ.Items.Contains(dResult[i]["PLZ"].ToString())))
                         {

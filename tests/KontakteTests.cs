@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Cyvolor;
+using Xunit;
+
+namespace Cyvolor.Tests
+{
+    /// <summary>
+    /// Kontakte: Kontaktsuche (pnlPers), Kontaktimport (pnlPersImport), Statistik (pnlStatistik),
+    /// Gruppenbearbeitung (pnlPersGruppe) und Kontaktbearbeitung (pnlPersEdit).
+    /// </summary>
+    public class KontakteTests
+    {
+        private static readonly string[] Textspalten = { "Anrede", "Titel", "Vorname", "Firma", "Abteilung", "FaPosition", "PLZ", "Ort", "Land", "Strasse",
+            "StrasseNr", "Raum", "Homepage", "Fax", "Zusatz1", "StrassePrivat", "StrasseNrPrivat", "ZusatzStrassePrivat", "PLZprivat", "OrtPrivat", "LandPrivat",
+            "HomepagePrivat", "Fax2", "Zusatz2", "Foto", "Bemerkung", "Historie", "CreateFrom", "ChangeFrom", "ChangeLog" };
+        private static readonly string[] Listenspalten = { "Mail", "Telefon1", "Mobil", "Mail2", "Telefon2", "MobilPrivat", "LinksP", "AccessList" };
+
+        /// <summary>Kontakt wie ihn pnlPersEdit speichert; Werte als "Spalte=Wert".</summary>
+        private static int Kontakt(frmBase B, string Name, string Gruppen, params string[] Werte)
+        {
+            Dictionary<string, string> W = Werte.Select(x => x.Split(new[] { '=' }, 2)).ToDictionary(x => x[0], x => x[1]);
+            List<MyOleDBParameter> P = new List<MyOleDBParameter> { new MyOleDBParameter("Name", Name), new MyOleDBParameter("Gruppen", Gruppen),
+                new MyOleDBParameter("Geburtstag", new DateTime(1900, 1, 1)), new MyOleDBParameter("Freigabe", true),
+                new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("ChangeDate", DateTime.Now) };
+            foreach (string S in Textspalten) P.Add(new MyOleDBParameter(S, W.ContainsKey(S) ? W[S] : ""));
+            foreach (string S in Listenspalten) P.Add(new MyOleDBParameter(S, W.ContainsKey(S) ? W[S] : ","));
+            return clsSQL.DS_Neu("tblNamen", P, B);
+        }
+
+        /// <summary>Gruppe1 -> Gruppe2 -> Gruppe3; gibt die Id der Gruppe3.</summary>
+        private static int Gruppe(frmBase B, string Name)
+        {
+            int G1 = clsSQL.DS_Neu("tblGruppen1", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe1", "Firmen") }, B);
+            int G2 = clsSQL.DS_Neu("tblGruppen2", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe2", "Kunden"), new MyOleDBParameter("Gruppe1_id", G1) }, B);
+            return clsSQL.DS_Neu("tblGruppen3", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe3", Name), new MyOleDBParameter("Gruppe2_id", G2) }, B);
+        }
+
+        /// <summary>Legt ein Panel wie frmBase in den aktiven Tab und setzt den Status.</summary>
+        private static T Panel<T>(frmBase B, T Pnl, string Status) where T : UserControl
+        {
+            B.TabcontainerAktiv.RemoveAllPanels();
+            Pnl.Location = new System.Drawing.Point(0, 0);
+            Pnl.Size = B.TabcontainerAktiv.ClientSize;
+            B.TabcontainerAktiv.Controls.Add(Pnl);
+            Pnl.Show();
+            Pnl.BringToFront();
+            B.TabcontainerAktiv.Status = Status;
+            Application.DoEvents();
+            return Pnl;
+        }
+
+        /// <summary>
+        /// Schließt das Hauptfenster. Sein OnClosing ruft Application.Exit; unter Mono beendet die dabei gesendete
+        /// Quit-Meldung sonst die nächste modale Schleife (den Ladebildschirm des nächsten Hauptfensters).
+        /// </summary>
+        private static void Schliessen(frmBase B)
+        {
+            B.Close();
+            Application.DoEvents();
+        }
+
+        /// <summary>Steuerelement eines Panels nach seinem Namen.</summary>
+        private static T Feld<T>(Control C, string Name) where T : Control
+        {
+            return (T)C.Controls.Find(Name, true)[0];
+        }
+
+        private static string Wert(frmBase B, int Id, string Spalte)
+        {
+            return clsDataSet.Suchen("tblNamen", "tblNamen_id = " + Id, "", B)[0][Spalte].ToString();
+        }
+
+        [Fact]
+        public void KontaktsucheFindetNachNamenUndMeldetLeereSuche()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int Id = Kontakt(B, "Mustermann", ",", "Vorname=Erika");
+                Kontakt(B, "Beispiel", ",");
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    pnlPers P = Panel(B, new pnlPers(B, B.TabcontainerAktiv), "perS");
+                    P.txtNamen.Text = "muster";
+                    Assert.True(P.pnlPers_Suchen());
+                    Assert.Equal(Id.ToString(), P.pnlPers_IDSammeln());
+                    Assert.Equal("Erika", P.dgvNamen.Rows[0].Cells["dgvNamen_colVorname"].Value);
+
+                    P.txtNamen.Text = "xyz";
+                    Assert.False(P.pnlPers_Suchen());
+                    Assert.Equal(0, P.dgvNamen.RowCount);
+                    Assert.Equal(new[] { "Cyvolor! - keine Kontakte!" }, M.Titel);
+                }
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
+        public void GruppensucheLaedtDieKontakteDerGruppeInDieGruppenbearbeitung()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int G = Gruppe(B, "Team A");
+                int A = Kontakt(B, "Alpha", "," + G + ",", "Firma=Beta AG", "Strasse=Hauptstr");
+                int C = Kontakt(B, "Clausen", "," + G + ",", "Firma=Gamma KG");
+                Kontakt(B, "Außen", ",");
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    pnlPers P = Panel(B, new pnlPers(B, B.TabcontainerAktiv), "perS");
+                    Assert.True(P.pnlPers_GruppeSuchen(G, false));
+                    Assert.Equal("grp3S", B.TabcontainerAktiv.Status);
+                    Assert.Equal(A + "," + C, P.pnlPers_IDSammeln());
+
+                    // "alle Datensätze bearbeiten" -> pnlPersGruppe; ReLoad wie nach dem Löschen (bgwDel_RunWorkerCompleted)
+                    pnlPersGruppe PG = new pnlPersGruppe(B, B.TabcontainerAktiv);
+                    PG.pnlPersGruppeLoad(P.dgvNamen);
+                    Assert.Equal(new object[] { A, C }, PG.dgvPers.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                    Assert.Equal(new object[] { "Beta AG", "Gamma KG" }, Feld<ComboBox>(PG, "pnlTab_pnlD_cboFa").Items.Cast<object>());
+                    PG.pnlPersGruppeReLoad();
+                    Assert.Equal(new object[] { "Hauptstr" }, Feld<ComboBox>(PG, "pnlTab_pnlD_cboStrasse").Items.Cast<object>());
+                }
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
+        public void ImportSchreibtDieKontakteDerCsvDateiInDieZielgruppe()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            string Datei = Path.Combine(Path.GetTempPath(), "Kontakte_" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(Datei, "Name;Vorname;Firma;Mailadresse(D);Telefon(D)\nAlpha;Anna;Beta AG;anna@example.org;0301\n"
+                + "Brause;Bernd;Beta AG;bernd@example.org;0302\nClausen;Clara;Gamma KG;clara@example.org;0303\n");
+            try
+            {
+                int G = Gruppe(B, "Import");
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    pnlPersImport P = Panel(B, new pnlPersImport(B, B.TabcontainerAktiv), "perI");
+                    Assert.True(P.DateiLaden(Datei));
+                    Assert.Equal(-1, P.DatenImportStart());     // noch keine Zielgruppe
+                    P.lblGruppen.Text = "Firmen  -> Kunden  -> Import";
+                    P.lblGruppen.Tag = G;
+                    Assert.Equal(3, P.DatenImportStart());
+                    Assert.Equal(new[] { "Cyvolor! - keine Zielgruppe", "Cyvolor! - Import beendet" }, M.Titel);
+                }
+                System.Data.DataRow[] Rows = clsDataSet.Suchen("tblNamen", "Gruppen = '," + G + ",'", "Name ASC", B);
+                Assert.Equal(new[] { "Alpha", "Brause", "Clausen" }, Rows.Select(r => r["Name"].ToString()));
+                Assert.Equal(",clara@example.org,", Rows[2]["Mail"].ToString());
+                Assert.Equal(",0303,", Rows[2]["Telefon1"].ToString());
+            }
+            finally { Schliessen(B); File.Delete(Datei); }
+        }
+
+        [Fact]
+        public void StatistikZeigtDieAnzahlDerEintraege()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                Kontakt(B, "Alpha", ",");
+                Kontakt(B, "Beta", ",");
+                pnlStatistik S = Panel(B, new pnlStatistik(B, B.TabcontainerAktiv), "stat");
+                S.Suchen();
+                Dictionary<string, string> Anzahl = S.dgvStatistik.Rows.Cast<DataGridViewRow>().ToDictionary(r => r.Cells[0].Value.ToString(), r => r.Cells[1].Value.ToString());
+                Assert.Equal("2", Anzahl["Kontakte"]);
+                Assert.Equal("1", Anzahl["Benutzer"]);
+                Assert.Equal("0", Anzahl["Datensätze"]);
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
+        public void KontaktanzeigeZeigtDiePrivatenFelderDerDrittenSpalte()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                List<MyOleDBParameter> K = new List<MyOleDBParameter> { new MyOleDBParameter("Name", "Alpha"), new MyOleDBParameter("Vorname", "Anna"),
+                    new MyOleDBParameter("MobilPrivat", ",0170,"), new MyOleDBParameter("Mail2", ",a@example.org,"), new MyOleDBParameter("Zusatz2", "Z2") };
+                // Codes der dritten Spalte wie pnlConfig sie schreibt: 6 Mobil(p), 8 E-Mail(p), 10 Zusatz privat
+                B.Benutzer_KontaktAnzeige = "0,0,6,";
+                Assert.Equal("Alpha, Anna (0170)", B.KontaktAnzeigeLang(K, -1));
+                B.Benutzer_KontaktAnzeige = "0,0,8,";
+                Assert.Equal("Alpha, Anna (a@example.org)", B.KontaktAnzeigeLang(K, -1));
+                B.Benutzer_KontaktAnzeige = "0,0,10,";
+                Assert.Equal("Alpha, Anna (Z2)", B.KontaktAnzeigeLang(K, -1));
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
+        public void KontaktAusDerListeZeigtDiePrivateHausnummer()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "lsgN-perN");
+                    List<MyOleDBParameter> K = new List<MyOleDBParameter> { new MyOleDBParameter("Name", "Alpha"), new MyOleDBParameter("StrassePrivat", "Gartenweg"),
+                        new MyOleDBParameter("StrasseNrPrivat", "12a"), new MyOleDBParameter("Gruppen", ","), new MyOleDBParameter("LinksP", ","),
+                        new MyOleDBParameter("Mail", ","), new MyOleDBParameter("Mail2", ","), new MyOleDBParameter("Telefon1", ","), new MyOleDBParameter("Telefon2", ","),
+                        new MyOleDBParameter("Mobil", ","), new MyOleDBParameter("MobilPrivat", ","), new MyOleDBParameter("AccessList", ",") };
+                    E.KontaktSuche(K, -1, false, false);
+                    Assert.Equal("Gartenweg", Feld<ComboBox>(E, "pnlTab_pnlP_cboStrasse").Text);
+                    Assert.Equal("12a", E.pnlTab_pnlP_txtStrasseNr.Text);
+                }
+            }
+            finally { Schliessen(B); }
+        }
+    }
+}
