@@ -362,7 +362,7 @@ namespace Cyvolor
                     // The shortcut name is built from the executable's major version; major 5
                     // gives "Cyvolor!_V5.lnk" in the user's Startup folder. pnlConfig_Safe creates it
                     // under the same name.
-                    FileInfo fileInfo = new FileInfo(Environment.GetFolderPath(Environment.SpecialFolder.Startup) + "\\Cyvolor!_V" + FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileMajorPart + ".lnk");
+                    FileInfo fileInfo = new FileInfo(AutostartOrdner() + "\\Cyvolor!_V" + FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileMajorPart + ".lnk");
                     if (fileInfo.Exists)
                     {
                         chkAutostart.Checked = true;
@@ -485,26 +485,26 @@ namespace Cyvolor
                     if (!flag2)
                         cboKontaktDetails3.Text = "Telefon(p)";
                 }
-                else if (Convert.ToInt32(array2[2]) == 5)
+                else if (Convert.ToInt32(array2[2]) == 6)
                 {
                     if (!flag2)
                         cboKontaktDetails3.Text = "Mobil(p)";
                 }
-                else if (Convert.ToInt32(array2[2]) == 5)
+                else if (Convert.ToInt32(array2[2]) == 7)
                 {
                     if (!flag2)
                         cboKontaktDetails3.Text = "Fax(p)";
                 }
-                else if (Convert.ToInt32(array2[2]) == 5)
+                else if (Convert.ToInt32(array2[2]) == 8)
                 {
                     if (!flag2)
                         cboKontaktDetails3.Text = "E-Mail(p)";
                 }
-                else if (Convert.ToInt32(array2[2]) == 6)
+                else if (Convert.ToInt32(array2[2]) == 9)
                 {
                     cboKontaktDetails3.Text = Basisform.ZusatzD;
                 }
-                else if (Convert.ToInt32(array2[2]) == 7 && !flag2)
+                else if (Convert.ToInt32(array2[2]) == 10 && !flag2)
                 {
                     cboKontaktDetails3.Text = Basisform.ZusatzP;
                 }
@@ -586,6 +586,18 @@ namespace Cyvolor
             cboKontaktDetails3.Text = "";
             chkWebUpdate.Checked = false;
             chkWebUpdate.Enabled = false;
+        }
+
+        /// <summary>
+        /// Autostart-Ordner des Benutzers; wo das System keinen Startup-Ordner kennt (Linux: ""),
+        /// der freedesktop-Autostart-Ordner ~/.config/autostart.
+        /// </summary>
+        private static string AutostartOrdner()
+        {
+            string ordner = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
+            if (ordner == "")
+                ordner = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "autostart")).FullName;
+            return ordner;
         }
 
         /// <summary>
@@ -714,7 +726,7 @@ namespace Cyvolor
             // only if the box is checked. A failed delete warns and moves on to the next file.
             if (!frmBase.Portabel)
             {
-                string startupOrdner = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
+                string startupOrdner = AutostartOrdner();
                 foreach (FileInfo verknuepfung in new DirectoryInfo(startupOrdner).GetFiles())
                 {
                     if (verknuepfung.Name.StartsWith("Cyvolor!"))

@@ -82,6 +82,7 @@ namespace Cyvolor
                     clsSQL.DS_LeereTabelle("tblLoginfehler", Basisform);
                     clsSQL.DS_ResetAutowert("tblLoginfehler", "Loginfehler_id", Basisform);
                     this.pnlUser_dgvLF.Rows.Clear();
+                    Basisform.ds.Tables["tblLoginfehler"].Rows.Clear();
                     Basisform.MsgShow(msgTyp.OK, msgButton.None, "Cyvolor! - Löschen erfolgreich!", "Es wurden alle Eintäge gelöscht!");
                 }
                 catch (Exception ex)

@@ -309,7 +309,7 @@ namespace Cyvolor
                     }
                     else if (KategorieIst == false)
                     {
-                        if ((Duplikat(false, 2, id, -1, neuerKatName, false)) == true)
+                        if ((Duplikat(false, 1, id, -1, neuerKatName, false)) == true)
                         {
                             Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Gruppe schon vorhanden!", "Eine solche Gruppe1 gibt es bereits!");
                             this.Refresh();

@@ -263,15 +263,9 @@ namespace Cyvolor
 
 							if ((int)Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Datensatz löschen?", "Der Kontakt-Vorschlag \"" + strTemp2 + "\" ist nicht korrekt.\r\nSoll er gelöscht werden?") == 0)
 							{
-								string strFehler = "";
-								if (!Basisform.KontaktLoeschen(Convert.ToInt32(DatenTabelle.Rows[i]["tblNamenNeu_id"]), false, this, false, false, out strFehler))
-								{
-									Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Fehler beim Löschen des Kontakt-Vorschlages", strFehler);
-								}
-								else
-								{
-									intEntf++;
-								}
+								OleDbCommand Cmd = new OleDbCommand("Delete from tblNamenNeu where tblNamenNeu_id = " + Convert.ToInt32(DatenTabelle.Rows[i]["tblNamenNeu_id"]).ToString(), clsSQL.ConnDB);
+								Cmd.ExecuteNonQuery();
+								intEntf++;
 							}
 						}
 					}

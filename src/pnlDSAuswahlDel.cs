@@ -1573,7 +1573,6 @@ namespace Cyvolor
         /// </summary>
         internal Boolean pnlDSAuswahl_LoeschenRevChange(int DSID)
         {
-            string strDSIDR = DSID.ToString() + "-c";
             string strTemp = string.Empty;
 
             // namen-, link, index-ids bestimmen
@@ -1595,6 +1594,8 @@ namespace Cyvolor
             }
 
             rev_lsgID = Convert.ToInt32(dtLsgNeu.Rows[0]["tblLoesungenNeu_id"]);
+            // Der Revisionseintrag "-c" trägt die tblLoesungenNeu_id.
+            string strDSIDR = rev_lsgID.ToString() + "-c";
             string[] linkP = dtLsgNeu.Rows[0]["Links"].ToString().Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
             string[] namenP = dtLsgNeu.Rows[0]["Namen"].ToString().Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
             // The history text is taken from the proposal row, and the note with date, time and
@@ -1691,9 +1692,7 @@ namespace Cyvolor
 
                 //Lösung von neu in Alt Index
                 List<MyOleDBParameter> param2 = new List<MyOleDBParameter>();
-                // The proposal's index links are looked up with the original record id, not with
-                // rev_lsgID.
-                param2.Add(new MyOleDBParameter("tblLoesungenNeu_id", DSID));
+                param2.Add(new MyOleDBParameter("tblLoesungenNeu_id", rev_lsgID));
                 DataTable dtInfo = clsSQL.DS_Suchen("tblIndexAdd", "tblIndexAdd_id", "tblLoesungenNeu_id =  ?", param2, null, Basisform, false);
                 if (dtInfo != null)
                 {
