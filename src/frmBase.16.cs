@@ -662,7 +662,9 @@ namespace Cyvolor
         {
             if (frmBaseSpeicherform != null)
             {
-                if (frmBaseSpeicherform.InvokeRequired)
+                // Gefragt wird die Basisform: das Statusformular hat vor ShowDialog noch kein Handle, ein schneller
+                // Worker schlösse es sonst aus seinem Thread, bevor es gezeigt wird (ShowDialog: ObjectDisposedException).
+                if (InvokeRequired)
                 {
                     delSpeicherformClose method = SpeicherformClose;
                     var objArray = new object[0];
@@ -671,7 +673,8 @@ namespace Cyvolor
                 }
 
                 frmBaseSpeicherform.Close();
-                frmBaseSpeicherform.Dispose();
+                // Unter Mono setzt FormClosed des Statusformulars (frmBaseSpeicherform = null) schon in Close
+                frmBaseSpeicherform?.Dispose();
             }
             else
                 SEnde();

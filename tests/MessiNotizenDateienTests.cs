@@ -39,7 +39,14 @@ namespace Cyvolor.Tests
             return Basis;
         }
 
-        private static void Warten(int n = 20)
+        // Gibt das Hauptfenster frei, ohne es zu schließen: OnClosing ruft Application.Exit, danach endet unter Mono
+        // jede weitere modale Schleife (der Splash des nächsten Tests) sofort.
+        internal static void Ende(frmBase Basis)
+        {
+            Basis.Dispose();
+        }
+
+        internal static void Warten(int n = 20)
         {
             for (int i = 0; i < n; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
         }
@@ -79,7 +86,7 @@ namespace Cyvolor.Tests
                 Assert.False(B.MessiAlarm);
                 Assert.Empty(M.Titel);
             }
-            finally { A.Close(); B.Close(); }
+            finally { Ende(A); Ende(B); }
         }
     
         [Fact]
@@ -110,7 +117,115 @@ namespace Cyvolor.Tests
                 Assert.Equal(0, clsSQL.DS_Suchen("tblNotizen", "tblNotizen_id", "tblNotizen_id = " + Notiz.pnlNotizID).Rows.Count);
                 Assert.Equal(new[] { "Cyvolor! - Notiz löschen?" }, M.Titel);
             }
-            finally { Basis.Close(); }
+            finally { Ende(Basis); }
+        }
+    
+        // Legt einen Datensatz an, wie ihn pnlLsgEdit speichert (Texte, Listen, Freigabe).
+        internal static int Datensatz(frmBase Basis, string Stichwort, string Links = ",")
+        {
+            return clsSQL.DS_Neu("tblLoesungen", new List<MyOleDBParameter>
+            {
+                new MyOleDBParameter("Stichwort", Stichwort), new MyOleDBParameter("Loesung", "Text zu " + Stichwort), new MyOleDBParameter("Kategorie3_id", ","),
+                new MyOleDBParameter("Namen", ","), new MyOleDBParameter("Gruppen", ","), new MyOleDBParameter("Links", Links), new MyOleDBParameter("AccessList", ","),
+                new MyOleDBParameter("History", ""), new MyOleDBParameter("Kurztext", ""), new MyOleDBParameter("Freigabe", true),
+                new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("CreateFrom", "admin"), new MyOleDBParameter("ChangeDate", DateTime.Now),
+                new MyOleDBParameter("ChangeFrom", "admin"), new MyOleDBParameter("Von", new DateTime(1900, 1, 1)), new MyOleDBParameter("Bis", new DateTime(1900, 1, 1))
+            }, Basis);
+        }
+
+        // Beantwortet Meldungen wie TestUmgebung.Meldungen, führt aber vor der Antwort auf die Dateiüberwachung
+        // die Bearbeitung des Benutzers aus.
+        private static Timer Bearbeiter(Action Bearbeiten, List<string> Titel)
+        {
+            Timer Uhr = new Timer { Interval = 50 };
+            Uhr.Tick += (s, e) =>
+            {
+                foreach (frmMessagebox Box in Application.OpenForms.OfType<frmMessagebox>().Where(f => f.Visible).ToList())
+                {
+                    Titel.Add(Box.lblTitel.Text + ((Label)typeof(frmMessagebox).GetField("lblText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Box)).Text);
+                    if (Box.lblTitel.Text.Contains("Dateiüberwachung")) Bearbeiten();
+                    Box.msgResult = cyvolorResult.Yes;
+                    Box.Close();
+                }
+            };
+            Uhr.Start();
+            return Uhr;
+        }
+
+        [Fact]
+        public void DateiWirdAngehaengtGeoeffnetGeaendertExportiertUndGeloescht()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            List<string> Titel = new List<string>();
+            Timer Uhr = Bearbeiter(() => File.AppendAllText(Path.Combine(Basis.DateiCache.FullName, "Notiz.txt"), " geändert"), Titel);
+            try
+            {
+                string Quelle = Path.Combine(Path.GetTempPath(), "Notiz.txt");
+                File.WriteAllText(Quelle, "erste Fassung");
+                int DateiId = Basis.DateiNeuDB(Quelle, "Notiz.txt", true, false, true, -1, ",");
+                int DsId = Datensatz(Basis, "Dateitest", "," + DateiId + ",");
+                DataRow Alt = clsSQL.DS_Suchen("tblLinks", "CRC, LinkDatei, ChangeDate", "tblLinks_id = " + DateiId).Rows[0];
+                string CrcAlt = Alt["CRC"].ToString(), Gespeichert = Basis.DateiPfad + Alt["LinkDatei"];
+
+                // öffnen: entschlüsselt in den Datei-Cache. Die Übergabe an das System (Process.Start mit
+                // ShellExecute) scheitert unter Mono hier; die Überwachung übernimmt danach, was der Worker ihr übergibt.
+                Basis.DateiOeffnen(DateiId, true, true);
+                Warten();
+                string Kopie = Path.Combine(Basis.DateiCache.FullName, "Notiz.txt");
+                Assert.Equal("erste Fassung", File.ReadAllText(Kopie));
+                var Rueckgabe = new System.Collections.Hashtable { { "LsgDoku", true }, { "sZiel", Kopie }, { "sQuelle", Gespeichert },
+                    { "sDateiname", "Notiz.txt" }, { "intDateiID", DateiId }, { "dateSpeicherDatumAlt", Alt["ChangeDate"] } };
+                Rufe(Basis, "frmBase_bgwFileOpen_RunWorkerCompleted", Basis.frmBase_bgwFileOpen, new System.ComponentModel.RunWorkerCompletedEventArgs(Rueckgabe, null, false));
+                Assert.True(Titel.Any(t => t.StartsWith("Cyvolor! - Datei aktualisiert!")), string.Join("|", Titel));
+                DataTable Neu = clsSQL.DS_Suchen("tblLinks", "CRC, History", "tblLinks_id = " + DateiId);
+                Assert.NotEqual(CrcAlt, Neu.Rows[0]["CRC"].ToString());
+                Assert.Equal(Basis.DateiCRCstring(Gespeichert), Neu.Rows[0]["CRC"].ToString());
+                Assert.Contains("Datei editiert", Neu.Rows[0]["History"].ToString());
+
+                // in einen Ordner speichern
+                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                string Ordner = Path.Combine(Path.GetTempPath(), "CyvolorExport_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Ordner);
+                Basis.DateiSpeichern(new System.Collections.Hashtable { { "strQuelle", Gespeichert }, { "strZiel", Path.Combine(Ordner, "Notiz.txt") } });
+                Warten();
+                Assert.Equal("erste Fassung geändert", File.ReadAllText(Path.Combine(Ordner, "Notiz.txt")));
+
+                // löschen mit der Zeile des Datei-Index (wie pnlAdminDB)
+                DataGridView Liste = new DataGridView { AllowUserToAddRows = false };
+                Liste.Columns.Add("id", "id");
+                Liste.Rows.Add(DateiId);
+                Basis.frmBaseSpeicherform = new frmSpeichern(Basis);
+                Basis.frmBase_bgwFileDel.RunWorkerAsync(new System.Collections.Hashtable { { "int32FileID", DateiId }, { "dgvRow", Liste.Rows[0] } });
+                Basis.frmBaseSpeicherform.ShowDialog();
+                Warten();
+                Assert.Equal(0, Liste.Rows.Count);
+                Assert.False(File.Exists(Gespeichert));
+                Assert.Equal(0, clsSQL.DS_Suchen("tblLinks", "tblLinks_id", "tblLinks_id = " + DateiId).Rows.Count);
+                Assert.Equal(",", clsSQL.DS_Suchen("tblLoesungen", "Links", "tblLoesungen_id = " + DsId).Rows[0]["Links"].ToString());
+            }
+            finally { Uhr.Stop(); Ende(Basis); }
+        }
+
+        [Fact]
+        public void VeraenderteGespeicherteDateiWirdVonDerCRCPruefungAbgewiesen()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                string Quelle = Path.Combine(Path.GetTempPath(), "Brief.txt");
+                File.WriteAllText(Quelle, "Inhalt");
+                int DateiId = Basis.DateiNeuDB(Quelle, "Brief.txt", true, false, true, -1, ",");
+                Assert.True(DateiId > 0, string.Join("|", M.Titel));
+                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                string Gespeichert = Basis.DateiPfad + clsSQL.DS_Suchen("tblLinks", "LinkDatei", "tblLinks_id = " + DateiId).Rows[0]["LinkDatei"];
+                File.AppendAllText(Gespeichert, "x");
+                Basis.DateiOeffnen(DateiId, false, true);
+                Warten();
+                Assert.Equal(new[] { "Cyvolor! - Dateifehler!" }, M.Titel);
+                Assert.False(File.Exists(Path.Combine(Basis.DateiCache.FullName, "Brief.txt")));
+            }
+            finally { Ende(Basis); }
         }
     }
 }
