@@ -300,19 +300,19 @@ namespace Cyvolor
                 }
             }
             /// <summary>
-            /// Collapsed nodes show the grey bullet and expanded nodes the orange one. Both keys
-            /// must exist in trv_ImageList; the designer registers only the _16 names there.
+            /// Collapsed nodes show the grey bullet and expanded nodes the orange one, with the keys
+            /// of trv_ImageList.
             /// </summary>
             private void trvKat_AfterCollapse(object sender, TreeViewEventArgs e)
             {
-                e.Node.ImageKey = "BulletGrey_8";
-                e.Node.SelectedImageKey = "BulletGrey_8";
+                e.Node.ImageKey = "BulletGrey_16.png";
+                e.Node.SelectedImageKey = "BulletGrey_16.png";
                 trvKat.Refresh();
             }
             private void trvKat_AfterExpand(object sender, TreeViewEventArgs e)
             {
-                e.Node.ImageKey = "BulletOrange_8.png";
-                e.Node.SelectedImageKey = "BulletOrange_8.png";
+                e.Node.ImageKey = "BulletOrange_16.png";
+                e.Node.SelectedImageKey = "BulletOrange_16.png";
                 trvKat.Update();
             }
             
@@ -1054,9 +1054,7 @@ namespace Cyvolor
                                         text = kategorie1 + "  -> " + kategorie2 + "  -> " + text;
                                         dgvKatNeu.Rows.Add(id, text, false);
                                         dgvKatNeu.Rows[dgvKatNeu.RowCount - 1].Cells[1].ToolTipText = text;
-                                        // This grid is sorted by column 2, the boolean, where the
-                                        // other category grid is sorted by the path in column 1.
-                                        dgvKatNeu.Sort(dgvKatNeu.Columns[2], System.ComponentModel.ListSortDirection.Ascending);
+                                        dgvKatNeu.Sort(dgvKatNeu.Columns[1], System.ComponentModel.ListSortDirection.Ascending);
                                         dgvKatNeu.ClearSelection();
                                     }
                                 }

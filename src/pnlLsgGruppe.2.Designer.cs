@@ -440,7 +440,7 @@ namespace Cyvolor
 
         private void pnlTab_pnlKontakte_VisibleChanged(object sender, System.EventArgs e)
         {
-            pnlTab_pnlKat_MS_tsiReset.Enabled = pnlTab_pnlKontakte.Visible;
+            pnlTab_pnlKontakte_MS_tsiReset.Enabled = pnlTab_pnlKontakte.Visible;
             pnlTab_pnlKontakte_MS_tsiGo.Enabled = pnlTab_pnlKontakte.Visible;
         }
 

@@ -541,8 +541,9 @@ namespace Cyvolor
             }
 
             // Tabellenwerte alphabetisch sortieren
-            pnlTab_pnlDateien_dgvCurr.Sort(pnlTab_pnlDateien_dgvCurr.Columns[1], ListSortDirection.Ascending);
-            pnlTab_pnlKontakte_dgvCurr.Sort(pnlTab_pnlKontakte_dgvCurr.Columns[1], ListSortDirection.Ascending);
+            // Dateien und Kontakte haben in Spalte 1 das Bild, der Text steht in Spalte 2
+            pnlTab_pnlDateien_dgvCurr.Sort(pnlTab_pnlDateien_dgvCurr.Columns[2], ListSortDirection.Ascending);
+            pnlTab_pnlKontakte_dgvCurr.Sort(pnlTab_pnlKontakte_dgvCurr.Columns[2], ListSortDirection.Ascending);
             pnlTab_pnlIndex_dgvCurr.Sort(pnlTab_pnlIndex_dgvCurr.Columns[1], ListSortDirection.Ascending);
             pnlTab_pnlKat_dgvCurr.Sort(pnlTab_pnlKat_dgvCurr.Columns[1], ListSortDirection.Ascending);
             pnlTab_pnlACL_dgvCurr.Sort(pnlTab_pnlACL_dgvCurr.Columns[1], ListSortDirection.Ascending);

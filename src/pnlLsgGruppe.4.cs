@@ -91,13 +91,13 @@ namespace Cyvolor
                 if (Convert.ToInt32(pnlTab_pnlKontakte_dgvNew.Rows[i].Cells[0].Value) == -1)
                 {
                     xTabID = Basisform.KontaktNeu((System.Collections.Generic.List<MyOleDBParameter>)pnlTab_pnlKontakte_dgvNew.Rows[i].Tag);
-                    // If one new contact can't be created, the result is left as the empty string.
-                    // RunWorkerCompleted reads that as "nothing saved" and only resets the cursor.
+                    // If one new contact can't be created, the save stops with the result "".
                     if (xTabID == -1)
                     {
                         Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherabbruch!", "Es konnten nicht alle neuen Kontakte gespeichert werden, Speichern wird abgebrochen!");
                         e.Result = xResult;
                         Basisform.bgwStop(bgwSafeKontakte);
+                        return;
                     }
                     else
                     {
@@ -237,6 +237,7 @@ namespace Cyvolor
                                 xResult = xIst.ToString() + " von " + xZiel.ToString();
                                 e.Result = xResult;
                                 Basisform.bgwStop(bgwSafeKontakte);
+                                return;
                             }
                         }
                     }

@@ -91,6 +91,7 @@ namespace Cyvolor
                                     Ergebnis = ChangeCount.ToString() + " von " + CheckCount.ToString();
                                     e.Result = Ergebnis;
                                     Basisform.bgwStop(bgwSafeGruppen);
+                                    return;
                                 }
                             }
                         }
@@ -261,6 +262,7 @@ namespace Cyvolor
                                     Ergebnis = ChangeCount.ToString() + " von " + CheckCount.ToString();
                                     e.Result = Ergebnis;
                                     Basisform.bgwStop(bgwSafeGruppen);
+                                    return;
                                 }
 
                                 // Leserichtlinien anpassen
@@ -328,7 +330,8 @@ namespace Cyvolor
             // the saved state and not the pending edits.
             pnlLsgGruppe_DatenLoad(false, false, false, false, true);
 
-            // Lupenbild-Datensatzberechtigung anpassen
+            // Lupenbild-Datensatzberechtigung anpassen (nur mit Lösungspanel, aus pnlSucheGruppen gibt es keines)
+            if (Loesungspanel != null) {
             int LsgNr = Convert.ToInt32(Loesungspanel.dgvThemen.Rows[Loesungspanel.dgvThemen.SelectedCells[0].RowIndex].Cells[0].Value);
             // The panel's lock icon is refreshed from the locally cached data set for the record
             // currently selected in the list.
@@ -351,6 +354,7 @@ namespace Cyvolor
                     Loesungspanel.pBox_Secure.Tag = true;
                 }
                 Loesungspanel.pBox_Secure.Enabled = true;
+            }
             }
 
             SelectionCheck();

@@ -114,6 +114,7 @@ namespace Cyvolor
                                 strRC = dblZaehlerAenderung.ToString() + " von " + dblZaehlerAuswahl.ToString();
                                 e.Result = strRC;
                                 Basisform.bgwStop(bgwSafeKategorien);
+                                return;
                             }
 
                             #region "erst nach dem ersten positiven Speichern die Hinzufuegenliste clearen"
@@ -673,6 +674,7 @@ namespace Cyvolor
                                 strRC = dblZaehlerAenderung.ToString() + " von " + dblZaehlerAuswahl.ToString();
                                 e.Result = strRC;
                                 Basisform.bgwStop(bgwSafeDateien);
+                                return;
                             }
                         }
 

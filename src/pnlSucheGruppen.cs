@@ -243,7 +243,8 @@ namespace Cyvolor
                     for (int i = 0; i < rows.Length; i++)
                     {
                         Bitmap icon = Basisform.IconFind(rows[i]["LinkName"].ToString(), rows[i]["Icon"].ToString());
-                        dgvDaten.Rows.Add(Convert.ToInt32(rows[i]["tblLinksP_id"]), icon, rows[i]["LinkName"].ToString());
+                        // Tag true: Kontaktdatei (tblLinksP), openFile öffnet sie in dieser Tabelle
+                        dgvDaten.Rows[dgvDaten.Rows.Add(Convert.ToInt32(rows[i]["tblLinksP_id"]), icon, rows[i]["LinkName"].ToString())].Tag = true;
                     }
                 }
             }
@@ -371,7 +372,7 @@ namespace Cyvolor
             if (dgvDaten.SelectedRows.Count > 0)
             {
                 int id = Convert.ToInt32(dgvDaten.CurrentRow.Cells[0].Value);
-                frmDateiInfo frmFile = new frmDateiInfo(frmDateiInfo.Status.DB_Anzeigen, false, Basisform, Tabcontainer);
+                frmDateiInfo frmFile = new frmDateiInfo(frmDateiInfo.Status.DB_Anzeigen, Convert.ToBoolean(dgvDaten.CurrentRow.Tag), Basisform, Tabcontainer);
                 frmFile.lblTop.Text = "Cyvolor! - Datei-Berechtigungen";
                 frmFile.TabreiterAllg.Visible = false;
                 frmFile.TabreiterLog.Visible = false;
