@@ -13,7 +13,8 @@ namespace Cyvolor
         {
             pnlLsg_Reset(false);
 
-            if (dgvThemen.SelectedCells.Count > 0) {
+            // Mono füllt bei Rows.Add(werte) die Zellen erst nach dem Einfügen: eine noch leere Zeile überspringen
+            if (dgvThemen.SelectedCells.Count > 0 && dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value != null) {
                 bool bGefunden = true;
                 DSStatus = dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value.ToString();
                 int intID = Convert.ToInt32(dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[0].Value);
