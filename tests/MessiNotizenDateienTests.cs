@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Cyvolor.Tests
+{
+    public class MessiNotizenDateienTests
+    {
+        // Legt in der offenen Datenbank einen Benutzer mit Messenger an (wie pnlAdminUser) und gibt seine id zurück.
+        private static int Benutzer(string Name)
+        {
+            return clsSQL.DS_Neu("tblBenutzer", new List<MyOleDBParameter>
+            {
+                new MyOleDBParameter("benutzername", Name), new MyOleDBParameter("passwort", clsHash.getMd5Hash("geheim")),
+                new MyOleDBParameter("gruppe", 1), new MyOleDBParameter("aktiv", true), new MyOleDBParameter("PCKonto", false),
+                new MyOleDBParameter("login", true), new MyOleDBParameter("lastlogout", DateTime.Now), new MyOleDBParameter("lastlogin", DateTime.Now),
+                new MyOleDBParameter("FrontendVersion", "10.0.0.0"), new MyOleDBParameter("mailinfo", false), new MyOleDBParameter("ungelesene", ","),
+                new MyOleDBParameter("ChangeDate", DateTime.Now), new MyOleDBParameter("ChangeFrom", Name), new MyOleDBParameter("Webupdate", true),
+                new MyOleDBParameter("mailinfoconfig", true), new MyOleDBParameter("Splitter", 180), new MyOleDBParameter("Startpanel", "Loesung"),
+                new MyOleDBParameter("StartToTray", false), new MyOleDBParameter("MinToTray", false), new MyOleDBParameter("KreuzToMin", false),
+                new MyOleDBParameter("KontaktAnzeige", "0,1,1,3,"), new MyOleDBParameter("Suche", 0), new MyOleDBParameter("KontaktDetailsPrivat", false),
+                new MyOleDBParameter("useOhamail", true), new MyOleDBParameter("UserGroup", ","), new MyOleDBParameter("Messi", true), new MyOleDBParameter("MessiGroup", "")
+            });
+        }
+
+        private static frmBase Anmelden(int Id)
+        {
+            frmBase Basis = new frmBase(Id, null, 0);
+            using (new TestUmgebung.Meldungen(cyvolorResult.No))
+            {
+                Basis.Show();
+                Warten();
+            }
+            return Basis;
+        }
+
+        // Gibt das Hauptfenster frei, ohne es zu schließen: OnClosing ruft Application.Exit, danach endet unter Mono
+        // jede weitere modale Schleife (der Splash des nächsten Tests) sofort.
+        internal static void Ende(frmBase Basis)
+        {
+            Basis.Dispose();
+        }
+
+        internal static void Warten(int n = 20)
+        {
+            for (int i = 0; i < n; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        private static object Rufe(object Ziel, string Methode, params object[] Argumente)
+        {
+            return Ziel.GetType().GetMethod(Methode, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Ziel, Argumente);
+        }
+
+        [Fact]
+        public void NachrichtKommtNachDemAbgleichBeimAnderenAnUndWirdGelesen()
+        {
+            TestUmgebung.NeueDatenbank();
+            clsSQL.DS_Aendern("tblSpecial", 1, new List<MyOleDBParameter> { new MyOleDBParameter("Messi", true) });
+            int Id1 = Benutzer("anna"), Id2 = Benutzer("bernd");
+            frmBase A = Anmelden(Id1), B = Anmelden(Id2);
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            try
+            {
+                pnlMessi MA = A.MessiPanel;
+                A.TabChange(MA.Tabcontainer.TabName, true);
+                DataGridViewRow Zeile = MA.dgvOnline.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[0].Value) == Id2);
+                Zeile.Cells[1].Value = true;
+                MA.rtxtEingabe.Text = "Hallo Bernd";
+                MA.SentMessage();
+                Assert.Contains(MA.pnlMessages.Controls.Cast<Control>(), c => c is msgOut);
+
+                // Abgleich beim Empfänger wie alle 30 s
+                Rufe(B, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                msgIn Eingang = B.MessiPanel.pnlMessages.Controls.OfType<msgIn>().Single();
+                Assert.Contains("Hallo Bernd", Eingang.txtMsg.Text);
+                Assert.True(B.MessiAlarm);
+
+                Rufe(Eingang, "pBoxQuit_Click", null, EventArgs.Empty);
+                DataTable Msg = clsSQL.DS_Suchen("tblMessi", "gelesen", "tblMessi_id = " + Eingang.MsgID);
+                Assert.Equal("," + Id2 + ",", Msg.Rows[0]["gelesen"].ToString());
+                Assert.False(B.MessiAlarm);
+                Assert.Empty(M.Titel);
+            }
+            finally { Ende(A); Ende(B); }
+        }
+    
+        [Fact]
+        public void NotizWirdAngelegtVerschobenUndGeloescht()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            try
+            {
+                Rufe(Basis, "Menue_Notizen_Click", null, EventArgs.Empty);
+                pnlNotizen Tafel = (pnlNotizen)Basis.PanelRef("pnlNotizen");
+                Tafel.NeueNotiz();
+                pnlNotiz Notiz = Tafel.pnlNotizcontainer.Controls.OfType<pnlNotiz>().Single();
+                Warten();
+                Notiz.Location = new System.Drawing.Point(40, 30);
+                // Schließen des Tabs speichert Lage und Größe
+                Basis.TabClose(Basis.TabcontainerAktiv.TabName);
+                DataTable Zeile = clsSQL.DS_Suchen("tblNotizen", "NotizX, NotizY, NotizTitel", "tblNotizen_id = " + Notiz.pnlNotizID);
+                Assert.Equal(40, Convert.ToInt32(Zeile.Rows[0]["NotizX"]));
+                Assert.Equal(30, Convert.ToInt32(Zeile.Rows[0]["NotizY"]));
+
+                Rufe(Basis, "Menue_Notizen_Click", null, EventArgs.Empty);
+                Tafel = (pnlNotizen)Basis.PanelRef("pnlNotizen");
+                Notiz = Tafel.pnlNotizcontainer.Controls.OfType<pnlNotiz>().Single();
+                Assert.Equal(new System.Drawing.Point(40, 30), Notiz.Location);
+                Rufe(Notiz, "pBoxClose_Click", null, EventArgs.Empty);
+                Assert.Empty(Tafel.pnlNotizcontainer.Controls.OfType<pnlNotiz>());
+                Assert.Equal(0, clsSQL.DS_Suchen("tblNotizen", "tblNotizen_id", "tblNotizen_id = " + Notiz.pnlNotizID).Rows.Count);
+                Assert.Equal(new[] { "Cyvolor! - Notiz löschen?" }, M.Titel);
+            }
+            finally { Ende(Basis); }
+        }
+    
+        // Legt einen Datensatz an, wie ihn pnlLsgEdit speichert (Texte, Listen, Freigabe).
+        internal static int Datensatz(frmBase Basis, string Stichwort, string Links = ",")
+        {
+            return clsSQL.DS_Neu("tblLoesungen", new List<MyOleDBParameter>
+            {
+                new MyOleDBParameter("Stichwort", Stichwort), new MyOleDBParameter("Loesung", "Text zu " + Stichwort), new MyOleDBParameter("Kategorie3_id", ","),
+                new MyOleDBParameter("Namen", ","), new MyOleDBParameter("Gruppen", ","), new MyOleDBParameter("Links", Links), new MyOleDBParameter("AccessList", ","),
+                new MyOleDBParameter("History", ""), new MyOleDBParameter("Kurztext", ""), new MyOleDBParameter("Freigabe", true),
+                new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("CreateFrom", "admin"), new MyOleDBParameter("ChangeDate", DateTime.Now),
+                new MyOleDBParameter("ChangeFrom", "admin"), new MyOleDBParameter("Von", new DateTime(1900, 1, 1)), new MyOleDBParameter("Bis", new DateTime(1900, 1, 1))
+            }, Basis);
+        }
+
+        // Beantwortet Meldungen wie TestUmgebung.Meldungen, führt aber vor der Antwort auf die Dateiüberwachung
+        // die Bearbeitung des Benutzers aus.
+        private static Timer Bearbeiter(Action Bearbeiten, List<string> Titel)
+        {
+            Timer Uhr = new Timer { Interval = 50 };
+            Uhr.Tick += (s, e) =>
+            {
+                foreach (frmMessagebox Box in Application.OpenForms.OfType<frmMessagebox>().Where(f => f.Visible).ToList())
+                {
+                    Titel.Add(Box.lblTitel.Text + ((Label)typeof(frmMessagebox).GetField("lblText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Box)).Text);
+                    if (Box.lblTitel.Text.Contains("Dateiüberwachung")) Bearbeiten();
+                    Box.msgResult = cyvolorResult.Yes;
+                    Box.Close();
+                }
+            };
+            Uhr.Start();
+            return Uhr;
+        }
+
+        [Fact]
+        public void DateiWirdAngehaengtGeoeffnetGeaendertExportiertUndGeloescht()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            List<string> Titel = new List<string>();
+            Timer Uhr = Bearbeiter(() => File.AppendAllText(Path.Combine(Basis.DateiCache.FullName, "Notiz.txt"), " geändert"), Titel);
+            try
+            {
+                string Quelle = Path.Combine(Path.GetTempPath(), "Notiz.txt");
+                File.WriteAllText(Quelle, "erste Fassung");
+                int DateiId = Basis.DateiNeuDB(Quelle, "Notiz.txt", true, false, true, -1, ",");
+                int DsId = Datensatz(Basis, "Dateitest", "," + DateiId + ",");
+                DataRow Alt = clsSQL.DS_Suchen("tblLinks", "CRC, LinkDatei, ChangeDate", "tblLinks_id = " + DateiId).Rows[0];
+                string CrcAlt = Alt["CRC"].ToString(), Gespeichert = Basis.DateiPfad + Alt["LinkDatei"];
+
+                // öffnen: entschlüsselt in den Datei-Cache. Die Übergabe an das System (Process.Start mit
+                // ShellExecute) scheitert unter Mono hier; die Überwachung übernimmt danach, was der Worker ihr übergibt.
+                Basis.DateiOeffnen(DateiId, true, true);
+                Warten();
+                string Kopie = Path.Combine(Basis.DateiCache.FullName, "Notiz.txt");
+                Assert.Equal("erste Fassung", File.ReadAllText(Kopie));
+                var Rueckgabe = new System.Collections.Hashtable { { "LsgDoku", true }, { "sZiel", Kopie }, { "sQuelle", Gespeichert },
+                    { "sDateiname", "Notiz.txt" }, { "intDateiID", DateiId }, { "dateSpeicherDatumAlt", Alt["ChangeDate"] } };
+                Rufe(Basis, "frmBase_bgwFileOpen_RunWorkerCompleted", Basis.frmBase_bgwFileOpen, new System.ComponentModel.RunWorkerCompletedEventArgs(Rueckgabe, null, false));
+                Assert.True(Titel.Any(t => t.StartsWith("Cyvolor! - Datei aktualisiert!")), string.Join("|", Titel));
+                DataTable Neu = clsSQL.DS_Suchen("tblLinks", "CRC, History", "tblLinks_id = " + DateiId);
+                Assert.NotEqual(CrcAlt, Neu.Rows[0]["CRC"].ToString());
+                Assert.Equal(Basis.DateiCRCstring(Gespeichert), Neu.Rows[0]["CRC"].ToString());
+                Assert.Contains("Datei editiert", Neu.Rows[0]["History"].ToString());
+
+                // in einen Ordner speichern
+                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                string Ordner = Path.Combine(Path.GetTempPath(), "CyvolorExport_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Ordner);
+                Basis.DateiSpeichern(new System.Collections.Hashtable { { "strQuelle", Gespeichert }, { "strZiel", Path.Combine(Ordner, "Notiz.txt") } });
+                Warten();
+                Assert.Equal("erste Fassung geändert", File.ReadAllText(Path.Combine(Ordner, "Notiz.txt")));
+
+                // löschen mit der Zeile des Datei-Index (wie pnlAdminDB)
+                DataGridView Liste = new DataGridView { AllowUserToAddRows = false };
+                Liste.Columns.Add("id", "id");
+                Liste.Rows.Add(DateiId);
+                Basis.frmBaseSpeicherform = new frmSpeichern(Basis);
+                Basis.frmBase_bgwFileDel.RunWorkerAsync(new System.Collections.Hashtable { { "int32FileID", DateiId }, { "dgvRow", Liste.Rows[0] } });
+                Basis.frmBaseSpeicherform.ShowDialog();
+                Warten();
+                Assert.Equal(0, Liste.Rows.Count);
+                Assert.False(File.Exists(Gespeichert));
+                Assert.Equal(0, clsSQL.DS_Suchen("tblLinks", "tblLinks_id", "tblLinks_id = " + DateiId).Rows.Count);
+                Assert.Equal(",", clsSQL.DS_Suchen("tblLoesungen", "Links", "tblLoesungen_id = " + DsId).Rows[0]["Links"].ToString());
+            }
+            finally { Uhr.Stop(); Ende(Basis); }
+        }
+
+        [Fact]
+        public void VeraenderteGespeicherteDateiWirdVonDerCRCPruefungAbgewiesen()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                string Quelle = Path.Combine(Path.GetTempPath(), "Brief.txt");
+                File.WriteAllText(Quelle, "Inhalt");
+                int DateiId = Basis.DateiNeuDB(Quelle, "Brief.txt", true, false, true, -1, ",");
+                Assert.True(DateiId > 0, string.Join("|", M.Titel));
+                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                string Gespeichert = Basis.DateiPfad + clsSQL.DS_Suchen("tblLinks", "LinkDatei", "tblLinks_id = " + DateiId).Rows[0]["LinkDatei"];
+                File.AppendAllText(Gespeichert, "x");
+                Basis.DateiOeffnen(DateiId, false, true);
+                Warten();
+                Assert.Equal(new[] { "Cyvolor! - Dateifehler!" }, M.Titel);
+                Assert.False(File.Exists(Path.Combine(Basis.DateiCache.FullName, "Brief.txt")));
+            }
+            finally { Ende(Basis); }
+        }
+    }
+}
