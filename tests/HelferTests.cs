@@ -75,6 +75,40 @@ namespace Cyvolor.Tests
             Basis.Dispose();
         }
 
+        private static TextBox Feld(object Panel, string Name)
+        {
+            return (TextBox)Panel.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Panel);
+        }
+
+        [Fact]
+        public void AktivierungsdatenWerdenMitClsKryptoStringVerUndEntschluesselt()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            pnlAktivierung Quelle = new pnlAktivierung(Basis, Basis.TabcontainerAktiv);
+            Feld(Quelle, "txtNachname").Text = "Müller"; Feld(Quelle, "txtFirma").Text = "Firma & Co";
+            string RegHash = (string)Aufruf(Quelle, "GeneriereDatenstring");
+            Assert.DoesNotContain("Müller", RegHash);
+
+            // DatenLaden liest tblSpecial.RegHash aus dem DataSet des Hauptfensters und entschlüsselt mit frmBase.KryptoPasswort
+            DataRow Special = Basis.ds.Tables["tblSpecial"].Rows[0];
+            Special["RegHash"] = RegHash;
+            pnlAktivierung Ziel = new pnlAktivierung(Basis, Basis.TabcontainerAktiv);
+            Aufruf(Ziel, "DatenLaden");
+            Assert.Equal("Müller", Feld(Ziel, "txtNachname").Text);
+            Assert.Equal("Firma & Co", Feld(Ziel, "txtFirma").Text);
+
+            // ein unlesbarer Wert wird gemeldet und ergibt leere Felder
+            Special["RegHash"] = "kein Base64!";
+            Ziel = new pnlAktivierung(Basis, Basis.TabcontainerAktiv);
+            using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            {
+                Aufruf(Ziel, "DatenLaden");
+                Assert.Equal("Cyvolor! - Entschlüsselungsfehler!", M.Titel.Single());
+            }
+            Assert.Equal("", Feld(Ziel, "txtNachname").Text);
+            Basis.Dispose();
+        }
+
         [Fact]
         public void MailAusDemVersanddialogWirdAlsEmlGeschrieben()
         {
