@@ -39,8 +39,10 @@ namespace Cyvolor
 		protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
 		{
 			// Stat: 2 gedrückt, 1 Maus darüber (Schein), 0 Ruhe
+			// Mono meldet MouseUp erst nach dem Click (gar nicht, wenn der Click einen Dialog öffnet
+			// oder außerhalb losgelassen wird): gedrückt daher nur bei gedrückter Maustaste
 			int Stat = 0;
-			if (Convert.ToBoolean(e.Item.Tag)) Stat = 2;
+			if (Convert.ToBoolean(e.Item.Tag) && Control.MouseButtons != MouseButtons.None) Stat = 2;
 			else if (e.Item.Selected) Stat = 1;
 
 			clsGrafik.DrawButton(e.Item, e.Graphics, Stat, DarkButton, e.ToolStrip.BackColor);
