@@ -202,11 +202,6 @@ namespace Cyvolor
                                 // tblNamen_id stays -1 when the proposal row was not found above,
                                 // so this update then targets id -1.
                                 clsSQL.DS_Aendern("tblNamen", tblNamen_id, lstp, Basisform);
-                                // In proposal mode LinkPIDs_Neu is overwritten with the ChangeLog
-                                // value once the ChangeLog is copied to the original tblNamen row.
-                                // The link comparison below therefore runs against that value and
-                                // not against the LinksP parameter.
-                                LinkPIDs_Neu = tbl.Wert.ToString();
                                 break;
                             }
                         }

@@ -22,13 +22,18 @@ namespace Cyvolor.Tests
         /// <summary>Kontakt wie ihn pnlPersEdit speichert; Werte als "Spalte=Wert".</summary>
         private static int Kontakt(frmBase B, string Name, string Gruppen, params string[] Werte)
         {
+            return clsSQL.DS_Neu("tblNamen", KontaktWerte(Name, Gruppen, Werte), B);
+        }
+
+        private static List<MyOleDBParameter> KontaktWerte(string Name, string Gruppen, params string[] Werte)
+        {
             Dictionary<string, string> W = Werte.Select(x => x.Split(new[] { '=' }, 2)).ToDictionary(x => x[0], x => x[1]);
             List<MyOleDBParameter> P = new List<MyOleDBParameter> { new MyOleDBParameter("Name", Name), new MyOleDBParameter("Gruppen", Gruppen),
                 new MyOleDBParameter("Geburtstag", new DateTime(1900, 1, 1)), new MyOleDBParameter("Freigabe", true),
                 new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("ChangeDate", DateTime.Now) };
             foreach (string S in Textspalten) P.Add(new MyOleDBParameter(S, W.ContainsKey(S) ? W[S] : ""));
             foreach (string S in Listenspalten) P.Add(new MyOleDBParameter(S, W.ContainsKey(S) ? W[S] : ","));
-            return clsSQL.DS_Neu("tblNamen", P, B);
+            return P;
         }
 
         /// <summary>Gruppe1 -> Gruppe2 -> Gruppe3; gibt die Id der Gruppe3.</summary>
@@ -210,6 +215,33 @@ namespace Cyvolor.Tests
                     Assert.Equal("Gartenweg", Feld<ComboBox>(E, "pnlTab_pnlP_cboStrasse").Text);
                     Assert.Equal("12a", E.pnlTab_pnlP_txtStrasseNr.Text);
                 }
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
+        public void RedakteurSpeichertEinenVorschlagOhneDessenDokumenteZuLoeschen()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int O = Kontakt(B, "Alpha", ",");
+                File.WriteAllText(B.DateiPfad + "doku.dat", "x");
+                int L = clsSQL.DS_Neu("tblLinksP", new List<MyOleDBParameter> { new MyOleDBParameter("LinkName", "doku.txt"), new MyOleDBParameter("LinkDatei", "doku.dat"),
+                    new MyOleDBParameter("Icon", ""), new MyOleDBParameter("CRC", ""), new MyOleDBParameter("AccessList", ",") }, B);
+                // Vorschlag zu O, der ein Dokument hinzufügt
+                List<MyOleDBParameter> V = KontaktWerte("Alpha", ",", "LinksP=," + L + ",");
+                V.Add(new MyOleDBParameter("tblNamen_id", O));
+                int N = clsSQL.DS_Neu("tblNamenNeu", V, B);
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "Revision-P-perA-perC");
+                    Assert.True(E.KontaktSuche(null, N, true, false));
+                    Feld<TextBox>(E, "txtVorname").Text = "Anna";
+                    Assert.Equal(0, E.pnlPersEdit_SpeichernEdit());
+                }
+                Assert.Equal(1, clsSQL.DS_Suchen("tblLinksP", "tblLinksP_id", "tblLinksP_id = " + L).Rows.Count);
+                Assert.True(File.Exists(B.DateiPfad + "doku.dat"));
             }
             finally { Schliessen(B); }
         }
