@@ -72,9 +72,8 @@ namespace Cyvolor
       int num1 = 0;
       short num2 = 0;
       Hashtable hashtable2 = new Hashtable();
-      // "ChangeDetail" only chooses the branch and is not a column. The ChangeDate and ChangeFrom
-      // entries added to this table are never copied into the parameter list, so they are not
-      // written.
+      // "ChangeDetail" only chooses the branch and is not a column. ChangeDate and ChangeFrom
+      // are written with every changed contact.
       hashtable1.Remove((object) "ChangeDetail");
       hashtable1.Add((object) "ChangeDate", (object) DateTime.Now);
       hashtable1.Add((object) "ChangeFrom", (object) this.Basisform.lblLogin.Text);
@@ -458,6 +457,8 @@ namespace Cyvolor
             {
               string str15 = str4 + "\r\n---";
               parameters.Add(new MyOleDBParameter("ChangeLog", str15));
+              parameters.Add(new MyOleDBParameter("ChangeDate", (DateTime) hashtable1[(object) "ChangeDate"]));
+              parameters.Add(new MyOleDBParameter("ChangeFrom", (string) hashtable1[(object) "ChangeFrom"]));
               try
               {
                 clsSQL.DS_Aendern("tblNamen", Convert.ToInt32(this.dgvPers.Rows[index1].Cells[0].Value), parameters, this.Basisform);
