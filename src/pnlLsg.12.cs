@@ -650,6 +650,8 @@ namespace Cyvolor
             {
                 RTB.Select(AChunk.startpos, AChunk.length);
                 RTB.SelectionBackColor = AChunk.BackColor;
+                // Mono zeichnet SelectionBackColor nicht: geänderte Stellen auch in der Schriftfarbe zeigen
+                if (AChunk.BackColor != colors1[2]) RTB.SelectionColor = AChunk.BackColor;
                 // colors1[1] is the INSERT color (Operation.INSERT is 1 in diff-match-patch); text
                 // with that color is also struck through.
                 if (AChunk.BackColor == colors1[1])
