@@ -1,0 +1,391 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Cyvolor.Tests
+{
+    /// <summary>
+    /// Die Verwaltung (Menü "Admin" und "Einstellungen") durch die eigenen Methoden der Panels, wie frmBase sie aufruft.
+    /// </summary>
+    public class AdminTests
+    {
+        private static object Rufe(object Ziel, string Name, params object[] Args)
+        {
+            MethodInfo M = Ziel.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(m => m.Name == Name && m.GetParameters().Length == Args.Length);
+            return M.Invoke(Ziel, Args);
+        }
+
+        private static T Feld<T>(object Ziel, string Name) =>
+            (T)Ziel.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Ziel);
+
+        private static T Panel<T>(frmBase Basis) where T : Control => (T)Basis.PanelRef(typeof(T).Name);
+
+        private static DataTable Lies(string Tabelle, string Bedingung = "", params MyOleDBParameter[] Werte) =>
+            clsSQL.DS_Suchen(Tabelle, "*", Bedingung, Werte.ToList(), null, null, false);
+
+        private static void Warte(int n = 10) { for (int i = 0; i < n; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
+
+        /// <summary>Bedient jedes neu sichtbare modale Fenster vom Typ T einmal (nach der Anzeige).</summary>
+        private sealed class Dialog<T> : IDisposable where T : Form
+        {
+            private readonly Timer Uhr = new Timer { Interval = 60 };
+            private readonly HashSet<Form> Erledigt = new HashSet<Form>();
+            internal Dialog(Action<T> Aktion)
+            {
+                Uhr.Tick += (s, e) =>
+                {
+                    foreach (Form F in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (F is T D && D.Visible && Erledigt.Add(D)) { Aktion(D); }
+                    }
+                };
+                Uhr.Start();
+            }
+            public void Dispose() { Uhr.Stop(); Uhr.Dispose(); }
+        }
+
+        private static Dialog<frmPasswort> Passwort(string Neu) => new Dialog<frmPasswort>(F =>
+        {
+            F.txtPWneu1.Text = Neu; F.txtPWneu2.Text = Neu;
+            Rufe(F, "tsiISafe_C");
+        });
+
+        private static void Menue(frmBase Basis, string Methode)
+        {
+            Rufe(Basis, Methode);
+            Warte();
+        }
+
+        /// <summary>Öffnet das Hauptfenster wie nach einer neuen Anmeldung auf derselben Datenbank.</summary>
+        private static frmBase Neustart(int Id)
+        {
+            frmBase Basis = new frmBase(Id, null, 0);
+            using (new TestUmgebung.Meldungen(cyvolorResult.No)) { Basis.Show(); Warte(20); }
+            return Basis;
+        }
+
+        [Fact]
+        public void BenutzerAnlegenDoppeltenNamenAbweisenBearbeitenGruppePasswortDeaktivierenLoeschen()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblUser_C");
+                pnlAdminUser U = Panel<pnlAdminUser>(Basis);
+                Basis.Button2_C();
+                Assert.Equal("admUN", Basis.TabcontainerAktiv.Status);
+                U.txtUsername.Text = "ADMIN"; U.txtNachname.Text = "Muster"; U.chkUser.Checked = true; U.chkAktiv.Checked = true;
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    Basis.Button1_C();
+                    Assert.Contains("Cyvolor! - Duplikat!", M.Titel);
+                }
+                Assert.Equal("admUN", Basis.TabcontainerAktiv.Status);
+
+                U.txtUsername.Text = "max";
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+                using (Passwort("pw1")) { Basis.Button1_C(); }
+                Assert.Equal("admU", Basis.TabcontainerAktiv.Status);
+                DataRow Max = Lies("tblBenutzer", "benutzername = ?", new MyOleDBParameter("benutzername", "max")).Rows[0];
+                int Id = Convert.ToInt32(Max["id_Benutzer"]);
+                Assert.Equal(clsHash.getMd5Hash("pw1"), Max["passwort"].ToString());
+
+                // bearbeiten, neue Benutzergruppe zuweisen, speichern
+                U.chkListUser.SelectedIndex = U.chkListUser.Items.Cast<MyComboItem>().ToList().FindIndex(i => i.ID == Id);
+                Warte();
+                Basis.Button1_C();
+                Assert.Equal("admUB", Basis.TabcontainerAktiv.Status);
+                U.txtVorname.Text = "Moritz";
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+                using (new Dialog<frmUserGroups>(F => { F.txtNeu.Text = "Technik"; Rufe(F, "AddGroup"); Rufe(F, "tsiIGo_Click", null, EventArgs.Empty); }))
+                {
+                    Rufe(U, "pBoxNewGroup_Click", null, EventArgs.Empty);
+                }
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button1_C(); }
+                Assert.Equal("admU", Basis.TabcontainerAktiv.Status);
+                Max = Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Id)).Rows[0];
+                Assert.Equal("Moritz", Max["vorname"].ToString());
+                DataRow Gruppe = Lies("tblUsergroup").Rows.Cast<DataRow>().Single();
+                Assert.Equal("Technik", Gruppe["Gruppe"].ToString());
+                Assert.Equal("," + Gruppe["tblUsergroup_id"] + ",", Max["UserGroup"].ToString());
+
+                // Passwort ändern
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                using (Passwort("pw2")) { Rufe(U, "LlblPasswort_LinkClicked", null, null); Warte(30); }
+                Assert.Equal(clsHash.getMd5Hash("pw2"), Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Id)).Rows[0]["passwort"].ToString());
+
+                // deaktivieren
+                Basis.Button1_C();
+                U.chkAktiv.Checked = false;
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button1_C(); }
+                Assert.False(Convert.ToBoolean(Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Id)).Rows[0]["aktiv"]));
+
+                // löschen
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes)) { Basis.Button3_C(); Warte(30); }
+                Assert.Empty(Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Id)).Rows);
+                Assert.Single(Lies("tblBenutzer").Rows);
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        [Fact]
+        public void AbgewieseneAnmeldungWirdProtokolliertAngezeigtUndGeleert()
+        {
+            // Program.Main protokolliert die abgewiesene Anmeldung; danach meldet sich der Administrator an.
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            int Id = Basis.Benutzer_ID;
+            typeof(frmBase).Assembly.GetType("Cyvolor.Program").GetMethod("Loginfehler", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            Basis.Dispose();
+            Basis = Neustart(Id);
+            try
+            {
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblUser_C");
+                pnlAdminUser U = Panel<pnlAdminUser>(Basis);
+                int Zeilen = -1;
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK))
+                using (new Dialog<frmLoginFehler>(F => { Zeilen = F.pnlUser_dgvLF.Rows.Count; Rufe(F, "pnlUser_tsiDGVLFDel_Click", null, EventArgs.Empty); F.Close(); }))
+                {
+                    Rufe(U, "cmdLoginfehler_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(1, Zeilen);
+                Assert.Empty(Lies("tblLoginfehler").Rows);
+                // erneut anzeigen: keine alten Zeilen mehr
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+                using (new Dialog<frmLoginFehler>(F => F.Close()))
+                {
+                    Rufe(U, "cmdLoginfehler_Click", null, EventArgs.Empty);
+                    Assert.Contains("Cyvolor! - keine Eintragungen!", M.Titel);
+                }
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        [Fact]
+        public void ComputerkontoAnlegenDeaktivierenUndWiederAktivieren()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblPCKonten_C");
+                pnlAdminPC P = Panel<pnlAdminPC>(Basis);
+                Basis.Button2_C();
+                Assert.Equal("admPCn", Basis.TabcontainerAktiv.Status);
+                P.txtComputername.Text = "Rechner1"; P.txtPW1.Text = "einmal"; P.txtPW2.Text = "einmal";
+                Feld<CheckBox>(P, "chkAktiv").Checked = true;
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button1_C(); }
+                Assert.Equal("admPC", Basis.TabcontainerAktiv.Status);
+                P.RefreshTable();
+                Assert.Equal(1, P.dgvComputer.Rows.Count);
+                DataRow R = Lies("tblComputer").Rows[0];
+                Assert.Equal("rechner1", R["Computer"].ToString());
+
+                foreach (bool Aktiv in new[] { false, true })
+                {
+                    P.dgvComputer.Rows[0].Selected = true;
+                    Basis.Button1_C();
+                    Assert.Equal("admPCb", Basis.TabcontainerAktiv.Status);
+                    Feld<CheckBox>(P, "chkAktiv").Checked = Aktiv;
+                    using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button1_C(); }
+                    Assert.Equal("admPC", Basis.TabcontainerAktiv.Status);
+                    Assert.Equal(Aktiv, Convert.ToBoolean(Lies("tblComputer").Rows[0]["Aktiv"]));
+                }
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        [Fact]
+        public void AllgemeineEinstellungenWerdenGespeichertUndNachNeustartGelesen()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            int Id = Basis.Benutzer_ID;
+            try
+            {
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
+                Assert.Equal("admDB_All", Basis.TabcontainerAktiv.Status);
+                pnlAdminDB D = Panel<pnlAdminDB>(Basis);
+                D.pnlAllgemein_pnlDBZusatz_txtZusatz.Text = "Testbetrieb";
+                D.pnlAllgemein_pnlMultiuser_chkNoPCKonten.Checked = true;
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { D.pnlAllgemein_cmdGo_C(); }
+            }
+            finally { Basis.Dispose(); }
+
+            Basis = Neustart(Id);
+            try
+            {
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
+                pnlAdminDB D = Panel<pnlAdminDB>(Basis);
+                Assert.Equal("Testbetrieb", D.pnlAllgemein_pnlDBZusatz_txtZusatz.Text);
+                Assert.True(D.pnlAllgemein_pnlMultiuser_chkNoPCKonten.Checked);
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        private static DataGridViewRow Zeile(pnlAdminDB D, string Name) =>
+            Feld<DataGridView>(D, "pnlKat_dgvKat").Rows.Cast<DataGridViewRow>().First(r => (r.Cells[0].Value as MyTrioItem)?.Text == Name);
+
+        private static void Neu1(pnlAdminDB D, string Name)
+        {
+            Rufe(D, "pnlKat_pBoxKat1Neu_Click", null, EventArgs.Empty);
+            Feld<TextBox>(D, "pnlKat_dgvKat_pnlNew_txtName").Text = Name;
+            D.pnlKat_dgvKat_pnlNew_cmdGo_C();
+        }
+
+        private static void Umbenennen1(pnlAdminDB D, string Alt, string Neu)
+        {
+            Rufe(D, "pnlKat_dgvKat_CellClick", null, new DataGridViewCellEventArgs(2, Zeile(D, Alt).Index));
+            Feld<TextBox>(D, "pnlKat_dgvKat_pnlNew_txtName").Text = Neu;
+            D.pnlKat_dgvKat_pnlNew_cmdGo_C();
+        }
+
+        [Fact]
+        public void KategorieUndGruppeAnlegenUndUmbenennenDoppelteGruppeAbgewiesen()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
+                pnlAdminDB D = Panel<pnlAdminDB>(Basis);
+                Basis.Button2_C();
+                Assert.Equal("admDB_Kat", Basis.TabcontainerAktiv.Status);
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    Neu1(D, "Netzwerk");
+                    Umbenennen1(D, "Netzwerk", "Netze");
+                }
+                Assert.Equal("Netze", Lies("tblKategorien1").Rows.Cast<DataRow>().Single()["Kategorie1"].ToString());
+
+                Basis.Button3_C();
+                Assert.Equal("admDB_Grp", Basis.TabcontainerAktiv.Status);
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    Neu1(D, "Kunden");
+                    Neu1(D, "Lieferanten");
+                    Umbenennen1(D, "Kunden", "Partner");
+                }
+                Assert.Equal(new[] { "Lieferanten", "Partner" }, Lies("tblGruppen1").Rows.Cast<DataRow>().Select(r => r["Gruppe1"].ToString()).OrderBy(x => x));
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    Umbenennen1(D, "Partner", "Lieferanten");
+                    Assert.Contains("Cyvolor! - Gruppe schon vorhanden!", M.Titel);
+                }
+                Assert.Equal(new[] { "Lieferanten", "Partner" }, Lies("tblGruppen1").Rows.Cast<DataRow>().Select(r => r["Gruppe1"].ToString()).OrderBy(x => x));
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        private static void Aendere(string Sql)
+        {
+            clsSQL.ConnDBClose();
+            using (var C = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + clsSQL.strConn))
+            {
+                C.Open();
+                using (var Cmd = C.CreateCommand()) { Cmd.CommandText = Sql; Cmd.ExecuteNonQuery(); }
+            }
+            clsSQL.ConnDBOpen();
+        }
+
+        private static int Kontakt(string Tabelle, string Name)
+        {
+            return clsSQL.DS_Neu(Tabelle, new List<MyOleDBParameter> { new MyOleDBParameter("Name", Name), new MyOleDBParameter("Vorname", "X"), new MyOleDBParameter("AccessList", ",") });
+        }
+
+        [Fact]
+        public void IntegritaetspruefungMeldetDieGeaenderteZeileUndLoeschtNurDiese()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                int Id = Kontakt("tblNamen", "Anders");
+                int IdNeu = Kontakt("tblNamenNeu", "Berta");
+                Assert.Equal(Id, IdNeu);
+                Aendere("UPDATE tblNamenNeu SET Name = (SELECT Name FROM tblNamen WHERE tblNamen_id = " + Id + ")");
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
+                pnlAdminDB D = Panel<pnlAdminDB>(Basis);
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button4_C(); }
+                Assert.Equal("admDB_IndDat", Basis.TabcontainerAktiv.Status);
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK))
+                {
+                    Rufe(D, "pnlDatIndex_tsiIntegritaet_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "Cyvolor! - Datensatz löschen?", "Cyvolor! Integritätsprüfung beendet!" }, M.Titel);
+                }
+                Assert.Empty(Lies("tblNamenNeu").Rows);
+                Assert.Single(Lies("tblNamen").Rows);
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        [Fact]
+        public void AenderungsvorschlagEinesNichtRedakteursWirdVerworfen()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                Func<string, List<MyOleDBParameter>> Lsg = T => new List<MyOleDBParameter>
+                {
+                    new MyOleDBParameter("Stichwort", T), new MyOleDBParameter("Loesung", T),
+                    new MyOleDBParameter("Kategorie3_id", ","), new MyOleDBParameter("Links", ","), new MyOleDBParameter("Namen", ","),
+                    new MyOleDBParameter("AccessList", ","), new MyOleDBParameter("History", "")
+                };
+                clsSQL.DS_Neu("tblLoesungen", Lsg("Erster"));
+                List<MyOleDBParameter> Zweiter = Lsg("Zweiter");
+                Zweiter.Add(new MyOleDBParameter("Freigabe", true));
+                int LsgId = clsSQL.DS_Neu("tblLoesungen", Zweiter);
+                List<MyOleDBParameter> Vorschlag = Lsg("Zweiter, geändert");
+                Vorschlag.Add(new MyOleDBParameter("tblLoesungen_id", LsgId));
+                Vorschlag.Add(new MyOleDBParameter("DSTyp", "Change"));
+                int NeuId = clsSQL.DS_Neu("tblLoesungenNeu", Vorschlag);
+                clsSQL.DS_Aendern("tblSpecial", 1, new List<MyOleDBParameter> { new MyOleDBParameter("Revision", "," + NeuId + "-c,") });
+                Assert.NotEqual(LsgId, NeuId);
+
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
+                pnlAdminDB D = Panel<pnlAdminDB>(Basis);
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button4_C(); }
+                Rufe(D, "pnlDatIndex_tsiDelDS_Click", null, EventArgs.Empty);
+                pnlDSAuswahlDel Del = D.SubPanelArray.OfType<pnlDSAuswahlDel>().Single();
+                Del.chkRevision.Checked = true;
+                Assert.Equal(1, Del.dgvThemen.Rows.Count);
+                Del.dgvThemen.Rows[0].Cells[0].Value = true;
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK)) { Rufe(Del, "tsiIGo_Click", null, EventArgs.Empty); }
+                Assert.Empty(Lies("tblLoesungenNeu").Rows);
+                Assert.Equal(2, Lies("tblLoesungen").Rows.Count);
+                Assert.Equal(",", clsSQL.DS_Suchen("tblSpecial", "Revision", "", null, null, null, false).Rows[0]["Revision"].ToString());
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        [Fact]
+        public void EigeneEinstellungenWerdenGespeichertUndGeladen()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                Menue(Basis, "Menue_lblConfig_C");
+                Assert.Equal("conf", Basis.TabcontainerAktiv.Status);
+                pnlConfig C = Panel<pnlConfig>(Basis);
+                C.optPers.Checked = true;
+                C.chkAutostart.Checked = true;
+                ComboBox K3 = Feld<ComboBox>(C, "cboKontaktDetails3");
+                K3.Text = "Fax(p)";
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button1_C(); }
+                DataRow R = Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Basis.Benutzer_ID)).Rows[0];
+                Assert.Equal("Person", R["Startpanel"].ToString());
+                Assert.EndsWith(",7,", R["KontaktAnzeige"].ToString());
+                Assert.True(C.chkAutostart.Checked);
+
+                // reset lädt die gespeicherten Werte wieder
+                K3.Text = "";
+                C.optPers.Checked = false;
+                Basis.Button2_C();
+                Assert.True(C.optPers.Checked);
+                Assert.Equal("Fax(p)", K3.Text);
+                Assert.True(C.chkAutostart.Checked);
+            }
+            finally { Basis.Dispose(); }
+        }
+    }
+}
