@@ -340,7 +340,11 @@ namespace Cyvolor.Tests
                 Vorschlag.Add(new MyOleDBParameter("DSTyp", "Change"));
                 int NeuId = clsSQL.DS_Neu("tblLoesungenNeu", Vorschlag);
                 clsSQL.DS_Aendern("tblSpecial", 1, new List<MyOleDBParameter> { new MyOleDBParameter("Revision", "," + NeuId + "-c,") });
+                // Indexzuordnungen dieses Vorschlags und eines anderen (dessen Nummer gleich der des Datensatzes ist)
+                int IndexAdd = clsSQL.DS_Neu("tblIndexAdd", new List<MyOleDBParameter> { new MyOleDBParameter("tblLoesungenNeu_id", NeuId) });
+                int Fremd = clsSQL.DS_Neu("tblIndexAdd", new List<MyOleDBParameter> { new MyOleDBParameter("tblLoesungenNeu_id", LsgId) });
                 Assert.NotEqual(LsgId, NeuId);
+                Assert.Equal("," + NeuId + "-c,", clsSQL.DS_Suchen("tblSpecial", "Revision", "", null, null, null, false).Rows[0]["Revision"].ToString());
 
                 Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
                 pnlAdminDB D = Panel<pnlAdminDB>(Basis);
@@ -352,6 +356,7 @@ namespace Cyvolor.Tests
                 Del.dgvThemen.Rows[0].Cells[0].Value = true;
                 using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK)) { Rufe(Del, "tsiIGo_Click", null, EventArgs.Empty); }
                 Assert.Empty(Lies("tblLoesungenNeu").Rows);
+                Assert.Equal(new[] { Fremd }, Lies("tblIndexAdd").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["tblIndexAdd_id"])));
                 Assert.Equal(2, Lies("tblLoesungen").Rows.Count);
                 Assert.Equal(",", clsSQL.DS_Suchen("tblSpecial", "Revision", "", null, null, null, false).Rows[0]["Revision"].ToString());
             }
