@@ -146,13 +146,13 @@ namespace Cyvolor.Tests
             {
                 Menue(Basis, "Menue_lblAdmin_pnlSub_lblUser_C");
                 pnlAdminUser U = Panel<pnlAdminUser>(Basis);
-                int Zeilen = -1;
+                string Zeile = null;
                 using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK))
-                using (new Dialog<frmLoginFehler>(F => { Zeilen = F.pnlUser_dgvLF.Rows.Count; Rufe(F, "pnlUser_tsiDGVLFDel_Click", null, EventArgs.Empty); F.Close(); }))
+                using (new Dialog<frmLoginFehler>(F => { Zeile = string.Join("|", F.pnlUser_dgvLF.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "@" + r.Cells[2].Value)); Rufe(F, "pnlUser_tsiDGVLFDel_Click", null, EventArgs.Empty); F.Close(); }))
                 {
                     Rufe(U, "cmdLoginfehler_Click", null, EventArgs.Empty);
                 }
-                Assert.Equal(1, Zeilen);
+                Assert.Equal(Environment.UserName + "@" + Environment.MachineName, Zeile);
                 Assert.Empty(Lies("tblLoginfehler").Rows);
                 // erneut anzeigen: keine alten Zeilen mehr
                 using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
