@@ -57,7 +57,7 @@ namespace Cyvolor
                     TimerPanelAuf.Enabled = false;
                     TimerPanelZu.Enabled = true;
                 }
-                else Close();
+                else { Close(); Visible = false; }
             }
             else Close();
         }
@@ -473,6 +473,8 @@ namespace Cyvolor
             {
                 TimerPanelZu.Enabled = false;
                 Close();
+                // Mono schließt das nach dem Speichern gesperrte (Enabled = false) Formular mit Close nicht: Ausblenden beendet ShowDialog
+                Visible = false;
             }
         }
 

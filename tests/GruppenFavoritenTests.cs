@@ -26,7 +26,7 @@ namespace Cyvolor.Tests
             Timer Uhr = new Timer { Interval = 50 };
             Uhr.Tick += (s, e) =>
             {
-                T Dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T Dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Enabled);
                 if (Dlg == null) return;
                 Uhr.Stop();
                 Bedienen(Dlg);
@@ -84,6 +84,62 @@ namespace Cyvolor.Tests
                 int Wort = Convert.ToInt32(clsSQL.DS_Suchen("tblIndex", "tblIndex_id", "").Rows[0][0]);
                 Assert.True(Lsg.Suche_Index(Wort, -1, true));
                 Assert.Equal(3, Lsg.dgvThemen.Rows.Count);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+    
+        [Fact]
+        public void DatensatzUndKontaktAlsLesezeichenAnlegenUmbenennenOeffnenLoeschen()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            try
+            {
+                int DsId = MessiNotizenDateienTests.Datensatz(Basis, "Druckerhandbuch");
+                int KId = clsSQL.DS_Neu("tblNamen", new List<MyOleDBParameter> { new MyOleDBParameter("Name", "Meier"), new MyOleDBParameter("Vorname", "Eva"),
+                    new MyOleDBParameter("Gruppen", ","), new MyOleDBParameter("LinksP", ","), new MyOleDBParameter("AccessList", ","), new MyOleDBParameter("Freigabe", true),
+                    new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("ChangeDate", DateTime.Now), new MyOleDBParameter("Historie", "") }, Basis);
+                pnlLsg Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
+                Lsg.Suche_DatensatzID(DsId, "");
+                Lsg.dgvThemen.Rows[0].Cells[2].Selected = true;
+
+                // anlegen: Datensatz über pnlLsg, Kontakt wie pnlPersDetail
+                Dialog<frmFavorit>(F => Rufe(F, "speichern"));
+                Rufe(Lsg, "pBoxFavorit_Click", null, EventArgs.Empty);
+                Dialog<frmFavorit>(F => Rufe(F, "speichern"));
+                frmFavorit Neu = new frmFavorit(Basis);
+                Neu.pnlTop_lblTop.Text = "neues Kontakt-Lesezeichen";
+                Neu.txtText.Tag = KId;
+                Neu.txtText.Text = "Eva";
+                Neu.ShowDialog();
+                Assert.Equal(2, clsSQL.DS_Suchen("tblFavoriten", "tblFavoriten_id", "").Rows.Count);
+
+                // umbenennen über das Kontextmenü der Favoritenleiste
+                foreach (DataGridView Leiste in new[] { Basis.SplitRight_dgvLsg, Basis.SplitRight_dgvPers })
+                {
+                    Basis.cmsSplitRight.Tag = new FavKoord(Leiste, 0, 1);
+                    Dialog<frmFavorit>(F => { F.txtText.Text = "neu " + F.txtText.Text; Rufe(F, "speichern"); });
+                    Rufe(Basis, "SplitRight_KontextMenueStrip_Edit_Click", null, EventArgs.Empty);
+                    Assert.StartsWith("neu ", Leiste.Rows[0].Cells[1].Value.ToString());
+                }
+                Assert.Equal(2, clsSQL.DS_Suchen("tblFavoriten", "Anzeige", "").Rows.Cast<DataRow>().Count(r => r["Anzeige"].ToString().StartsWith("neu ")));
+
+                // öffnen aus der Favoritenleiste
+                Basis.SplitRight_dgvLsg.CurrentCell = Basis.SplitRight_dgvLsg.Rows[0].Cells[1];
+                Rufe(Basis, "SplitRight_dgvLsg_CellClick", null, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(DsId, Convert.ToInt32(((pnlLsg)Basis.PanelRef("pnlLsg")).dgvThemen.Rows[0].Cells[0].Value));
+                Basis.SplitRight_dgvPers.CurrentCell = Basis.SplitRight_dgvPers.Rows[0].Cells[1];
+                Rufe(Basis, "SplitRight_dgvPers_CellClick", null, new DataGridViewCellEventArgs(1, 0));
+                Assert.NotNull(Basis.PanelRef("pnlPersDetail"));
+
+                // löschen
+                foreach (DataGridView Leiste in new[] { Basis.SplitRight_dgvLsg, Basis.SplitRight_dgvPers })
+                {
+                    Basis.cmsSplitRight.Tag = new FavKoord(Leiste, 0, 1);
+                    Rufe(Basis, "SplitRight_KontextMenueStrip_Del_Click", null, EventArgs.Empty);
+                    Assert.Equal(0, Leiste.Rows.Count);
+                }
+                Assert.Equal(0, clsSQL.DS_Suchen("tblFavoriten", "tblFavoriten_id", "").Rows.Count);
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
