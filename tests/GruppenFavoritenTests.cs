@@ -143,5 +143,53 @@ namespace Cyvolor.Tests
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
+    
+        [Fact]
+        public void WortImDatensatztextSuchenUndErsetzen()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                // wie pnlLsgEdit.Suchmaske: Suchpanel im Bearbeitungsmodus über dem Textfeld des Datensatzes
+                RichTextBox Text = new RichTextBox { Text = "Der Drucker meldet Papierstau. Papier nachlegen.", Size = new System.Drawing.Size(400, 100) };
+                Basis.pnlBase.Controls.Add(Text);
+                pnlSuchen Suche = new pnlSuchen(Basis.TabcontainerAktiv, Basis, new System.Collections.ArrayList(), Text, true);
+                Basis.pnlBase.Controls.Add(Suche);
+                Suche.Show();
+                MessiNotizenDateienTests.Warten();
+                Suche.txtText.Text = "papier";
+                Assert.Equal(System.Drawing.Color.PaleGreen, Suche.txtText.BackColor);
+                Assert.Equal("Papier", Text.SelectedText);
+                Suche.txtErsetzen.Text = "Toner";
+                Rufe(Suche, "tsiErsetzen_Click", null, EventArgs.Empty);
+                Assert.Equal("Der Drucker meldet Tonerstau. Papier nachlegen.", Text.Text);
+                Suche.txtText.Text = "Walze";
+                Assert.Equal(System.Drawing.Color.MistyRose, Suche.txtText.BackColor);
+                Rufe(Suche, "tsiErsetzen_Click", null, EventArgs.Empty);
+                Assert.Equal("Der Drucker meldet Tonerstau. Papier nachlegen.", Text.Text);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
+        public void AdminsucheNachGruppeListetDieDatensaetzeDerGruppe()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                int Gruppe = clsSQL.DS_Neu("tblUsergroup", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe", "Technik") }, Basis);
+                int A = MessiNotizenDateienTests.Datensatz(Basis, "nur Technik"), B = MessiNotizenDateienTests.Datensatz(Basis, "für alle");
+                clsSQL.DS_Aendern("tblLoesungen", A, new List<MyOleDBParameter> { new MyOleDBParameter("AccessList", "," + Gruppe + ",") }, Basis);
+                pnlSucheGruppen Suche = new pnlSucheGruppen(Basis.TabcontainerAktiv, Basis, new System.Collections.ArrayList());
+                Basis.pnlBase.Controls.Add(Suche);
+                Suche.Show();
+                MessiNotizenDateienTests.Warten();
+                DataGridView Daten = Feld<DataGridView>(Suche, "dgvDaten");
+                Suche.cboGruppen.SelectedIndex = Suche.cboGruppen.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Technik");
+                Assert.Equal(new[] { A }, Daten.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells[0].Value)));
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
     }
 }
