@@ -21,7 +21,7 @@ namespace Cyvolor.Tests
         }
 
         // Bedient einmal den nächsten modalen Dialog des Typs T, sobald er sichtbar ist.
-        private static Timer Dialog<T>(Action<T> Bedienen) where T : Form
+        internal static Timer Dialog<T>(Action<T> Bedienen) where T : Form
         {
             Timer Uhr = new Timer { Interval = 50 };
             Uhr.Tick += (s, e) =>

@@ -227,5 +227,51 @@ namespace Cyvolor.Tests
             }
             finally { Ende(Basis); }
         }
+    
+        [Fact]
+        public void MailAnZweiAdressenUndOhneAdresseWirdMitAnhangGeschrieben()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                string Anhang = Path.Combine(Path.GetTempPath(), "Angebot.txt");
+                File.WriteAllText(Anhang, "Angebot");
+                string Ablage = Path.Combine(Path.GetTempPath(), "Cyvolor!Mail");
+                Func<string[]> Mails = () => Directory.Exists(Ablage) ? Directory.GetFiles(Ablage, "*.eml", SearchOption.AllDirectories) : new string[0];
+                string[] Vorher = Mails();
+
+                // Empfänger im Dialog: erst eine fehlerhafte Adresse (abgewiesen), dann zwei gültige
+                GruppenFavoritenTests.Dialog<frmMailversandt>(F =>
+                {
+                    F.dgvAdressaten.Rows.Add("An", Properties.Resources.dgvCombobox, "anna@");
+                    F.dgvAdressaten.Rows.Add("CC", Properties.Resources.dgvCombobox, "Bernd (bernd@example.org)");
+                    Rufe(F, "tsiISend_Click", null, EventArgs.Empty);
+                    F.dgvAdressaten.Rows[0].Cells[2].Value = "anna@example.org";
+                    Rufe(F, "tsiISend_Click", null, EventArgs.Empty);
+                });
+                frmMailversandt Dlg = new frmMailversandt(Basis, Basis.CyvolorMailadressen());
+                Dlg.ShowDialog();
+                Assert.False(Dlg.Abbruch);
+                Assert.Equal("Cyvolor! - fehlerhafte Mailadresse!", M.Titel[0]);
+
+                // wie pnlLsg (Datei senden): Adressen aus dem Dialog, die Datei als Anhang; dann ohne Dialog (keine Adresse)
+                clsMail Mail = new clsMail();
+                foreach (string a in Dlg.AdresslisteTo) Mail.AddTo(a);
+                foreach (string a in Dlg.AdresslisteCC) Mail.AddCC(a);
+                Mail.AddAttachment(Anhang);
+                Mail.SendMailPopup("Angebot", "siehe Anhang", Basis);
+                clsMail Leer = new clsMail();
+                Leer.AddAttachment(Anhang);
+                Leer.SendMailPopup("ohne Adresse", "siehe Anhang", Basis);
+
+                string[] Neu = Mails().Except(Vorher).Select(File.ReadAllText).ToArray();
+                Assert.Equal(2, Neu.Length);
+                string Zwei = Neu.Single(t => t.Contains("anna@example.org"));
+                Assert.Contains("bernd@example.org", Zwei);
+                Assert.All(Neu, t => Assert.Contains("Angebot.txt", t));
+            }
+            finally { Ende(Basis); }
+        }
     }
 }
