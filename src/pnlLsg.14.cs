@@ -13,8 +13,9 @@ namespace Cyvolor
         {
             pnlLsg_Reset(false);
 
-            // Mono füllt bei Rows.Add(werte) die Zellen erst nach dem Einfügen: eine noch leere Zeile überspringen
-            if (dgvThemen.SelectedCells.Count > 0 && dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value != null) {
+            // Mono füllt bei Rows.Add(werte) die Zellen erst nach dem Einfügen: eine noch leere Zeile erst danach auswerten
+            if (dgvThemen.SelectedCells.Count > 0 && dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value == null) { BeginInvoke(new EventHandler(dgvThemen_SelectionChanged), sender, e); return; }
+            if (dgvThemen.SelectedCells.Count > 0) {
                 bool bGefunden = true;
                 DSStatus = dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value.ToString();
                 int intID = Convert.ToInt32(dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[0].Value);
