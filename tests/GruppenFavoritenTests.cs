@@ -21,12 +21,12 @@ namespace Cyvolor.Tests
         }
 
         // Bedient einmal den nächsten modalen Dialog des Typs T, sobald er sichtbar ist.
-        private static Timer Dialog<T>(Action<T> Bedienen) where T : Form
+        internal static Timer Dialog<T>(Action<T> Bedienen) where T : Form
         {
             Timer Uhr = new Timer { Interval = 50 };
             Uhr.Tick += (s, e) =>
             {
-                T Dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T Dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Enabled);
                 if (Dlg == null) return;
                 Uhr.Stop();
                 Bedienen(Dlg);
@@ -84,6 +84,110 @@ namespace Cyvolor.Tests
                 int Wort = Convert.ToInt32(clsSQL.DS_Suchen("tblIndex", "tblIndex_id", "").Rows[0][0]);
                 Assert.True(Lsg.Suche_Index(Wort, -1, true));
                 Assert.Equal(3, Lsg.dgvThemen.Rows.Count);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+    
+        [Fact]
+        public void DatensatzUndKontaktAlsLesezeichenAnlegenUmbenennenOeffnenLoeschen()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            try
+            {
+                int DsId = MessiNotizenDateienTests.Datensatz(Basis, "Druckerhandbuch");
+                int KId = clsSQL.DS_Neu("tblNamen", new List<MyOleDBParameter> { new MyOleDBParameter("Name", "Meier"), new MyOleDBParameter("Vorname", "Eva"),
+                    new MyOleDBParameter("Gruppen", ","), new MyOleDBParameter("LinksP", ","), new MyOleDBParameter("AccessList", ","), new MyOleDBParameter("Freigabe", true),
+                    new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("ChangeDate", DateTime.Now), new MyOleDBParameter("Historie", "") }, Basis);
+                pnlLsg Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
+                Lsg.Suche_DatensatzID(DsId, "");
+                Lsg.dgvThemen.Rows[0].Cells[2].Selected = true;
+
+                // anlegen: Datensatz über pnlLsg, Kontakt wie pnlPersDetail
+                Dialog<frmFavorit>(F => Rufe(F, "speichern"));
+                Rufe(Lsg, "pBoxFavorit_Click", null, EventArgs.Empty);
+                Dialog<frmFavorit>(F => Rufe(F, "speichern"));
+                frmFavorit Neu = new frmFavorit(Basis);
+                Neu.pnlTop_lblTop.Text = "neues Kontakt-Lesezeichen";
+                Neu.txtText.Tag = KId;
+                Neu.txtText.Text = "Eva";
+                Neu.ShowDialog();
+                Assert.Equal(2, clsSQL.DS_Suchen("tblFavoriten", "tblFavoriten_id", "").Rows.Count);
+
+                // umbenennen über das Kontextmenü der Favoritenleiste
+                foreach (DataGridView Leiste in new[] { Basis.SplitRight_dgvLsg, Basis.SplitRight_dgvPers })
+                {
+                    Basis.cmsSplitRight.Tag = new FavKoord(Leiste, 0, 1);
+                    Dialog<frmFavorit>(F => { F.txtText.Text = "neu " + F.txtText.Text; Rufe(F, "speichern"); });
+                    Rufe(Basis, "SplitRight_KontextMenueStrip_Edit_Click", null, EventArgs.Empty);
+                    Assert.StartsWith("neu ", Leiste.Rows[0].Cells[1].Value.ToString());
+                }
+                Assert.Equal(2, clsSQL.DS_Suchen("tblFavoriten", "Anzeige", "").Rows.Cast<DataRow>().Count(r => r["Anzeige"].ToString().StartsWith("neu ")));
+
+                // öffnen aus der Favoritenleiste
+                Basis.SplitRight_dgvLsg.CurrentCell = Basis.SplitRight_dgvLsg.Rows[0].Cells[1];
+                Rufe(Basis, "SplitRight_dgvLsg_CellClick", null, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(DsId, Convert.ToInt32(((pnlLsg)Basis.PanelRef("pnlLsg")).dgvThemen.Rows[0].Cells[0].Value));
+                Basis.SplitRight_dgvPers.CurrentCell = Basis.SplitRight_dgvPers.Rows[0].Cells[1];
+                Rufe(Basis, "SplitRight_dgvPers_CellClick", null, new DataGridViewCellEventArgs(1, 0));
+                Assert.NotNull(Basis.PanelRef("pnlPersDetail"));
+
+                // löschen
+                foreach (DataGridView Leiste in new[] { Basis.SplitRight_dgvLsg, Basis.SplitRight_dgvPers })
+                {
+                    Basis.cmsSplitRight.Tag = new FavKoord(Leiste, 0, 1);
+                    Rufe(Basis, "SplitRight_KontextMenueStrip_Del_Click", null, EventArgs.Empty);
+                    Assert.Equal(0, Leiste.Rows.Count);
+                }
+                Assert.Equal(0, clsSQL.DS_Suchen("tblFavoriten", "tblFavoriten_id", "").Rows.Count);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+    
+        [Fact]
+        public void WortImDatensatztextSuchenUndErsetzen()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                // wie pnlLsgEdit.Suchmaske: Suchpanel im Bearbeitungsmodus über dem Textfeld des Datensatzes
+                RichTextBox Text = new RichTextBox { Text = "Der Drucker meldet Papierstau. Papier nachlegen.", Size = new System.Drawing.Size(400, 100) };
+                Basis.pnlBase.Controls.Add(Text);
+                pnlSuchen Suche = new pnlSuchen(Basis.TabcontainerAktiv, Basis, new System.Collections.ArrayList(), Text, true);
+                Basis.pnlBase.Controls.Add(Suche);
+                Suche.Show();
+                MessiNotizenDateienTests.Warten();
+                Suche.txtText.Text = "papier";
+                Assert.Equal(System.Drawing.Color.PaleGreen, Suche.txtText.BackColor);
+                Assert.Equal("Papier", Text.SelectedText);
+                Suche.txtErsetzen.Text = "Toner";
+                Rufe(Suche, "tsiErsetzen_Click", null, EventArgs.Empty);
+                Assert.Equal("Der Drucker meldet Tonerstau. Papier nachlegen.", Text.Text);
+                Suche.txtText.Text = "Walze";
+                Assert.Equal(System.Drawing.Color.MistyRose, Suche.txtText.BackColor);
+                Rufe(Suche, "tsiErsetzen_Click", null, EventArgs.Empty);
+                Assert.Equal("Der Drucker meldet Tonerstau. Papier nachlegen.", Text.Text);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
+        public void AdminsucheNachGruppeListetDieDatensaetzeDerGruppe()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                int Gruppe = clsSQL.DS_Neu("tblUsergroup", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe", "Technik") }, Basis);
+                int A = MessiNotizenDateienTests.Datensatz(Basis, "nur Technik"), B = MessiNotizenDateienTests.Datensatz(Basis, "für alle");
+                clsSQL.DS_Aendern("tblLoesungen", A, new List<MyOleDBParameter> { new MyOleDBParameter("AccessList", "," + Gruppe + ",") }, Basis);
+                pnlSucheGruppen Suche = new pnlSucheGruppen(Basis.TabcontainerAktiv, Basis, new System.Collections.ArrayList());
+                Basis.pnlBase.Controls.Add(Suche);
+                Suche.Show();
+                MessiNotizenDateienTests.Warten();
+                DataGridView Daten = Feld<DataGridView>(Suche, "dgvDaten");
+                Suche.cboGruppen.SelectedIndex = Suche.cboGruppen.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Technik");
+                Assert.Equal(new[] { A }, Daten.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells[0].Value)));
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
