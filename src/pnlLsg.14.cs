@@ -18,8 +18,6 @@ namespace Cyvolor
             }
             pnlLsg_Reset(false);
 
-            // Mono füllt bei Rows.Add(werte) die Zellen erst nach dem Einfügen: eine noch leere Zeile erst danach auswerten
-            if (dgvThemen.SelectedCells.Count > 0 && dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value == null) { BeginInvoke(new EventHandler(dgvThemen_SelectionChanged), sender, e); return; }
             if (dgvThemen.SelectedCells.Count > 0) {
                 bool bGefunden = true;
                 DSStatus = dgvThemen.Rows[dgvThemen.SelectedCells[0].RowIndex].Cells[3].Value.ToString();
