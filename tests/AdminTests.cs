@@ -278,6 +278,7 @@ namespace Cyvolor.Tests
             finally { Basis.Dispose(); }
         }
 
+        /// <summary>Ändert die Datenbankdatei am Programm vorbei (eigene SQLite-Verbindung).</summary>
         private static void Aendere(string Sql)
         {
             clsSQL.ConnDBClose();
@@ -302,7 +303,8 @@ namespace Cyvolor.Tests
             {
                 int Id = Kontakt("tblNamen", "Anders");
                 int IdNeu = Kontakt("tblNamenNeu", "Berta");
-                Assert.Equal(Id, IdNeu);
+                Assert.Equal(Id, IdNeu); // gleiche Nummer: ein Kontakt und ein (fremder) Kontaktvorschlag
+                // am Programm vorbei den Namen des Vorschlags ändern (gültig verschlüsselt, Prüfsumme passt nicht mehr)
                 Aendere("UPDATE tblNamenNeu SET Name = (SELECT Name FROM tblNamen WHERE tblNamen_id = " + Id + ")");
                 Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
                 pnlAdminDB D = Panel<pnlAdminDB>(Basis);
