@@ -219,7 +219,7 @@ namespace Cyvolor
             {
                 int tblLoesungen_id = -1;
                 string lsg = "";
-                for (int i = 20; i < myLink.Length; i++)
+                for (int i = "\\\\Cyvolor!-Datensatz_Nr.".Length; i < myLink.Length; i++)
                 {
                     string cNr = myLink.Substring(i, 1);
                     if (!int.TryParse(cNr, out tblLoesungen_id)) break;

@@ -97,7 +97,7 @@ namespace Cyvolor
 				// Link aufrufen
 				int iTemp = -1;
 				string sTemp = "";
-				for ( int i = 20; i <= sLink.Length - 1; i++ )
+				for ( int i = "\\\\Cyvolor!-Datensatz_Nr.".Length; i <= sLink.Length - 1; i++ )
 				{
 					string sTempAppl = sLink.Substring( i, 1);
 					if ( !int.TryParse( sTempAppl, out iTemp ) )

@@ -1017,7 +1017,7 @@ namespace Cyvolor
                 int DatensatzNr = -1;
 
                 string StrNr = "";
-                for (int i = 20; i < StrLink.Length; i++)
+                for (int i = "\\\\Cyvolor!-Datensatz_Nr.".Length; i < StrLink.Length; i++)
                 {
                     string r = StrLink.Substring(i, 1);
                     if (int.TryParse(r, out DatensatzNr) == false)

@@ -38,7 +38,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void DreiDatensaetzeBekommenKategorieUndSuchwortUndWerdenDarueberGefunden()
         {
-            frmBase Basis = TestUmgebung.Hauptfenster();
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
             using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
             try
             {
@@ -91,7 +91,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void DatensatzUndKontaktAlsLesezeichenAnlegenUmbenennenOeffnenLoeschen()
         {
-            frmBase Basis = TestUmgebung.Hauptfenster();
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
             using (var M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
             try
             {
@@ -147,7 +147,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void WortImDatensatztextSuchenUndErsetzen()
         {
-            frmBase Basis = TestUmgebung.Hauptfenster();
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
             try
             {
                 // wie pnlLsgEdit.Suchmaske: Suchpanel im Bearbeitungsmodus über dem Textfeld des Datensatzes
@@ -174,7 +174,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void AdminsucheNachGruppeListetDieDatensaetzeDerGruppe()
         {
-            frmBase Basis = TestUmgebung.Hauptfenster();
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
             using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
             try
             {

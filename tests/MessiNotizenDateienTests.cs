@@ -46,6 +46,19 @@ namespace Cyvolor.Tests
             Basis.Dispose();
         }
 
+        // Wie TestUmgebung.Hauptfenster, wartet aber bis das Starttab offen ist. Hat ein vorheriger Test sein Hauptfenster
+        // geschlossen (OnClosing ruft Application.Exit), beendet das noch anstehende Quit den Splash dieses Starts: dann neu.
+        internal static frmBase Hauptfenster()
+        {
+            for (int Versuch = 0; ; Versuch++)
+            {
+                frmBase Basis = TestUmgebung.Hauptfenster();
+                for (int i = 0; i < 250 && Basis.TabcontainerAktiv == null; i++) Warten(1);
+                if (Basis.TabcontainerAktiv != null || Versuch == 2) return Basis;
+                Basis.Dispose();
+            }
+        }
+
         internal static void Warten(int n = 20)
         {
             for (int i = 0; i < n; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
@@ -84,6 +97,11 @@ namespace Cyvolor.Tests
                 DataTable Msg = clsSQL.DS_Suchen("tblMessi", "gelesen", "tblMessi_id = " + Eingang.MsgID);
                 Assert.Equal("," + Id2 + ",", Msg.Rows[0]["gelesen"].ToString());
                 Assert.False(B.MessiAlarm);
+
+                // ein Datensatz-Verweis in der Nachricht öffnet den Datensatz
+                int Ds = Datensatz(B, "Verweisziel");
+                Rufe(Eingang, "txtMsg_LinkClicked", null, new LinkClickedEventArgs(@"\\Cyvolor!-Datensatz_Nr." + Ds));
+                Assert.Equal(Ds, Convert.ToInt32(((pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg")).dgvThemen.Rows[0].Cells[0].Value));
                 Assert.Empty(M.Titel);
             }
             finally { Ende(A); Ende(B); }
@@ -92,7 +110,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void NotizWirdAngelegtVerschobenUndGeloescht()
         {
-            frmBase Basis = TestUmgebung.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             using (var M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
             try
             {
@@ -155,7 +173,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void DateiWirdAngehaengtGeoeffnetGeaendertExportiertUndGeloescht()
         {
-            frmBase Basis = TestUmgebung.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             List<string> Titel = new List<string>();
             Timer Uhr = Bearbeiter(() => File.AppendAllText(Path.Combine(Basis.DateiCache.FullName, "Notiz.txt"), " geändert"), Titel);
             try
@@ -209,7 +227,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void VeraenderteGespeicherteDateiWirdVonDerCRCPruefungAbgewiesen()
         {
-            frmBase Basis = TestUmgebung.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
             try
             {
@@ -231,7 +249,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void MailAnZweiAdressenUndOhneAdresseWirdMitAnhangGeschrieben()
         {
-            frmBase Basis = TestUmgebung.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
             try
             {
@@ -260,12 +278,13 @@ namespace Cyvolor.Tests
                 foreach (string a in Dlg.AdresslisteTo) Mail.AddTo(a);
                 foreach (string a in Dlg.AdresslisteCC) Mail.AddCC(a);
                 Mail.AddAttachment(Anhang);
-                Mail.SendMailPopup("Angebot", "siehe Anhang", Basis);
+                string Kennung = Guid.NewGuid().ToString("N");
+                Mail.SendMailPopup("Angebot", "siehe Anhang " + Kennung, Basis);
                 clsMail Leer = new clsMail();
                 Leer.AddAttachment(Anhang);
-                Leer.SendMailPopup("ohne Adresse", "siehe Anhang", Basis);
+                Leer.SendMailPopup("ohne Adresse", "siehe Anhang " + Kennung, Basis);
 
-                string[] Neu = Mails().Except(Vorher).Select(File.ReadAllText).ToArray();
+                string[] Neu = Mails().Except(Vorher).Select(File.ReadAllText).Where(t => t.Contains(Kennung)).ToArray();
                 Assert.Equal(2, Neu.Length);
                 string Zwei = Neu.Single(t => t.Contains("anna@example.org"));
                 Assert.Contains("bernd@example.org", Zwei);
