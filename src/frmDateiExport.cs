@@ -765,6 +765,13 @@ namespace Cyvolor
 						list.Add(new MyOleDBParameter("ChangeDate", DateTime.Now));
 						list.Add(new MyOleDBParameter("ChangeFrom", Basisform.lblLogin.Text));
 						list.Add(new MyOleDBParameter("Groesse", result));
+						// wie frmBase.DateiNeuDB: frmDateiInfo liest Name/ACL-Vorschlag, Erstellung und Historie
+						list.Add(new MyOleDBParameter("LinkNameNew", text2));
+						list.Add(new MyOleDBParameter("AccessList", ","));
+						list.Add(new MyOleDBParameter("AccessListNew", ","));
+						list.Add(new MyOleDBParameter("CreateDate", DateTime.Now));
+						list.Add(new MyOleDBParameter("CreateFrom", Basisform.lblLogin.Text));
+						list.Add(new MyOleDBParameter("History", DateTime.Now.ToShortDateString() + " - " + DateTime.Now.ToShortTimeString() + "  " + Basisform.lblLogin.Text + "\r\nDatei erstellt\r\n---"));
 						clsSQL.DS_Neu("tblLinks", list, Basisform);
 						DateienImportiert++;
 					}
