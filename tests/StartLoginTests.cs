@@ -1,0 +1,291 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Cyvolor.Tests
+{
+    /// <summary>
+    /// Start und Anmeldung: Datenbankwahl (frmDBSuche), erster Benutzer und Anmeldung (frmLogin, die Prüfungen von
+    /// Program.Main über clsSQL, Program.Loginfehler), Kennwort ändern (frmPasswort), Konvertierung 9 → 10 (frmKonvertDB),
+    /// Anmeldefehler-Liste (frmLoginFehler). Program.Main selbst ist im Testprozess nicht erreichbar: es vergleicht die
+    /// Datenbankversion mit der Dateiversion von Application.ExecutablePath (hier der Test-Runner).
+    /// </summary>
+    public class StartLoginTests
+    {
+        private const BindingFlags Alle = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        private static T Feld<T>(object Objekt, string Name) { return (T)Objekt.GetType().GetField(Name, Alle).GetValue(Objekt); }
+
+        private static object Aufruf(object Objekt, string Name, params object[] Werte)
+        {
+            return Objekt.GetType().GetMethod(Name, Alle).Invoke(Objekt, Werte);
+        }
+
+        /// <summary>
+        /// Zeigt den Dialog modal; Schritte laufen nacheinander in seiner Nachrichtenschleife (je ein Tick).
+        /// Bleibt der Dialog danach offen, wird er nach 5 s geschlossen und das Ergebnis ist false.
+        /// </summary>
+        private static bool Bedienen(Form Dialog, params Action[] Schritte)
+        {
+            int Nr = 0, Warten = 0;
+            bool Offen = false;
+            Timer Uhr = new Timer { Interval = 150 };
+            Uhr.Tick += (s, e) =>
+            {
+                if (!Dialog.Visible || Application.OpenForms.Count == 0) { return; }
+                if (Nr < Schritte.Length) { Uhr.Stop(); Schritte[Nr++](); Uhr.Start(); }
+                else if (++Warten > 33) { Offen = true; Uhr.Stop(); Dialog.Close(); }
+            };
+            Uhr.Start();
+            Dialog.ShowDialog();
+            Uhr.Stop();
+            return !Offen && Nr == Schritte.Length;
+        }
+
+        private static void Schliessen(frmBase Basis)
+        {
+            Basis.DBKompSafe = false; // ohne Sicherungsfrage beim Beenden
+            Basis.Close();
+            NachExit();
+        }
+
+        /// <summary>
+        /// Application.Exit (frmBase.OnClosing, auch verschachtelt) hinterlässt unter Mono Beenden-Signale, die sonst die
+        /// nächste modale Schleife (auch die eines folgenden Tests) sofort beenden.
+        /// </summary>
+        private static void NachExit()
+        {
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); }
+        }
+
+        public StartLoginTests() { NachExit(); }
+
+        private static int NeuerBenutzer(string Name, string Passwort, int Gruppe, bool Aktiv)
+        {
+            return clsSQL.DS_Neu("tblBenutzer", new List<MyOleDBParameter>
+            {
+                new MyOleDBParameter("benutzername", Name), new MyOleDBParameter("passwort", clsHash.getMd5Hash(Passwort)),
+                new MyOleDBParameter("gruppe", Gruppe), new MyOleDBParameter("aktiv", Aktiv), new MyOleDBParameter("UserGroup", ","),
+                new MyOleDBParameter("MessiGroup", ","), new MyOleDBParameter("PCKonto", false)
+            });
+        }
+
+        [Fact]
+        public void DatenbankWirdErstelltUndDannGewaehlt()
+        {
+            string Ordner = Path.Combine(Path.GetTempPath(), "CyvolorNeu_" + Guid.NewGuid().ToString("N"));
+            string Datei = Path.Combine(Ordner, "Wissen.dbx");
+            // „erstellen" kopiert die Vorlage neben der laufenden exe, hier dem Test-Runner: für die Dauer des Tests dorthin legen
+            string Vorlage = Path.Combine(Application.StartupPath, "default.bin");
+            bool VorlageGelegt = !File.Exists(Vorlage);
+            if (VorlageGelegt) { File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "default.bin"), Vorlage); }
+            frmDBSuche Dialog = new frmDBSuche(null);
+            TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.Yes);
+            bool Fertig;
+            try
+            {
+                Fertig = Bedienen(Dialog,
+                    () =>
+                    {
+                        Aufruf(Dialog, "pnlDBSuche_lblOpt_Click", Dialog, EventArgs.Empty);
+                        Dialog.pnlDBNeu_txtZiel.Text = Ordner;
+                        Dialog.pnlDBNeu_txtFilename.Text = "Wissen";
+                        Dialog.tsiGo.PerformClick();
+                    },
+                    () =>
+                    {
+                        Aufruf(Dialog, "pnlDBSuche_lblOpt_Click", Dialog, EventArgs.Empty);
+                        Dialog.pnlDBSuche_txtDB.Text = Datei;
+                        Dialog.tsiGo.PerformClick();
+                    });
+            }
+            finally { M.Dispose(); if (VorlageGelegt) { File.Delete(Vorlage); } }
+            // Ordner fehlt → anlegen? ja; danach scheitert nur explorer.exe (Meldung „Abbruch!"), die Datei liegt da
+            Assert.Equal(new[] { "Cyvolor! - ungültiger Ordner!", "Cyvolor! - Abbruch!" }, M.Titel);
+            Assert.True(Fertig);
+            Assert.Equal(Datei, Dialog.strConn);
+            foreach (string Sub in new[] { "Backup", "Dateien", "Updates" }) { Assert.True(Directory.Exists(Path.Combine(Ordner, Sub))); }
+
+            clsSQL.strConn = Datei;
+            clsSQL.ConnDBOpen();
+            Assert.Equal(10, Convert.ToInt32(clsSQL.DS_Suchen("tblSpecial", "Version", "").Rows[0]["Version"]));
+        }
+
+        [Fact]
+        public void ErsterBenutzerBrauchtDieKennwortbestaetigung()
+        {
+            TestUmgebung.NeueDatenbank();
+            Assert.Empty(clsSQL.DS_Suchen("tblBenutzer", "id_Benutzer", "").Rows);
+            frmLogin Dialog = new frmLogin(true, null);
+            using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            {
+                Assert.True(Bedienen(Dialog,
+                    () =>
+                    {
+                        Dialog.pnlLogin_txtUserName.Text = "chef";
+                        Dialog.pnlLogin_txtPasswort.Text = "geheim";
+                        Dialog.pnlLogin_txtPasswort2.Text = "geheimX";
+                        Dialog.tsiGo.PerformClick();
+                    },
+                    () =>
+                    {
+                        Assert.Equal("", Dialog.Benutzername);
+                        Dialog.pnlLogin_txtPasswort.Text = "geheim";
+                        Dialog.pnlLogin_txtPasswort2.Text = "geheim";
+                        Dialog.tsiGo.PerformClick();
+                    }));
+                Assert.Equal(new[] { "Cyvolor! - Passwortbestätigung falsch!" }, M.Titel);
+            }
+            Assert.Equal("chef", Dialog.Benutzername);
+            Assert.Equal("geheim", Dialog.Kennwort);
+        }
+
+        [Fact]
+        public void FalscheAnmeldungenWerdenAbgewiesenUndProtokolliert()
+        {
+            TestUmgebung.NeueDatenbank();
+            NeuerBenutzer("hans", "hans1", 4, true);
+            NeuerBenutzer("otto", "otto1", 4, false);
+            MethodInfo Loginfehler = typeof(frmBase).Assembly.GetType("Cyvolor.Program").GetMethod("Loginfehler", Alle);
+
+            // wie Program.Main: Konto über den verschlüsselten Namen suchen (mit Prüfsumme), dann aktiv und Kennwort
+            Func<string, string, bool> Anmelden = (Name, Passwort) =>
+            {
+                DataTable DT = clsSQL.DS_Suchen("tblBenutzer", "id_Benutzer, benutzername, passwort, vorname, nachname, gruppe, aktiv", "benutzername = ?",
+                    new List<MyOleDBParameter> { new MyOleDBParameter("benutzername", Name) }, null, null, true);
+                bool Ok = DT.Rows.Count == 1 && (bool)DT.Rows[0]["aktiv"] && DT.Rows[0]["passwort"].ToString() == clsHash.getMd5Hash(Passwort);
+                if (!Ok) { Loginfehler.Invoke(null, null); }
+                return Ok;
+            };
+            Assert.False(Anmelden("niemand", "hans1"));
+            Assert.False(Anmelden("otto", "otto1"));
+            Assert.False(Anmelden("hans", "falsch"));
+            Assert.True(Anmelden("hans", "hans1"));
+
+            DataTable Fehler = clsSQL.DS_Suchen("tblLoginfehler", "Datum, Benutzername, PCName", "");
+            Assert.Equal(3, Fehler.Rows.Count);
+            Assert.Equal(Environment.UserName, Fehler.Rows[0]["Benutzername"]);
+            Assert.Equal(Environment.MachineName, Fehler.Rows[0]["PCName"]);
+        }
+
+        [Fact]
+        public void PasswortSpeichernLiefertDenGespeichertenSchluessel()
+        {
+            TestUmgebung.NeueDatenbank();
+            frmLogin Dialog = new frmLogin(false, null);
+            using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            {
+                Assert.True(Bedienen(Dialog, () =>
+                {
+                    Dialog.pnlLogin_txtUserName.Text = "hans";
+                    Dialog.pnlLogin_txtPasswort.Text = "hans1";
+                    Dialog.pnlLogin_chkSafe.Checked = true;
+                    Dialog.tsiGo.PerformClick();
+                }));
+                Assert.Equal(new[] { "Cyvolor! - Hinweis!" }, M.Titel);
+            }
+            Assert.True(Dialog.SafePW);
+            // Program.Main legt bei „Passwort speichern" den Schlüssel als AES-Base64 ab und liest ihn beim nächsten Start so zurück
+            string Schluessel = clsAES.AesEncrytToBase64(Dialog.Kennwort);
+            Assert.Equal(clsHash.getMd5Hash("hans1"), clsHash.getMd5Hash(clsAES.AesDecryptFromBase64(Schluessel)));
+        }
+
+        [Fact]
+        public void PasswortAendernPrueftDasBisherigeUndSpeichertDasNeue()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster("admin", "geheim");
+            frmPasswort Dialog = new frmPasswort(Basis, Basis.Benutzer_ID);
+            ToolStripMenuItem Speichern = Feld<ToolStripMenuItem>(Dialog, "tsiISafe");
+            using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            {
+                Assert.True(Bedienen(Dialog,
+                    () =>
+                    {
+                        Dialog.txtPWalt.Text = "falsch";
+                        Dialog.txtPWneu1.Text = "neu123";
+                        Dialog.txtPWneu2.Text = "neu123";
+                        Speichern.PerformClick();
+                    },
+                    () =>
+                    {
+                        Dialog.txtPWalt.Text = "geheim";
+                        Dialog.txtPWneu2.Text = "neu123";
+                        Speichern.PerformClick();
+                    }));
+                Assert.Equal(new[] { "Cyvolor! - falsches Passwort" }, M.Titel);
+            }
+            Assert.True(Dialog.SafeOK);
+            DataTable DT = clsSQL.DS_Suchen("tblBenutzer", "passwort", "id_Benutzer = ?", new List<MyOleDBParameter> { new MyOleDBParameter("id_Benutzer", Basis.Benutzer_ID) }, null, null, true);
+            Assert.Equal(clsHash.getMd5Hash("neu123"), DT.Rows[0]["passwort"]);
+            Schliessen(Basis);
+        }
+
+        [Fact]
+        public void DatenbankDerVersion9WirdKonvertiertUndOeffnetDann()
+        {
+            string Datei = TestUmgebung.NeueDatenbank();
+            clsSQL.ConnDBClose();
+            string Skript = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(Skript, "db", "version9.sql"))) { Skript = Path.GetDirectoryName(Skript); }
+            using (Mono.Data.Sqlite.SqliteConnection Verbindung = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Datei))
+            {
+                Verbindung.Open();
+                new Mono.Data.Sqlite.SqliteCommand(File.ReadAllText(Path.Combine(Skript, "db", "version9.sql")), Verbindung).ExecuteNonQuery();
+            }
+            clsSQL.ConnDBOpen();
+            Assert.Equal(9, Convert.ToInt32(clsSQL.DS_Suchen("tblSpecial", "Version", "").Rows[0]["Version"]));
+
+            // wie Program.Main nach der Anmeldung eines Administrators
+            FileInfo FI = new FileInfo(Datei);
+            Cyvolor.Forms.frmKonvertDB Konvert = new Cyvolor.Forms.frmKonvertDB { DBFolderCurr = FI.DirectoryName, DBFolderBackup = FI.DirectoryName + "_V9", DBName = FI.Name };
+            using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            {
+                Konvert.ShowDialog();
+                Assert.Empty(M.Titel);
+            }
+            Assert.True(Konvert.KonvertOk);
+            Assert.True(File.Exists(Path.Combine(FI.DirectoryName + "_V9", FI.Name)));
+
+            // danach öffnet sie wie eine Datenbank der Version 10: Prüfsummen stimmen, Texte sind verschlüsselt
+            Assert.Equal(10, Convert.ToInt32(clsSQL.DS_Suchen("tblSpecial", "Version", "").Rows[0]["Version"]));
+            Assert.Single(clsSQL.DS_Suchen("tblSpecial", "DBLocked, DBLockedFrom, DBFolder", "", null, null, null, true).Rows);
+            DataTable Benutzer = clsSQL.DS_Suchen("tblBenutzer", "id_Benutzer, passwort, aktiv", "benutzername = ?",
+                new List<MyOleDBParameter> { new MyOleDBParameter("benutzername", "admin") }, null, null, true);
+            Assert.Equal(clsHash.getMd5Hash("geheim"), Benutzer.Rows[0]["passwort"]);
+            frmBase Basis = new frmBase(Convert.ToInt32(Benutzer.Rows[0]["id_Benutzer"]), null, 0);
+            using (new TestUmgebung.Meldungen(cyvolorResult.No))
+            {
+                Basis.Show();
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            }
+            Assert.Equal("Muster", Basis.ds.Tables["tblNamen"].Rows[0]["Name"]);
+            Assert.StartsWith(@"{\rtf1", Basis.ds.Tables["tblLoesungen"].Rows[0]["Loesung"].ToString());
+            Schliessen(Basis);
+        }
+
+        [Fact]
+        public void AlleLoeschenLeertDieAnmeldefehlerAuchImHauptfenster()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            MethodInfo Loginfehler = typeof(frmBase).Assembly.GetType("Cyvolor.Program").GetMethod("Loginfehler", Alle);
+            Loginfehler.Invoke(null, null);
+            Basis.ds.Tables["tblLoginfehler"].Rows.Add(Basis.ds.Tables["tblLoginfehler"].NewRow());
+            frmLoginFehler Liste = new frmLoginFehler(Basis);
+            using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            {
+                Assert.True(Bedienen(Liste, () =>
+                {
+                    Feld<ToolStripMenuItem>(Liste, "pnlUser_tsiDGVLFDel").PerformClick();
+                    Liste.Close();
+                }));
+            }
+            Assert.Empty(clsSQL.DS_Suchen("tblLoginfehler", "Loginfehler_id", "").Rows);
+            Assert.Empty(clsDataSet.Suchen("tblLoginfehler", "", "Datum", Basis));
+            Schliessen(Basis);
+        }
+    }
+}
