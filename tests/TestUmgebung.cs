@@ -17,6 +17,9 @@ namespace Cyvolor.Tests
     {
         internal static string NeueDatenbank()
         {
+            // Application.Exit beim Schließen eines früheren Hauptfensters hinterlässt unter Mono eine Quit-Nachricht,
+            // die sonst den nächsten modalen Dialog sofort beendet
+            Application.DoEvents();
             string Ordner = Path.Combine(Path.GetTempPath(), "CyvolorTest_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Ordner);
             foreach (string Sub in new[] { "Backup", "Dateien", "Updates" }) { Directory.CreateDirectory(Path.Combine(Ordner, Sub)); }
@@ -38,8 +41,6 @@ namespace Cyvolor.Tests
         /// </summary>
         internal static frmBase Hauptfenster(string Benutzer = "admin", string Passwort = "geheim")
         {
-            // Application.Exit beim Schließen eines früheren Hauptfensters hinterlässt unter Mono eine Quit-Nachricht
-            Application.DoEvents();
             NeueDatenbank();
             List<MyOleDBParameter> Werte = new List<MyOleDBParameter>
             {
