@@ -191,5 +191,48 @@ namespace Cyvolor.Tests
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
+
+        [Fact]
+        public void DreiDatensaetzeBekommenKontaktDateiUndBerechtigungsgruppeInEinerGruppenbearbeitung()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            try
+            {
+                int KId = clsSQL.DS_Neu("tblNamen", new List<MyOleDBParameter> { new MyOleDBParameter("Name", "Meier"), new MyOleDBParameter("Vorname", "Eva"),
+                    new MyOleDBParameter("Gruppen", ","), new MyOleDBParameter("LinksP", ","), new MyOleDBParameter("AccessList", ","), new MyOleDBParameter("Freigabe", true),
+                    new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("ChangeDate", DateTime.Now), new MyOleDBParameter("Historie", "") }, Basis);
+                string Quelle = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Anleitung.txt");
+                System.IO.File.WriteAllText(Quelle, "Walze reinigen");
+                int DId = Basis.DateiNeuDB(Quelle, "Anleitung.txt", true, false, true, -1, ",");
+                int GId = clsSQL.DS_Neu("tblUsergroup", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe", "Technik") }, Basis);
+                string Ids = ",";
+                for (int i = 1; i <= 3; i++) Ids += MessiNotizenDateienTests.Datensatz(Basis, "Eintrag " + i) + ",";
+                pnlLsg Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
+                Lsg.Suche_NeuErstellte(Ids);
+                Rufe(Lsg, "lblAlle_Click", null, EventArgs.Empty);
+                pnlLsgGruppe Gruppe = (pnlLsgGruppe)Basis.PanelRef("pnlLsgGruppe");
+
+                // Kontakt über frmPersAuswahl, Datei über frmDateiAuswahl, Gruppe über frmUserGroups; je Reiter speichern
+                Dialog<frmPersAuswahl>(P => { ComboBox Cbo = Feld<ComboBox>(P, "cboKontakte"); Cbo.SelectedIndex = 0; Rufe(P, "Uebernahme"); P.Close(); });
+                Rufe(Gruppe, "pnlKontakte_cmsSplitAddPers_Click", null, EventArgs.Empty);
+                Rufe(Gruppe, "pnlTab_pnlKontakte_MS_tsiGo_Click", null, EventArgs.Empty);
+                MessiNotizenDateienTests.Warten();
+                Dialog<frmDateiAuswahl>(D => { DataGridView Dgv = Feld<DataGridView>(D, "dgvDateien"); Dgv.Rows[0].Selected = true; Dgv.Rows[0].Cells[1].Value = true; Rufe(D, "tsiIGo_Click", null, EventArgs.Empty); D.Close(); });
+                Rufe(Gruppe, "pnlDateien_cmsSplitAddAlt_Click", null, EventArgs.Empty);
+                Rufe(Gruppe, "pnlTab_pnlDateien_MS_tsiGo_Click", null, EventArgs.Empty);
+                MessiNotizenDateienTests.Warten();
+                Dialog<frmUserGroups>(G => { G.chkListGroups.SetItemChecked(0, true); Rufe(G, "tsiIGo_Click", null, EventArgs.Empty); });
+                Rufe(Gruppe, "pnlTab_pnlACL_pBoxAddNew_Click", null, EventArgs.Empty);
+                Rufe(Gruppe, "pnlTab_pnlACL_MS_tsiGo_Click", null, EventArgs.Empty);
+                MessiNotizenDateienTests.Warten();
+
+                DataTable Lsgn = clsSQL.DS_Suchen("tblLoesungen", "Namen, Links, AccessList", "");
+                Assert.Equal(3, Lsgn.Rows.Count);
+                foreach (DataRow r in Lsgn.Rows)
+                    Assert.Equal(new[] { "," + KId + ",", "," + DId + ",", "," + GId + "," }, new[] { r["Namen"].ToString(), r["Links"].ToString(), r["AccessList"].ToString() });
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
     }
 }
