@@ -234,5 +234,90 @@ namespace Cyvolor.Tests
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
+
+        [Fact]
+        public void FavoritenleisteAndockenUndLoesen()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            try
+            {
+                // Klick nur auf der Stecknadel (Handzeiger aus MouseMove) schaltet um
+                Label Leiste = Basis.SplitRight_lblFav_Pers;
+                Rufe(Basis, "SplitRight_lblFav_Pers_MouseMove", Leiste, new MouseEventArgs(MouseButtons.None, 0, Leiste.Width - 25, 5, 0));
+                bool Lose = Basis.pBoxLesezeichen.Visible;
+                // angedockt (Voreinstellung): Leiste sichtbar, Kopfzeile schmaler; gelöst: Lesezeichenknopf, Leiste schrumpft weg
+                int[] Kopfbreite = new int[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    Rufe(Basis, "SplitRight_lblFav_Pers_Click", Leiste, EventArgs.Empty);
+                    bool Angedockt = !Basis.pBoxLesezeichen.Visible;
+                    Assert.Equal(i == 0 ? Lose : !Lose, Angedockt);
+                    Assert.True(!Angedockt || Basis.SplitRight_BasisPanel.Visible);
+                    Kopfbreite[Angedockt ? 0 : 1] = Feld<Panel>(Basis, "pnlTop_pnlLabels").Width;
+                }
+                Assert.True(Kopfbreite[0] < Kopfbreite[1]);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
+        public void SpaltenauswahlBlendetEineKontaktspalteAusUndMerktSieSich()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            try
+            {
+                UserControl Tab;
+                Basis.TabNew(Tabtyp.Personen, out Tab);
+                pnlPers Pers = (pnlPers)Basis.PanelRef("pnlPers");
+                string Kopf = "";
+                Dialog<frmDGVSpaltenauswahl>(F =>
+                {
+                    DataGridViewRow Zeile = Feld<DataGridView>(F, "dgvListFelder").Rows.Cast<DataGridViewRow>().First(r => (bool)r.Cells[1].Value);
+                    Kopf = Zeile.Cells[2].Value.ToString();
+                    Zeile.Cells[1].Value = false;
+                    Rufe(F, "tsiIExit_Click", null, EventArgs.Empty);
+                });
+                Rufe(Pers, "pBoxSpalten_Click", null, EventArgs.Empty);
+                DataGridViewColumn Spalte = Pers.dgvNamen.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == Kopf);
+                Assert.False(Spalte.Visible);
+                Assert.Equal(Basis.dgvSpaltenSpeichern(Pers.dgvNamen), Basis.Benutzer_pnlPersKontaktliste);
+                Assert.Contains(Spalte.Width + ",False," + Spalte.DisplayIndex + ";", Basis.Benutzer_pnlPersKontaktliste);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
+        public void DatensatzWirdUeberDenDruckdialogGedruckt()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            try
+            {
+                int DsId = MessiNotizenDateienTests.Datensatz(Basis, "Druckerhandbuch");
+                pnlLsg Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
+                Lsg.Suche_DatensatzID(DsId, "");
+                MessiNotizenDateienTests.Warten();
+                System.Drawing.Printing.PrintDocument Dokument = Feld<System.Drawing.Printing.PrintDocument>(Lsg, "printDocument1");
+                List<bool> Vorschau = new List<bool>();
+                Dokument.EndPrint += (s, e) => Vorschau.Add(Dokument.PrintController.IsPreview);
+                // Vorschau im Dialog, dann "drucken" und im Druckerdialog OK (Standarddrucker)
+                Dialog<frmDrucken>(D =>
+                {
+                    MessiNotizenDateienTests.Warten();
+                    Timer Uhr = new Timer { Interval = 50 };
+                    Uhr.Tick += (s, e) =>
+                    {
+                        Form Druckerwahl = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Namespace == "System.Windows.Forms");
+                        if (Druckerwahl == null) return;
+                        Uhr.Stop();
+                        Druckerwahl.AcceptButton.PerformClick();
+                    };
+                    Uhr.Start();
+                    Rufe(D, "tsiGo_Click", null, EventArgs.Empty);
+                });
+                Rufe(Lsg, "pBoxPrint_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { true, false }, Vorschau);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
     }
 }
