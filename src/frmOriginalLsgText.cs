@@ -69,20 +69,21 @@ namespace Cyvolor
         {
             // Clears the SubForm registration made in Load.
             Basisform.SubForm = null;
-        }
-
-        /// <summary>
-        /// Puts RTFOriginal back into the editor before closing. With animation on, the actual
-        /// Close happens later, in TimerPanelZu_Tick.
-        /// </summary>
-        internal void frmOriginalLsgText_Schliessen()
-        {
-            if(LsgPanel != null)
+            // Puts RTFOriginal back into the editor on every way of closing, also Basisform.SubFormClose
+            // (as frmLsgOriginal does); not after pnlLsg_Reset, which has emptied the panel (Tag null).
+            if(LsgPanel != null && LsgPanel.pBox_ChangeLsg.Tag != null)
             {
                 LsgPanel.rxtLsg.Clear();
                 LsgPanel.rxtLsg.Rtf = RTFOriginal;
             }
-            
+        }
+
+        /// <summary>
+        /// Closes the window; FormClosed puts RTFOriginal back. With animation on, the actual
+        /// Close happens later, in TimerPanelZu_Tick.
+        /// </summary>
+        internal void frmOriginalLsgText_Schliessen()
+        {
 
             if (Basisform != null)
             {

@@ -319,5 +319,31 @@ namespace Cyvolor.Tests
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
+
+        [Fact]
+        public void VergleichsfensterGibtDenTextAuchBeimSchliessenUeberDieBasisformZurueck()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            try
+            {
+                int DsId = MessiNotizenDateienTests.Datensatz(Basis, "Druckerhandbuch");
+                pnlLsg Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
+                Lsg.Suche_DatensatzID(DsId, "");
+                MessiNotizenDateienTests.Warten();
+                // geänderter Text aus der Revision (wie SetChange), Vergleich färbt den Text im Panel
+                Lsg.pBox_ChangeLsg.Tag = new RichTextBox { Text = "Text für Druckerhandbuch" }.Rtf;
+                Rufe(Lsg, "pBox_ChangeLsg_Click", null, EventArgs.Empty);
+                Assert.Contains("colortbl", Lsg.rxtLsg.Rtf);
+                // wie pnlPersDetail_Schliessen in einem anderen Tab: Text wieder ohne Farben
+                Basis.SubFormClose();
+                Assert.DoesNotContain("colortbl", Lsg.rxtLsg.Rtf);
+                Assert.Equal("Text zu Druckerhandbuch", Lsg.rxtLsg.Text.Trim());
+                // beim Zurücksetzen des Panels bleibt es leer
+                Rufe(Lsg, "pBox_ChangeLsg_Click", null, EventArgs.Empty);
+                Lsg.pnlLsg_Reset(true);
+                Assert.Equal("", Lsg.rxtLsg.Text);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
     }
 }
