@@ -191,5 +191,159 @@ namespace Cyvolor.Tests
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
+
+        [Fact]
+        public void DreiDatensaetzeBekommenKontaktDateiUndBerechtigungsgruppeInEinerGruppenbearbeitung()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            try
+            {
+                int KId = clsSQL.DS_Neu("tblNamen", new List<MyOleDBParameter> { new MyOleDBParameter("Name", "Meier"), new MyOleDBParameter("Vorname", "Eva"),
+                    new MyOleDBParameter("Gruppen", ","), new MyOleDBParameter("LinksP", ","), new MyOleDBParameter("AccessList", ","), new MyOleDBParameter("Freigabe", true),
+                    new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("ChangeDate", DateTime.Now), new MyOleDBParameter("Historie", "") }, Basis);
+                string Quelle = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Anleitung.txt");
+                System.IO.File.WriteAllText(Quelle, "Walze reinigen");
+                int DId = Basis.DateiNeuDB(Quelle, "Anleitung.txt", true, false, true, -1, ",");
+                int GId = clsSQL.DS_Neu("tblUsergroup", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe", "Technik") }, Basis);
+                string Ids = ",";
+                for (int i = 1; i <= 3; i++) Ids += MessiNotizenDateienTests.Datensatz(Basis, "Eintrag " + i) + ",";
+                pnlLsg Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
+                Lsg.Suche_NeuErstellte(Ids);
+                Rufe(Lsg, "lblAlle_Click", null, EventArgs.Empty);
+                pnlLsgGruppe Gruppe = (pnlLsgGruppe)Basis.PanelRef("pnlLsgGruppe");
+
+                // Kontakt über frmPersAuswahl, Datei über frmDateiAuswahl, Gruppe über frmUserGroups; je Reiter speichern
+                Dialog<frmPersAuswahl>(P => { ComboBox Cbo = Feld<ComboBox>(P, "cboKontakte"); Cbo.SelectedIndex = 0; Rufe(P, "Uebernahme"); P.Close(); });
+                Rufe(Gruppe, "pnlKontakte_cmsSplitAddPers_Click", null, EventArgs.Empty);
+                Rufe(Gruppe, "pnlTab_pnlKontakte_MS_tsiGo_Click", null, EventArgs.Empty);
+                MessiNotizenDateienTests.Warten();
+                Dialog<frmDateiAuswahl>(D => { DataGridView Dgv = Feld<DataGridView>(D, "dgvDateien"); Dgv.Rows[0].Selected = true; Dgv.Rows[0].Cells[1].Value = true; Rufe(D, "tsiIGo_Click", null, EventArgs.Empty); D.Close(); });
+                Rufe(Gruppe, "pnlDateien_cmsSplitAddAlt_Click", null, EventArgs.Empty);
+                Rufe(Gruppe, "pnlTab_pnlDateien_MS_tsiGo_Click", null, EventArgs.Empty);
+                MessiNotizenDateienTests.Warten();
+                Dialog<frmUserGroups>(G => { G.chkListGroups.SetItemChecked(0, true); Rufe(G, "tsiIGo_Click", null, EventArgs.Empty); });
+                Rufe(Gruppe, "pnlTab_pnlACL_pBoxAddNew_Click", null, EventArgs.Empty);
+                Rufe(Gruppe, "pnlTab_pnlACL_MS_tsiGo_Click", null, EventArgs.Empty);
+                MessiNotizenDateienTests.Warten();
+
+                DataTable Lsgn = clsSQL.DS_Suchen("tblLoesungen", "Namen, Links, AccessList", "");
+                Assert.Equal(3, Lsgn.Rows.Count);
+                foreach (DataRow r in Lsgn.Rows)
+                    Assert.Equal(new[] { "," + KId + ",", "," + DId + ",", "," + GId + "," }, new[] { r["Namen"].ToString(), r["Links"].ToString(), r["AccessList"].ToString() });
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
+        public void FavoritenleisteAndockenUndLoesen()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            try
+            {
+                // Klick nur auf der Stecknadel (Handzeiger aus MouseMove) schaltet um
+                Label Leiste = Basis.SplitRight_lblFav_Pers;
+                Rufe(Basis, "SplitRight_lblFav_Pers_MouseMove", Leiste, new MouseEventArgs(MouseButtons.None, 0, Leiste.Width - 25, 5, 0));
+                bool Lose = Basis.pBoxLesezeichen.Visible;
+                // angedockt (Voreinstellung): Leiste sichtbar, Kopfzeile schmaler; gelöst: Lesezeichenknopf, Leiste schrumpft weg
+                int[] Kopfbreite = new int[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    Rufe(Basis, "SplitRight_lblFav_Pers_Click", Leiste, EventArgs.Empty);
+                    bool Angedockt = !Basis.pBoxLesezeichen.Visible;
+                    Assert.Equal(i == 0 ? Lose : !Lose, Angedockt);
+                    Assert.True(!Angedockt || Basis.SplitRight_BasisPanel.Visible);
+                    Kopfbreite[Angedockt ? 0 : 1] = Feld<Panel>(Basis, "pnlTop_pnlLabels").Width;
+                }
+                Assert.True(Kopfbreite[0] < Kopfbreite[1]);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
+        public void SpaltenauswahlBlendetEineKontaktspalteAusUndMerktSieSich()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            try
+            {
+                UserControl Tab;
+                Basis.TabNew(Tabtyp.Personen, out Tab);
+                pnlPers Pers = (pnlPers)Basis.PanelRef("pnlPers");
+                string Kopf = "";
+                Dialog<frmDGVSpaltenauswahl>(F =>
+                {
+                    DataGridViewRow Zeile = Feld<DataGridView>(F, "dgvListFelder").Rows.Cast<DataGridViewRow>().First(r => (bool)r.Cells[1].Value);
+                    Kopf = Zeile.Cells[2].Value.ToString();
+                    Zeile.Cells[1].Value = false;
+                    Rufe(F, "tsiIExit_Click", null, EventArgs.Empty);
+                });
+                Rufe(Pers, "pBoxSpalten_Click", null, EventArgs.Empty);
+                DataGridViewColumn Spalte = Pers.dgvNamen.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == Kopf);
+                Assert.False(Spalte.Visible);
+                Assert.Equal(Basis.dgvSpaltenSpeichern(Pers.dgvNamen), Basis.Benutzer_pnlPersKontaktliste);
+                Assert.Contains(Spalte.Width + ",False," + Spalte.DisplayIndex + ";", Basis.Benutzer_pnlPersKontaktliste);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
+        public void DatensatzWirdUeberDenDruckdialogGedruckt()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            try
+            {
+                int DsId = MessiNotizenDateienTests.Datensatz(Basis, "Druckerhandbuch");
+                pnlLsg Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
+                Lsg.Suche_DatensatzID(DsId, "");
+                MessiNotizenDateienTests.Warten();
+                System.Drawing.Printing.PrintDocument Dokument = Feld<System.Drawing.Printing.PrintDocument>(Lsg, "printDocument1");
+                List<bool> Vorschau = new List<bool>();
+                Dokument.EndPrint += (s, e) => Vorschau.Add(Dokument.PrintController.IsPreview);
+                // Vorschau im Dialog, dann "drucken" und im Druckerdialog OK (Standarddrucker)
+                Dialog<frmDrucken>(D =>
+                {
+                    MessiNotizenDateienTests.Warten();
+                    Timer Uhr = new Timer { Interval = 50 };
+                    Uhr.Tick += (s, e) =>
+                    {
+                        Form Druckerwahl = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Namespace == "System.Windows.Forms");
+                        if (Druckerwahl == null) return;
+                        Uhr.Stop();
+                        Druckerwahl.AcceptButton.PerformClick();
+                    };
+                    Uhr.Start();
+                    Rufe(D, "tsiGo_Click", null, EventArgs.Empty);
+                });
+                Rufe(Lsg, "pBoxPrint_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { true, false }, Vorschau);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
+        public void VergleichsfensterGibtDenTextAuchBeimSchliessenUeberDieBasisformZurueck()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            try
+            {
+                int DsId = MessiNotizenDateienTests.Datensatz(Basis, "Druckerhandbuch");
+                pnlLsg Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
+                Lsg.Suche_DatensatzID(DsId, "");
+                MessiNotizenDateienTests.Warten();
+                // geänderter Text aus der Revision (wie SetChange), Vergleich färbt den Text im Panel
+                Lsg.pBox_ChangeLsg.Tag = new RichTextBox { Text = "Text für Druckerhandbuch" }.Rtf;
+                Rufe(Lsg, "pBox_ChangeLsg_Click", null, EventArgs.Empty);
+                Assert.Contains("colortbl", Lsg.rxtLsg.Rtf);
+                // wie pnlPersDetail_Schliessen in einem anderen Tab: Text wieder ohne Farben
+                Basis.SubFormClose();
+                Assert.DoesNotContain("colortbl", Lsg.rxtLsg.Rtf);
+                Assert.Equal("Text zu Druckerhandbuch", Lsg.rxtLsg.Text.Trim());
+                // beim Zurücksetzen des Panels bleibt es leer
+                Rufe(Lsg, "pBox_ChangeLsg_Click", null, EventArgs.Empty);
+                Lsg.pnlLsg_Reset(true);
+                Assert.Equal("", Lsg.rxtLsg.Text);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
     }
 }
