@@ -11,8 +11,17 @@ namespace Cyvolor.Tests
 {
     public class MessiNotizenDateienTests
     {
+        // Der Runner arbeitet mit Schattenkopien: die Stand-in-Bibliothek für shell32 (Datei-Icons) liegt nur neben dem
+        // Original des Programms; ohne sie überspringt der Ordner-Import jede Datei.
+        static MessiNotizenDateienTests()
+        {
+            string Ziel = Path.Combine(Path.GetDirectoryName(typeof(frmBase).Assembly.Location), "libwinstubs.so");
+            string Quelle = Path.Combine(Path.GetDirectoryName(new Uri(typeof(frmBase).Assembly.CodeBase).LocalPath), "libwinstubs.so");
+            if (!File.Exists(Ziel) && File.Exists(Quelle)) File.Copy(Quelle, Ziel);
+        }
+
         // Legt in der offenen Datenbank einen Benutzer mit Messenger an (wie pnlAdminUser) und gibt seine id zurück.
-        private static int Benutzer(string Name)
+        private static int Benutzer(string Name, string MessiGruppe = "")
         {
             return clsSQL.DS_Neu("tblBenutzer", new List<MyOleDBParameter>
             {
@@ -24,7 +33,7 @@ namespace Cyvolor.Tests
                 new MyOleDBParameter("mailinfoconfig", true), new MyOleDBParameter("Splitter", 180), new MyOleDBParameter("Startpanel", "Loesung"),
                 new MyOleDBParameter("StartToTray", false), new MyOleDBParameter("MinToTray", false), new MyOleDBParameter("KreuzToMin", false),
                 new MyOleDBParameter("KontaktAnzeige", "0,1,1,3,"), new MyOleDBParameter("Suche", 0), new MyOleDBParameter("KontaktDetailsPrivat", false),
-                new MyOleDBParameter("useOhamail", true), new MyOleDBParameter("UserGroup", ","), new MyOleDBParameter("Messi", true), new MyOleDBParameter("MessiGroup", "")
+                new MyOleDBParameter("useOhamail", true), new MyOleDBParameter("UserGroup", ","), new MyOleDBParameter("Messi", true), new MyOleDBParameter("MessiGroup", MessiGruppe)
             });
         }
 
@@ -289,6 +298,206 @@ namespace Cyvolor.Tests
                 string Zwei = Neu.Single(t => t.Contains("anna@example.org"));
                 Assert.Contains("bernd@example.org", Zwei);
                 Assert.All(Neu, t => Assert.Contains("Angebot.txt", t));
+            }
+            finally { Ende(Basis); }
+        }
+            [Fact]
+        public void RundsendungAnGruppeUndAlleWirdGelesenUndGeloescht()
+        {
+            TestUmgebung.NeueDatenbank();
+            clsSQL.DS_Aendern("tblSpecial", 1, new List<MyOleDBParameter> { new MyOleDBParameter("Messi", true) });
+            int Id1 = Benutzer("anna"), Id2 = Benutzer("bernd"), Id3 = Benutzer("clara", "Lager");
+            frmBase A = Anmelden(Id1), B = Anmelden(Id2);
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            try
+            {
+                pnlMessi MA = A.MessiPanel;
+                A.TabChange(MA.Tabcontainer.TabName, true);
+                // wer ist online (wie TimerMessi alle 30 s): bernd (angemeldet), clara nicht
+                MA.OnlineRefresh();
+                Func<int, bool> Online = Id => MA.dgvOnline.Rows.Cast<DataGridViewRow>().Any(r => r.Visible && Convert.ToInt32(r.Cells[0].Value) == Id);
+                Assert.True(Online(Id2));
+                Assert.False(Online(Id3));
+                // an die eigene Messenger-Gruppe, dann an alle Benutzer der Datenbank
+                MA.rtxtEingabe.Text = "an die Gruppe";
+                MA.chkRundsendung.Checked = true;
+                MA.SentMessage();
+                MA.chkAlleUser.Checked = true;
+                MA.rtxtEingabe.Text = "an alle";
+                MA.chkRundsendung.Checked = true;
+                MA.SentMessage();
+                DataTable An = clsSQL.DS_Suchen("tblMessi", "an", "", null, "tblMessi_id", null);
+                Assert.Contains("," + Id2 + ",", An.Rows[0]["an"].ToString());
+                Assert.DoesNotContain("," + Id3 + ",", An.Rows[0]["an"].ToString());
+                Assert.Contains("," + Id3 + ",", An.Rows[1]["an"].ToString());
+
+                Rufe(B, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                pnlMessi MB = B.MessiPanel;
+                Assert.Equal(2, MB.pnlMessages.Controls.OfType<msgIn>().Count());
+                MB.AlleGelesen();
+                Assert.All(clsSQL.DS_Suchen("tblMessi", "gelesen", "").Rows.Cast<DataRow>(), r => Assert.Equal("," + Id2 + ",", r["gelesen"].ToString()));
+                MB.AlleLoeschen();
+                Assert.Empty(MB.pnlMessages.Controls);
+                Assert.All(clsSQL.DS_Suchen("tblMessi", "geloescht", "").Rows.Cast<DataRow>(), r => Assert.DoesNotContain("," + Id2 + ",", r["geloescht"].ToString()));
+                Assert.Contains("Cyvolor! - Nachrichten gelöscht!", M.Titel);
+            }
+            finally { Ende(A); Ende(B); }
+        }
+
+        [Fact]
+        public void KontaktBekommtEineDateiUndDieInfoZeigtSie()
+        {
+            frmBase Basis = Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            try
+            {
+                string Quelle = Path.Combine(Path.GetTempPath(), "Vertrag.txt");
+                File.WriteAllText(Quelle, "Vertrag");
+                // neuer Kontakt in der Kontaktbearbeitung, mit einer Datei in der Dokumentenliste
+                Basis.TabcontainerAktiv.RemoveAllPanels();
+                pnlPersEdit E = new pnlPersEdit(Basis, Basis.TabcontainerAktiv);
+                Basis.TabcontainerAktiv.Controls.Add(E);
+                Basis.TabcontainerAktiv.Status = "lsgN-perN";
+                Warten();
+                ((TextBox)E.Controls.Find("txtName", true)[0]).Text = "Huber";
+                E.dgvDokus.Rows.Add(-1, Properties.Resources.FileAttachment_16, "Link: Vertrag.txt", Quelle, ",");
+                int Kontakt = E.pnlPersEdit_SpeichernNeu();
+                string LinksP = clsSQL.DS_Suchen("tblNamen", "LinksP", "tblNamen_id = " + Kontakt).Rows[0]["LinksP"].ToString();
+                int DateiId = Convert.ToInt32(LinksP.Trim(','));
+                DataRow Zeile = clsSQL.DS_Suchen("tblLinksP", "LinkName, LinkDatei, CRC", "tblLinksP_id = " + DateiId).Rows[0];
+                Assert.Equal("Vertrag.txt", Zeile["LinkName"].ToString());
+                Assert.Equal(Basis.DateiCRCstring(Basis.DateiPfad + Zeile["LinkDatei"]), Zeile["CRC"].ToString());
+
+                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                frmDateiInfo Info = new frmDateiInfo(frmDateiInfo.Status.DB_Anzeigen, true, Basis, Basis.TabcontainerAktiv) { DateiID = DateiId };
+                GruppenFavoritenTests.Dialog<frmDateiInfo>(F => { Warten(); F.Close(); });
+                Info.ShowDialog();
+                Assert.Equal("Vertrag", Info.pnlAllg_txtDateiname.Text);
+                Assert.Contains("Datei erstellt", Info.txtLog.Text);
+            }
+            finally { Ende(Basis); }
+        }
+
+        // Öffnet den Datei-Index der Datenbank-Verwaltung (wie Menü Datenbank und Reiter DB-Pflege).
+        private static pnlAdminDB DateiIndex(frmBase Basis)
+        {
+            Rufe(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
+            Warten();
+            pnlAdminDB D = (pnlAdminDB)Basis.PanelRef("pnlAdminDB");
+            Basis.Button4_C();
+            Warten();
+            return D;
+        }
+
+        private static DataGridViewRow IndexZeile(pnlAdminDB D, string Name) =>
+            D.pnlDatIndex_dgvDateien.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[4].Value.ToString() == Name);
+
+        [Fact]
+        public void OrdnerWirdImportiertUndDieInfoZeigtErstellungUndHistorie()
+        {
+            frmBase Basis = Hauptfenster();
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                string Ordner = Path.Combine(Path.GetTempPath(), "CyvolorImport_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Ordner);
+                File.WriteAllText(Path.Combine(Ordner, "Eins.txt"), "eins");
+                File.WriteAllText(Path.Combine(Ordner, "Zwei.txt"), "zwei");
+                pnlAdminDB D = DateiIndex(Basis);
+                GruppenFavoritenTests.Dialog<frmDateiExport>(F =>
+                {
+                    F.pnlStart_txtDokuPfad.Text = Ordner;
+                    Rufe(F, "pnlStart_tsiIStart_Click", null, EventArgs.Empty);
+                    for (int i = 0; i < 250 && F.pnlCopy_cmdExit.Text != "&OK"; i++) Warten(1);
+                    Rufe(F, "pnlCopy_cmdExit_Click", null, EventArgs.Empty);
+                });
+                Rufe(D, "pnlDatIndex_tsiDatImport_Click", null, EventArgs.Empty);
+                DataRow Zeile = clsSQL.DS_Suchen("tblLinks", "*", "LinkName = ?", new List<MyOleDBParameter> { new MyOleDBParameter("LinkName", "Zwei.txt") }, null, null).Rows[0];
+                Assert.Equal(",", Zeile["AccessList"].ToString());
+                Assert.Equal(Basis.DateiCRCstring(Basis.DateiPfad + Zeile["LinkDatei"]), Zeile["CRC"].ToString());
+
+                // Info aus dem Datei-Index: Erstellung und Historie der importierten Datei
+                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                DataGridViewRow Reihe = IndexZeile(D, "Zwei.txt");
+                D.pnlDatIndex_dgvDateien.CurrentCell = Reihe.Cells[4];
+                frmDateiInfo Info = null;
+                GruppenFavoritenTests.Dialog<frmDateiInfo>(F => { Info = F; Warten(); F.Close(); });
+                Rufe(D, "pnlDatIndex_dgvDateien_CellClick", D.pnlDatIndex_dgvDateien, new DataGridViewCellEventArgs(7, Reihe.Index));
+                Assert.Equal(DateTime.Now.ToShortDateString(), Info.pnlAllg_lblErstellt.Text);
+                Assert.Contains("Datei erstellt", Info.txtLog.Text);
+                Assert.Equal(new[] { "Cyvolor! - keine Daten!" }, M.Titel); // nur der noch leere Datei-Index
+            }
+            finally { Ende(Basis); }
+        }
+
+        [Fact]
+        public void DateiWirdErsetztUndMehrereWerdenExportiert()
+        {
+            frmBase Basis = Hauptfenster();
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            try
+            {
+                string Ordner = Path.Combine(Path.GetTempPath(), "CyvolorDateien_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Ordner);
+                Func<string, string, string> Datei = (Name, Text) => { string p = Path.Combine(Ordner, Name); File.WriteAllText(p, Text); return p; };
+                int Alt = Basis.DateiNeuDB(Datei("Plan.txt", "alt"), "Plan.txt", true, false, true, -1, ",");
+                Basis.DateiNeuDB(Datei("Liste.txt", "Liste"), "Liste.txt", true, false, true, -1, ",");
+                int Ds = Datensatz(Basis, "Plantest", "," + Alt + ",");
+                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                pnlAdminDB D = DateiIndex(Basis);
+
+                // ersetzen wie Spalte 8 des Datei-Index nach der Dateiwahl
+                DataGridViewRow Reihe = IndexZeile(D, "Plan.txt");
+                D.pnlDatIndex_dgvDateien.CurrentCell = Reihe.Cells[4];
+                frmDateiInfo Tausch = new frmDateiInfo(frmDateiInfo.Status.Neu_Aufnehmen_AdmDB, false, Basis, Basis.TabcontainerAktiv)
+                { fiDatei = new FileInfo(Datei("Plan2.txt", "neu")), DGV = D.pnlDatIndex_dgvDateien, AdminPanel = D, DateiID = Alt };
+                GruppenFavoritenTests.Dialog<frmDateiInfo>(F => { Warten(); Rufe(F, "tsiIGo_Click", null, EventArgs.Empty); });
+                Tausch.ShowDialog();
+                Warten();
+                Assert.Equal(0, clsSQL.DS_Suchen("tblLinks", "tblLinks_id", "tblLinks_id = " + Alt).Rows.Count);
+                int Neu = Convert.ToInt32(IndexZeile(D, "Plan2.txt").Cells[0].Value);
+                Assert.Equal("," + Neu + ",", clsSQL.DS_Suchen("tblLoesungen", "Links", "tblLoesungen_id = " + Ds).Rows[0]["Links"].ToString());
+
+                // beide ausgewählten Dateien in einen neuen Ordner exportieren
+                string Ziel = Path.Combine(Ordner, "Export");
+                foreach (DataGridViewRow r in D.pnlDatIndex_dgvDateien.Rows) r.Cells[2].Value = true;
+                GruppenFavoritenTests.Dialog<frmDateiExport>(F =>
+                {
+                    F.pnlStart_txtDokuPfad.Text = Ziel;
+                    Rufe(F, "pnlStart_tsiIStart_Click", null, EventArgs.Empty);
+                    for (int i = 0; i < 250 && F.pnlCopy_cmdExit.Text != "&nein"; i++) Warten(1);
+                    Rufe(F, "pnlCopy_cmdExit_Click", null, EventArgs.Empty);
+                });
+                Rufe(D, "pnlDatIndex_tsiDatExport_Click", null, EventArgs.Empty);
+                Assert.Equal("neu", File.ReadAllText(Path.Combine(Ziel, "Plan2.txt")));
+                Assert.Equal("Liste", File.ReadAllText(Path.Combine(Ziel, "Liste.txt")));
+                Assert.Equal(new[] { "Cyvolor! - Datei ersetzen?", "Cyvolor! - ungültiger Ordner!" }, M.Titel.Where(t => !t.Contains("ersetzt")).ToArray());
+            }
+            finally { Ende(Basis); }
+        }
+
+        [Fact]
+        public void DateiAuswahlUebernimmtAlleAngehaktenOhneMarkierteZeile()
+        {
+            frmBase Basis = Hauptfenster();
+            try
+            {
+                string Quelle = Path.Combine(Path.GetTempPath(), "Handbuch.txt");
+                File.WriteAllText(Quelle, "Handbuch");
+                int DateiId = Basis.DateiNeuDB(Quelle, "Handbuch.txt", true, false, true, -1, ",");
+                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                DataGridView Liste = new DataGridView { AllowUserToAddRows = false };
+                foreach (string s in new[] { "id", "icon", "name", "pfad" }) Liste.Columns.Add(s, s);
+                GruppenFavoritenTests.Dialog<frmDateiAuswahl>(F =>
+                {
+                    Warten();
+                    ((CheckBox)F.Controls.Find("chkAlle", true)[0]).CheckState = CheckState.Checked; // Klick auf "alle"
+                    Rufe(F, "chkAlle_Click", null, EventArgs.Empty);
+                    Rufe(F, "tsiIGo_Click", null, EventArgs.Empty);
+                    F.Close();
+                });
+                new frmDateiAuswahl(Basis.TabcontainerAktiv, Liste, Basis, null).ShowDialog();
+                Assert.Equal(DateiId, Convert.ToInt32(Liste.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value));
             }
             finally { Ende(Basis); }
         }
