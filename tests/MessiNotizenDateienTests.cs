@@ -471,7 +471,7 @@ namespace Cyvolor.Tests
                 Rufe(D, "pnlDatIndex_tsiDatExport_Click", null, EventArgs.Empty);
                 Assert.Equal("neu", File.ReadAllText(Path.Combine(Ziel, "Plan2.txt")));
                 Assert.Equal("Liste", File.ReadAllText(Path.Combine(Ziel, "Liste.txt")));
-                Assert.Equal(new[] { "Cyvolor! - Datei ersetzen?", "Cyvolor! - ungültiger Ordner!" }, M.Titel.Where(t => !t.Contains("ersetzt")).ToArray());
+                Assert.Equal(new[] { "Cyvolor! - Datei ersetzen?", "Cyvolor! - Ersetzen erfolgreich!", "Cyvolor! - ungültiger Ordner!" }, M.Titel);
             }
             finally { Ende(Basis); }
         }
