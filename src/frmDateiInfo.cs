@@ -1871,6 +1871,13 @@ namespace Cyvolor
                         Basisform.bgwStop(bgwFileReplace);
                     }
                 }
+                else
+                {
+                    // Abfragefehler (Suchen hat ihn gemeldet): die alte Datei bleibt, Ergebnis setzen und die Speicherform schließen
+                    htToGo.Add("bolDelOldFile", false);
+                    e.Result = htToGo;
+                    Basisform.bgwStop(bgwFileReplace);
+                }
             }
             else
             {

@@ -501,5 +501,25 @@ namespace Cyvolor.Tests
             }
             finally { Ende(Basis); }
         }
+            [Fact]
+        public void ErsetzenEndetAuchNachEinemAbfragefehlerMitErgebnis()
+        {
+            frmBase Basis = Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                Func<string, string> Datei = Name => { string p = Path.Combine(Path.GetTempPath(), Name); File.WriteAllText(p, Name); return p; };
+                int Alt = Basis.DateiNeuDB(Datei("Alt.txt"), "Alt.txt", true, false, true, -1, ",");
+                frmDateiInfo Info = new frmDateiInfo(frmDateiInfo.Status.Neu_Aufnehmen_AdmDB, false, Basis, Basis.TabcontainerAktiv);
+                Basis.frmBaseSpeicherform = new frmSpeichern(Basis);
+                var Arg = new System.ComponentModel.DoWorkEventArgs(new System.Collections.Hashtable { { "DateiAltID", Alt }, { "DateiAltName", "Alt.txt" },
+                    { "dgvRow", null }, { "DateiNeuPfad", Datei("Neu.txt") }, { "DateiNeuName", "Neu.txt" }, { "ACL", "," }, { "DateiInfoForm", Info } });
+                // die Abfrage der alten Datei im Datenbestand scheitert (clsDataSet.Suchen meldet und gibt null)
+                Basis.ds.Tables["tblLinks"].Columns["tblLinks_id"].ColumnName = "tblLinks_idX";
+                Rufe(Info, "bgwFileReplace_DoWork", null, Arg);
+                Assert.Equal(false, ((System.Collections.Hashtable)Arg.Result)?["bolDelOldFile"]);
+            }
+            finally { Ende(Basis); }
+        }
     }
 }
