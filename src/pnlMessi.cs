@@ -168,7 +168,7 @@ namespace Cyvolor
             }
 
             // Titel Alle-Checkbox anpassen
-            chkAlle.Text = "Alle online (" + dgvOnline.DisplayedRowCount(true).ToString() + ")";
+            chkAlle.Text = "Alle online (" + dgvOnline.Rows.GetRowCount(DataGridViewElementStates.Visible).ToString() + ")";
         }
 
 
@@ -310,7 +310,7 @@ namespace Cyvolor
             }
 
             // Titel Alle-Checkbox anpassen
-            chkAlle.Text = "Alle online (" + dgvOnline.DisplayedRowCount(true).ToString() + ")";
+            chkAlle.Text = "Alle online (" + dgvOnline.Rows.GetRowCount(DataGridViewElementStates.Visible).ToString() + ")";
 
         }
 

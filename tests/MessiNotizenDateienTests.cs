@@ -318,6 +318,9 @@ namespace Cyvolor.Tests
                 Func<int, bool> Online = Id => MA.dgvOnline.Rows.Cast<DataGridViewRow>().Any(r => r.Visible && Convert.ToInt32(r.Cells[0].Value) == Id);
                 Assert.True(Online(Id2));
                 Assert.False(Online(Id3));
+                // "Alle online" zählt die angezeigten Benutzer (anna, bernd), nicht die ausgeblendete clara
+                B.MessiPanel.OnlineRefresh();
+                Assert.Equal("Alle online (2)", B.MessiPanel.Controls.Find("chkAlle", true)[0].Text);
                 // an die eigene Messenger-Gruppe, dann an alle Benutzer der Datenbank
                 MA.rtxtEingabe.Text = "an die Gruppe";
                 MA.chkRundsendung.Checked = true;
