@@ -1905,8 +1905,7 @@ namespace Cyvolor
             this.pnlDatIndex_msDateiButtons.TabIndex = 396;
             this.pnlDatIndex_msDateiButtons.Tag = "true";
             this.pnlDatIndex_msDateiButtons.Text = "menuStrip1";
-            this.pnlDatIndex_msDateiButtons.MouseDown += new System.Windows.Forms.MouseEventHandler(this.msButtons_Button_MouseDown);
-            this.pnlDatIndex_msDateiButtons.MouseUp += new System.Windows.Forms.MouseEventHandler(this.msButtons_Button_MouseUp);
+            // (die Knopf-Handler MouseDown/MouseUp gehören an die Einträge, nicht an die Leiste: sender ist dort kein ToolStripMenuItem)
             // 
             // pnlDatIndex_tsiDatExport
             // 
