@@ -11,15 +11,6 @@ namespace Cyvolor.Tests
 {
     public class MessiNotizenDateienTests
     {
-        // Der Runner arbeitet mit Schattenkopien: die Stand-in-Bibliothek für shell32 (Datei-Icons) liegt nur neben dem
-        // Original des Programms; ohne sie überspringt der Ordner-Import jede Datei.
-        static MessiNotizenDateienTests()
-        {
-            string Ziel = Path.Combine(Path.GetDirectoryName(typeof(frmBase).Assembly.Location), "libwinstubs.so");
-            string Quelle = Path.Combine(Path.GetDirectoryName(new Uri(typeof(frmBase).Assembly.CodeBase).LocalPath), "libwinstubs.so");
-            if (!File.Exists(Ziel) && File.Exists(Quelle)) File.Copy(Quelle, Ziel);
-        }
-
         // Legt in der offenen Datenbank einen Benutzer mit Messenger an (wie pnlAdminUser) und gibt seine id zurück.
         private static int Benutzer(string Name, string MessiGruppe = "")
         {
