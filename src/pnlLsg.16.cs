@@ -52,6 +52,10 @@ namespace Cyvolor
                                 dtIndex2.Rows.Add(rowIndex["IndexText"].ToString(), Convert.ToInt32(rowIndex["tblIndex_id"]));
                                 break;
                             }
+                // Feld 2 zeigt seine Liste beim Betreten (txtIndex2_Enter) nur, wenn sie schon Einträge hat
+                pnlSuche_Index_lstIndex2.Items.Clear();
+                foreach (DataRow row in dtIndex2.Select("", "IndexText ASC")) pnlSuche_Index_lstIndex2.Items.Add(new MyComboItem(row["IndexText"].ToString(), Convert.ToInt32(row["IndexID"])));
+                pnlSuche_Index_lstIndex2.Height = pnlSuche_Index_lstIndex2.ItemHeight * (Math.Min(pnlSuche_Index_lstIndex2.Items.Count, 20) + 1);
             }
             if (!Suche_Treffer(dr, "Zum Index " + Bezug)) return false;
             return Suche_Liste(dr, ungelesene, "- zum Index " + Bezug + " gefundene Datensätze -", "- Indexsuche  >>");

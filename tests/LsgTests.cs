@@ -74,6 +74,8 @@ namespace Cyvolor.Tests
                     Assert.True(Lsg.Suche_Index(i1, -1, true));
                     Assert.Equal(new List<int> { a, b }, Treffer(Lsg));
                     Assert.Equal("Kabel", Assert.Single(Feld<DataTable>(Lsg, "dtIndex2").Rows.Cast<DataRow>())[0]);
+                    // Feld 2 zeigt beim Betreten die Liste, die der erste Begriff füllt
+                    Assert.Equal("Kabel", Assert.Single(Feld<ListBox>(Lsg, "pnlSuche_Index_lstIndex2").Items.Cast<object>()).ToString());
                     Assert.True(Lsg.Suche_Index(i1, i2, false));
                     Assert.Equal(new List<int> { b }, Treffer(Lsg));
 
