@@ -262,7 +262,6 @@ namespace Cyvolor
                             if (Find)
                             {
                                 Arr_Rem_Index = true;
-                                break;
                             }
                         }
                     }

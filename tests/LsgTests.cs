@@ -169,5 +169,29 @@ namespace Cyvolor.Tests
             }
             finally { B.Close(); Warten(); }
         }
+
+        [Fact]
+        public void EinEntferntesKeywortWirdNurAlsEntferntProtokolliert()
+        {
+            Warten();
+            frmBase B = TestUmgebung.Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.Yes, cyvolorResult.Yes))
+            try
+            {
+                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+                int a = Eintrag(B, "Drucker", "Text");
+                int i1 = Index(B, "Hardware", a), i2 = Index(B, "Kabel", a);
+                Assert.True(Lsg.Suche_DatensatzID(a, ""));
+                Warten();
+                Lsg.CopyDStoEdit(false);
+                pnlLsgEdit Edit = (pnlLsgEdit)B.TabcontainerAktiv.PanelRef("pnlLsgEdit");
+                Edit.dgvIndex.Rows.Remove(Edit.dgvIndex.Rows.Cast<DataGridViewRow>().First(Z => Convert.ToInt32(Z.Cells[0].Value) == i1));
+                // das übrige Keywort i2 zählt nicht als hinzugefügt
+                string Log = (string)typeof(pnlLsgEdit).GetMethod("pnlLsgEdit_DatensatzLog", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Edit, null);
+                Assert.Contains("Keywörter entfernt", Log);
+                Assert.DoesNotContain("Keywörter hinzugefügt", Log);
+            }
+            finally { B.Close(); Warten(); }
+        }
     }
 }
