@@ -381,12 +381,9 @@ namespace Cyvolor
                                 }
                             }
                         }
-                        // One removed contact is enough for the log line, so the outer loop stops
-                        // here.
                         if (Find)
                         {
                             Arr_Rem_Kont = true;
-                            break;
                         }
                     }
                 }

@@ -171,7 +171,7 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
-        public void EinEntferntesKeywortWirdNurAlsEntferntProtokolliert()
+        public void EinEntferntesKeywortOderKontaktWirdNurAlsEntferntProtokolliert()
         {
             Warten();
             frmBase B = TestUmgebung.Hauptfenster();
@@ -181,15 +181,20 @@ namespace Cyvolor.Tests
                 pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
                 int a = Eintrag(B, "Drucker", "Text");
                 int i1 = Index(B, "Hardware", a), i2 = Index(B, "Kabel", a);
+                int[] K = new[] { "Maier", "Huber" }.Select(N => clsSQL.DS_Neu("tblNamen", new List<MyOleDBParameter> { new MyOleDBParameter("Name", N), new MyOleDBParameter("AccessList", ","), new MyOleDBParameter("Freigabe", true) }, B)).ToArray();
+                clsSQL.DS_Aendern("tblLoesungen", a, new List<MyOleDBParameter> { new MyOleDBParameter("Namen", "," + K[0] + "," + K[1] + ",") }, B);
                 Assert.True(Lsg.Suche_DatensatzID(a, ""));
                 Warten();
                 Lsg.CopyDStoEdit(false);
                 pnlLsgEdit Edit = (pnlLsgEdit)B.TabcontainerAktiv.PanelRef("pnlLsgEdit");
                 Edit.dgvIndex.Rows.Remove(Edit.dgvIndex.Rows.Cast<DataGridViewRow>().First(Z => Convert.ToInt32(Z.Cells[0].Value) == i1));
-                // das übrige Keywort i2 zählt nicht als hinzugefügt
+                Edit.dgvKontakte.Rows.Remove(Edit.dgvKontakte.Rows.Cast<DataGridViewRow>().First(Z => Convert.ToInt32(Z.Cells[0].Value) == K[0]));
+                // das übrige Keywort i2 und der übrige Kontakt zählen nicht als hinzugefügt
                 string Log = (string)typeof(pnlLsgEdit).GetMethod("pnlLsgEdit_DatensatzLog", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Edit, null);
                 Assert.Contains("Keywörter entfernt", Log);
                 Assert.DoesNotContain("Keywörter hinzugefügt", Log);
+                Assert.Contains("Kontakt(e) entfernt", Log);
+                Assert.DoesNotContain("Kontakt(e) hinzugefügt", Log);
             }
             finally { B.Close(); Warten(); }
         }
