@@ -309,15 +309,14 @@ namespace Cyvolor
                     Refresh();
                 }
                 // Bookmarks: column 2 holds the solution id, column 0 the tblFavoriten id.
-                for (int i = 0; i <= Basisform.SplitRight_dgvLsg.Rows.Count - 1; i++)
+                // Rückwärts, da RemoveAt(i) die folgenden Zeilen nachrücken lässt
+                for (int i = Basisform.SplitRight_dgvLsg.Rows.Count - 1; i >= 0; i--)
                 {
                     if (Basisform.SplitRight_dgvLsg.Rows[i].Cells[2].Value.ToString() == id.ToString())
                     {
                         try
                         {
                             clsSQL.DS_Loeschen("tblFavoriten", Convert.ToInt32(Basisform.SplitRight_dgvLsg.Rows[i].Cells[0].Value), Basisform);
-                            // RemoveAt(i) shifts the following rows up one, so the loop skips the
-                            // row right after each removed bookmark.
                             Basisform.SplitRight_dgvLsg.Rows.RemoveAt(i);
                         }
                         catch (Exception ex)

@@ -198,5 +198,29 @@ namespace Cyvolor.Tests
             }
             finally { B.Close(); Warten(); }
         }
+
+        [Fact]
+        public void BeimLoeschenVerschwindenAlleLesezeichenDesDatensatzes()
+        {
+            Warten();
+            frmBase B = TestUmgebung.Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK, cyvolorResult.OK))
+            try
+            {
+                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+                int a = Eintrag(B, "Drucker", "Text");
+                // zwei Lesezeichen auf denselben Datensatz, wie frmFavorit sie anlegt
+                for (int i = 0; i < 2; i++)
+                    B.SplitRight_dgvLsg.Rows.Add(clsSQL.DS_Neu("tblFavoriten", new List<MyOleDBParameter> { new MyOleDBParameter("Benutzer", B.Benutzer_ID),
+                        new MyOleDBParameter("Datensatz", a), new MyOleDBParameter("Person", -1), new MyOleDBParameter("Gruppe", -1), new MyOleDBParameter("Anzeige", "Drucker") }, B), "Drucker", a);
+                Assert.True(Lsg.Suche_DatensatzID(a, ""));
+                Warten();
+                Lsg.dgvThemen.CurrentCell = Lsg.dgvThemen.Rows[0].Cells.Cast<DataGridViewCell>().First(Z => Z.Visible);
+                Lsg.DatensatzLoeschen(false);
+                Assert.Equal(0, B.SplitRight_dgvLsg.Rows.Count);
+                Assert.Empty(clsDataSet.Suchen("tblFavoriten", "Datensatz = " + a, "", B));
+            }
+            finally { B.Close(); Warten(); }
+        }
     }
 }
