@@ -74,6 +74,8 @@ namespace Cyvolor.Tests
                     Assert.True(Lsg.Suche_Index(i1, -1, true));
                     Assert.Equal(new List<int> { a, b }, Treffer(Lsg));
                     Assert.Equal("Kabel", Assert.Single(Feld<DataTable>(Lsg, "dtIndex2").Rows.Cast<DataRow>())[0]);
+                    // Feld 2 zeigt beim Betreten die Liste, die der erste Begriff füllt
+                    Assert.Equal("Kabel", Assert.Single(Feld<ListBox>(Lsg, "pnlSuche_Index_lstIndex2").Items.Cast<object>()).ToString());
                     Assert.True(Lsg.Suche_Index(i1, i2, false));
                     Assert.Equal(new List<int> { b }, Treffer(Lsg));
 
@@ -164,6 +166,59 @@ namespace Cyvolor.Tests
                     Assert.Empty(M.Titel);
                 }
                 Assert.Equal(new List<int> { c }, Treffer((pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg")));
+            }
+            finally { B.Close(); Warten(); }
+        }
+
+        [Fact]
+        public void EinEntferntesKeywortOderKontaktWirdNurAlsEntferntProtokolliert()
+        {
+            Warten();
+            frmBase B = TestUmgebung.Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.Yes, cyvolorResult.Yes))
+            try
+            {
+                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+                int a = Eintrag(B, "Drucker", "Text");
+                int i1 = Index(B, "Hardware", a), i2 = Index(B, "Kabel", a);
+                int[] K = new[] { "Maier", "Huber" }.Select(N => clsSQL.DS_Neu("tblNamen", new List<MyOleDBParameter> { new MyOleDBParameter("Name", N), new MyOleDBParameter("AccessList", ","), new MyOleDBParameter("Freigabe", true) }, B)).ToArray();
+                clsSQL.DS_Aendern("tblLoesungen", a, new List<MyOleDBParameter> { new MyOleDBParameter("Namen", "," + K[0] + "," + K[1] + ",") }, B);
+                Assert.True(Lsg.Suche_DatensatzID(a, ""));
+                Warten();
+                Lsg.CopyDStoEdit(false);
+                pnlLsgEdit Edit = (pnlLsgEdit)B.TabcontainerAktiv.PanelRef("pnlLsgEdit");
+                Edit.dgvIndex.Rows.Remove(Edit.dgvIndex.Rows.Cast<DataGridViewRow>().First(Z => Convert.ToInt32(Z.Cells[0].Value) == i1));
+                Edit.dgvKontakte.Rows.Remove(Edit.dgvKontakte.Rows.Cast<DataGridViewRow>().First(Z => Convert.ToInt32(Z.Cells[0].Value) == K[0]));
+                // das übrige Keywort i2 und der übrige Kontakt zählen nicht als hinzugefügt
+                string Log = (string)typeof(pnlLsgEdit).GetMethod("pnlLsgEdit_DatensatzLog", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Edit, null);
+                Assert.Contains("Keywörter entfernt", Log);
+                Assert.DoesNotContain("Keywörter hinzugefügt", Log);
+                Assert.Contains("Kontakt(e) entfernt", Log);
+                Assert.DoesNotContain("Kontakt(e) hinzugefügt", Log);
+            }
+            finally { B.Close(); Warten(); }
+        }
+
+        [Fact]
+        public void BeimLoeschenVerschwindenAlleLesezeichenDesDatensatzes()
+        {
+            Warten();
+            frmBase B = TestUmgebung.Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK, cyvolorResult.OK))
+            try
+            {
+                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+                int a = Eintrag(B, "Drucker", "Text");
+                // zwei Lesezeichen auf denselben Datensatz, wie frmFavorit sie anlegt
+                for (int i = 0; i < 2; i++)
+                    B.SplitRight_dgvLsg.Rows.Add(clsSQL.DS_Neu("tblFavoriten", new List<MyOleDBParameter> { new MyOleDBParameter("Benutzer", B.Benutzer_ID),
+                        new MyOleDBParameter("Datensatz", a), new MyOleDBParameter("Person", -1), new MyOleDBParameter("Gruppe", -1), new MyOleDBParameter("Anzeige", "Drucker") }, B), "Drucker", a);
+                Assert.True(Lsg.Suche_DatensatzID(a, ""));
+                Warten();
+                Lsg.dgvThemen.CurrentCell = Lsg.dgvThemen.Rows[0].Cells.Cast<DataGridViewCell>().First(Z => Z.Visible);
+                Lsg.DatensatzLoeschen(false);
+                Assert.Equal(0, B.SplitRight_dgvLsg.Rows.Count);
+                Assert.Empty(clsDataSet.Suchen("tblFavoriten", "Datensatz = " + a, "", B));
             }
             finally { B.Close(); Warten(); }
         }
