@@ -584,6 +584,8 @@ namespace Cyvolor
             cboKontaktDetails2.Text = "";
             cboKontaktDetails3.SelectedIndex = -1;
             cboKontaktDetails3.Text = "";
+            // ConfigLoad fügt ZusatzD/ZusatzP wieder ein
+            foreach (ComboBox cbo in new[] { cboKontaktDetails1, cboKontaktDetails2, cboKontaktDetails3 }) { cbo.Items.Remove(Basisform.ZusatzD); cbo.Items.Remove(Basisform.ZusatzP); }
             chkWebUpdate.Checked = false;
             chkWebUpdate.Enabled = false;
         }

@@ -692,7 +692,7 @@ namespace Cyvolor
                             // When the size cannot be read and the user goes on, the row is added
                             // with size 0. It is still counted in the selection.
                             pnlDatIndex_dgvDateien.Rows.Add(new object[] { Convert.ToInt32(dr[i]["tblLinks_id"]), 0, true, tmpBmp, dr[i]["LinkName"].ToString(), 
-                                iSize, anzLoesungen, Properties.Resources.FileInformation_14, Properties.Resources.Refresh, Properties.Resources.DeleteBlue_11 });
+                                "", anzLoesungen, Properties.Resources.FileInformation_14, Properties.Resources.Refresh, Properties.Resources.DeleteBlue_11 });
                         }
                     }
                     // A file that no solution uses counts as an orphan.

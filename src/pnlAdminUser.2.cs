@@ -360,7 +360,7 @@ namespace Cyvolor
 						if (dt_user.Rows[0]["UserGroup"].ToString() != grput)
 						{
 							// Gruppenänderung
-							Basisform.Ungelesene_CheckAfterUserChanged(unge, id_group, grput);
+							unge = Basisform.Ungelesene_CheckAfterUserChanged(unge, id_group, grput);
 							listP2.Add(new MyOleDBParameter("ungelesene", unge));
 						}
 					}

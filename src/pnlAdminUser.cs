@@ -297,10 +297,8 @@ namespace Cyvolor
                     {
                         drSuche = clsDataSet.Suchen("tblBenutzer", "UserGroup = ','", "", Basisform);
                     }
-                    else
+                    else if (cboSucheGruppen.SelectedIndex >= 0)
                     {
-                        // This cast assumes a group item is selected. When nothing is selected,
-                        // SelectedItem is null and the cast throws.
                         int xID = ((MyComboItem)(cboSucheGruppen.SelectedItem)).ID;
                         // Group ids are stored between commas, so matching on ",id," keeps id 3
                         // from also matching 13 or 31. This only works while every stored list

@@ -973,10 +973,9 @@ namespace Cyvolor
                                 }
                                 else
                                 {
-                                    // Rows marked "-d" also take this path. It looks the id up in
-                                    // tblLoesungen, and if the record is already gone it returns
-                                    // true without changes.
-                                    if (pnlDSAuswahl_LoeschenRevNew(Convert.ToInt32(dgvThemen.Rows[i].Cells[2].Value)))
+                                    // "-d"-Zeilen (Löschvorschläge) werden verworfen, der Datensatz bleibt.
+                                    int DSID = Convert.ToInt32(dgvThemen.Rows[i].Cells[2].Value);
+                                    if (dgvThemen.Rows[i].Cells[2].ToolTipText == "gelöschter Datensatz" ? pnlDSAuswahl_LoeschenRevDel(DSID) : pnlDSAuswahl_LoeschenRevNew(DSID))
                                     {
                                         removeCount++;
                                         dgvThemen.Rows.RemoveAt(i);
@@ -1221,7 +1220,7 @@ namespace Cyvolor
             }
 
             //Lesezeichen entfernen
-            for (int i = 0; i < Basisform.SplitRight_dgvLsg.Rows.Count; i++)
+            for (int i = Basisform.SplitRight_dgvLsg.Rows.Count - 1; i >= 0; i--)
             {
                 // Bookmark grid: cell 2 holds the record id and cell 0 the bookmark's own id in
                 // tblFavoriten.
@@ -1561,6 +1560,31 @@ namespace Cyvolor
                 return false;
             }
 
+            Basisform.User_NeuRevision(false);
+            return true;
+        }
+
+        /// <summary>
+        /// Verwirft einen Löschvorschlag ("-d") wie pnlLsg.Rev_Lsg_LoeschungVerwerfen: Vermerk in der
+        /// History, DelInfo leeren und "id-d" aus der Revisionsliste nehmen.
+        /// </summary>
+        internal Boolean pnlDSAuswahl_LoeschenRevDel(int DSID)
+        {
+            List<MyOleDBParameter> param = new List<MyOleDBParameter> { new MyOleDBParameter("tblLoesungen_id", DSID) };
+            try
+            {
+                DataTable dt = clsSQL.DS_Suchen("tblLoesungen", "History", "tblLoesungen_id = ?", param, null, Basisform, false);
+                if (dt.Rows.Count > 0)
+                    clsSQL.DS_Aendern("tblLoesungen", DSID, new List<MyOleDBParameter> { new MyOleDBParameter("History", dt.Rows[0]["History"].ToString() + "\r\n\r\n" + DateTime.Now.ToShortDateString() + " - " + DateTime.Now.ToShortTimeString() + "  " + Basisform.lblLogin.Text + "\r\nLöschvorschlag verworfen\r\n---"), new MyOleDBParameter("DelInfo", "") }, Basisform);
+                string strRev = clsSQL.DS_Suchen("tblSpecial", "Revision", "", null, null, Basisform, false).Rows[0]["Revision"].ToString();
+                clsSQL.DS_Aendern("tblSpecial", 1, new List<MyOleDBParameter> { new MyOleDBParameter("Revision", strRev.Replace("," + DSID + "-d,", ",")) }, Basisform);
+            }
+            catch (Exception ex)
+            {
+                clsErrorLog.Fehler(28025, Tabcontainer.Status, "pnlDSAuswahl_LoeschenRevDel (Löschvorschlag verwerfen)", ex.Message, Basisform.LogFile.ToString(), Basisform);
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 28025!", "Fehler beim Verwerfen des Löschvorschlages!\r\n" + ex.Message);
+                return false;
+            }
             Basisform.User_NeuRevision(false);
             return true;
         }

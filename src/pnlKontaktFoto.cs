@@ -268,9 +268,8 @@ namespace Cyvolor
                 else
                 {
                     Basisform.MsgShow(msgTyp.Info, msgButton.Ok, "Cyvolor! - keine Daten!", "Der Kontakt wurde nicht gefunden!");
-                    // Removes from Tabcontainer, whereas a non-animated close removes from
-                    // Basisform.pnlBase.
-                    this.Tabcontainer.Controls.Remove(this);
+                    // Der Aufrufer hat das Panel in Basisform.pnlBase gelegt.
+                    Basisform.pnlBase.Controls.Remove(this);
                 }
             }
         }

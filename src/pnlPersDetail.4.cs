@@ -502,6 +502,7 @@ namespace Cyvolor
             for (i = 0; i <= loopTo; i++)
             {
                 DokuLfdNr = System.Convert.ToInt32(dgvDokus.Rows[i].Cells[0].Value);
+                Dateiname = System.Convert.ToString(dgvDokus.Rows[i].Cells[2].Value);
                 DataRow[] Zeilen;
                 Zeilen = clsDataSet.Suchen("tblLinksP", "tblLinksP_id = " + DokuLfdNr.ToString(),"", Basisform);
                 if (Zeilen != null)
