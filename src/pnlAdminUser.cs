@@ -305,6 +305,10 @@ namespace Cyvolor
                         // starts and ends with a comma.
                         drSuche = clsDataSet.Suchen("tblBenutzer", "UserGroup like '%," + xID + ",%'", "", Basisform);
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
                 else
                 {

@@ -391,6 +391,113 @@ namespace Cyvolor.Tests
                 Assert.True(C.optPers.Checked);
                 Assert.Equal("Fax(p)", K3.Text);
                 Assert.True(C.chkAutostart.Checked);
+                Assert.Single(K3.Items.Cast<object>(), i => i.ToString() == Basis.ZusatzD);   // reset fügt ZusatzD nicht noch einmal ein
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        [Fact]
+        public void GruppenwechselKuerztUngeleseneUndGruppenanzeigeOhneAuswahl()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                int G = clsSQL.DS_Neu("tblUsergroup", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe", "Technik") }, Basis);
+                int L = clsSQL.DS_Neu("tblLoesungen", new List<MyOleDBParameter> { new MyOleDBParameter("Stichwort", "Geheim"), new MyOleDBParameter("Freigabe", true),
+                    new MyOleDBParameter("AccessList", "," + G + ","), new MyOleDBParameter("Links", ","), new MyOleDBParameter("Namen", ",") }, Basis);
+                int Id = clsSQL.DS_Neu("tblBenutzer", new List<MyOleDBParameter> { new MyOleDBParameter("benutzername", "max"), new MyOleDBParameter("nachname", "Muster"),
+                    new MyOleDBParameter("passwort", clsHash.getMd5Hash("pw")), new MyOleDBParameter("gruppe", 4), new MyOleDBParameter("aktiv", true),
+                    new MyOleDBParameter("ungelesene", "," + L + "-n,"), new MyOleDBParameter("UserGroup", "," + G + ","), new MyOleDBParameter("MessiGroup", ""),
+                    new MyOleDBParameter("Startpanel", "Loesung"), new MyOleDBParameter("KontaktAnzeige", "0,0,0,"), new MyOleDBParameter("ChangeDate", DateTime.Now) }, Basis);
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblUser_C");
+                pnlAdminUser U = Panel<pnlAdminUser>(Basis);
+                U.chkListUser.SelectedIndex = U.chkListUser.Items.Cast<MyComboItem>().ToList().FindIndex(i => i.ID == Id);
+                Warte();
+                Basis.Button1_C();
+                Feld<DataGridView>(U, "dgvUserGroups").Rows.RemoveAt(0);
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button1_C(); }
+                DataRow Max = Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Id)).Rows[0];
+                Assert.Equal(",", Max["UserGroup"].ToString());
+                Assert.Equal(",", Max["ungelesene"].ToString());   // der Datensatz ist für ihn nicht mehr sichtbar
+
+                // "Benutzer-Gruppe anzeigen" ohne gewählte Gruppe, dann "nur Interne" hin und zurück
+                ComboBox Opt = Feld<ComboBox>(U, "cboSuchOpt");
+                Opt.SelectedIndex = Opt.Items.IndexOf("Benutzer-Gruppe anzeigen");
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    U.chkInternOnly.Checked = true;
+                    U.chkInternOnly.Checked = false;
+                    Assert.Empty(M.Titel);
+                }
+                Assert.Equal(0, U.chkListUser.Items.Count);
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        [Fact]
+        public void DateilisteZeigtFuerUnlesbareGroesseNichtDieDerVorigenDatei()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                foreach (string Name in new[] { "a.txt", "b.txt" })
+                {
+                    List<MyOleDBParameter> P = new List<MyOleDBParameter> { new MyOleDBParameter("LinkName", Name), new MyOleDBParameter("LinkDatei", Name),
+                        new MyOleDBParameter("Icon", ""), new MyOleDBParameter("Freigabe", true), new MyOleDBParameter("AccessList", ",") };
+                    if (Name == "a.txt") P.Add(new MyOleDBParameter("Groesse", 2048));
+                    clsSQL.DS_Neu("tblLinks", P, Basis);
+                }
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
+                pnlAdminDB D = Panel<pnlAdminDB>(Basis);
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    Basis.Button4_C();   // "Datei-Index" liest die Dateiliste
+                    Assert.Contains("Cyvolor! - Fehler 2153!", M.Titel);
+                }
+                DataGridView G = Feld<DataGridView>(D, "pnlDatIndex_dgvDateien");
+                Assert.Equal(2, G.Rows.Count);
+                Assert.EndsWith("2,00 KB", G.Rows[0].Cells[5].Value.ToString());
+                Assert.DoesNotContain("KB", G.Rows[1].Cells[5].Value.ToString());
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        [Fact]
+        public void LoeschvorschlagWirdVerworfenUndLoeschenEntferntAlleLesezeichen()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                Func<string, List<MyOleDBParameter>> Lsg = T => new List<MyOleDBParameter> { new MyOleDBParameter("Stichwort", T), new MyOleDBParameter("Freigabe", true),
+                    new MyOleDBParameter("Kategorie3_id", ","), new MyOleDBParameter("Links", ","), new MyOleDBParameter("Namen", ","), new MyOleDBParameter("AccessList", ","),
+                    new MyOleDBParameter("History", ""), new MyOleDBParameter("DelInfo", T == "Bleibt" ? "Löschvorschlag: gast" : "") };
+                int Bleibt = clsSQL.DS_Neu("tblLoesungen", Lsg("Bleibt"), Basis);
+                int Weg = clsSQL.DS_Neu("tblLoesungen", Lsg("Weg"), Basis);
+                clsSQL.DS_Aendern("tblSpecial", 1, new List<MyOleDBParameter> { new MyOleDBParameter("Revision", "," + Bleibt + "-d,") });
+                foreach (int Nr in new[] { 1, 2 })   // zwei Lesezeichen auf denselben Datensatz, wie frmFavorit sie anlegt
+                {
+                    int F = clsSQL.DS_Neu("tblFavoriten", new List<MyOleDBParameter> { new MyOleDBParameter("Benutzer", Basis.Benutzer_ID), new MyOleDBParameter("Datensatz", Weg),
+                        new MyOleDBParameter("Person", -1), new MyOleDBParameter("Gruppe", -1), new MyOleDBParameter("Anzeige", "Weg") }, Basis);
+                    Basis.SplitRight_dgvLsg.Rows.Add(F, "Weg", Weg);
+                }
+
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
+                pnlAdminDB D = Panel<pnlAdminDB>(Basis);
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button4_C(); }
+                Rufe(D, "pnlDatIndex_tsiDelDS_Click", null, EventArgs.Empty);
+                pnlDSAuswahlDel Del = D.SubPanelArray.OfType<pnlDSAuswahlDel>().Single();
+                Del.chkRevision.Checked = true;
+                Assert.Equal(1, Del.dgvThemen.Rows.Count);
+                Del.dgvThemen.Rows[0].Cells[0].Value = true;
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK)) { Rufe(Del, "tsiIGo_Click", null, EventArgs.Empty); }
+                DataRow R = Lies("tblLoesungen", "tblLoesungen_id = ?", new MyOleDBParameter("tblLoesungen_id", Bleibt)).Rows[0];
+                Assert.Equal("", R["DelInfo"].ToString());
+                Assert.Contains("Löschvorschlag verworfen", R["History"].ToString());
+                Assert.Equal(",", clsSQL.DS_Suchen("tblSpecial", "Revision", "", null, null, null, false).Rows[0]["Revision"].ToString());
+
+                using (new TestUmgebung.Meldungen(cyvolorResult.No)) { Assert.True(Del.pnlDSAuswahl_Loeschen(Weg)); }
+                Assert.Empty(Lies("tblFavoriten").Rows);
+                Assert.Equal(0, Basis.SplitRight_dgvLsg.Rows.Count);
             }
             finally { Basis.Dispose(); }
         }

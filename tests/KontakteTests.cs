@@ -245,5 +245,39 @@ namespace Cyvolor.Tests
             }
             finally { Schliessen(B); }
         }
+
+        [Fact]
+        public void GruppenbearbeitungSpeichertAlleUndLoeschtAlleAusDerListe()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int G = Gruppe(B, "Team B");
+                int A = Kontakt(B, "Alpha", "," + G + ",");
+                int C = Kontakt(B, "Clausen", "," + G + ",");
+                pnlPers P = Panel(B, new pnlPers(B, B.TabcontainerAktiv), "perS");
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes)) { P.pnlPers_GruppeSuchen(G, false); }
+                pnlPersGruppe PG = Panel(B, new pnlPersGruppe(B, B.TabcontainerAktiv), "grp3S-grpC");
+                PG.pnlPersGruppeLoad(P.dgvNamen);
+                Feld<ComboBox>(PG, "pnlTab_pnlD_cboHomepage").Text = "www.example.org";
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    PG.GetType().GetMethod("pnlTab_pnlD_pBoxHomepage_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(PG, new object[] { null, EventArgs.Empty });
+                    for (int i = 0; i < 50 && !M.Titel.Contains("Cyvolor! - Speichern beendet!"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    Assert.Contains("Cyvolor! - Speichern beendet!", M.Titel);
+                }
+                Assert.Equal("www.example.org", Wert(B, A, "Homepage"));
+                Assert.Equal("www.example.org", Wert(B, C, "Homepage"));
+
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    PG.Loeschen();
+                    for (int i = 0; i < 50 && PG.dgvPers.RowCount > 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                }
+                Assert.Empty(clsDataSet.Suchen("tblNamen", "", "", B));
+                Assert.Equal(0, PG.dgvPers.RowCount);
+            }
+            finally { Schliessen(B); }
+        }
     }
 }
