@@ -279,5 +279,40 @@ namespace Cyvolor.Tests
             }
             finally { Schliessen(B); }
         }
+
+        [Fact]
+        public void FehlenderKontaktUndFehlendesDokumentWerdenSauberGemeldet()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                List<string> Texte = new List<string>();
+                Timer Uhr = new Timer { Interval = 50 };
+                Uhr.Tick += (s, e) =>
+                {
+                    foreach (frmMessagebox Box in Application.OpenForms.OfType<frmMessagebox>().Where(f => f.Visible).ToList())
+                    {
+                        Texte.Add(Box.Controls.Find("lblText", true)[0].Text);
+                        Box.msgResult = cyvolorResult.Yes;
+                        Box.Close();
+                    }
+                };
+                Uhr.Start();
+                // Foto eines nicht (mehr) vorhandenen Kontakts: wie pnlGruppen es in pnlBase legt
+                pnlKontaktFoto F = new pnlKontaktFoto(B.TabcontainerAktiv, B, 4711, new System.Collections.ArrayList());
+                B.pnlBase.Controls.Add(F);
+                F.Visible = true;
+                for (int i = 0; i < 20 && B.pnlBase.Controls.Contains(F); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.False(B.pnlBase.Controls.Contains(F));
+
+                // "alle Dokumente senden" mit einem Dokument, das es in der Datenbank nicht mehr gibt
+                pnlPersDetail D = Panel(B, new pnlPersDetail(B, B.TabcontainerAktiv), "perD");
+                D.dgvDokus.Rows.Add(4712, null, "Vertrag.pdf");
+                D.GetType().GetMethod("cmsDateiAktionen_SentAll_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(D, new object[] { null, EventArgs.Empty });
+                Uhr.Stop();
+                Assert.Contains(Texte, t => t.Contains("\"Vertrag.pdf\" wurde in der Datenbank nicht gefunden"));
+            }
+            finally { Schliessen(B); }
+        }
     }
 }
