@@ -245,5 +245,74 @@ namespace Cyvolor.Tests
             }
             finally { Schliessen(B); }
         }
+
+        [Fact]
+        public void GruppenbearbeitungSpeichertAlleUndLoeschtAlleAusDerListe()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int G = Gruppe(B, "Team B");
+                int A = Kontakt(B, "Alpha", "," + G + ",");
+                int C = Kontakt(B, "Clausen", "," + G + ",");
+                pnlPers P = Panel(B, new pnlPers(B, B.TabcontainerAktiv), "perS");
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes)) { P.pnlPers_GruppeSuchen(G, false); }
+                pnlPersGruppe PG = Panel(B, new pnlPersGruppe(B, B.TabcontainerAktiv), "grp3S-grpC");
+                PG.pnlPersGruppeLoad(P.dgvNamen);
+                Feld<ComboBox>(PG, "pnlTab_pnlD_cboHomepage").Text = "www.example.org";
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    PG.GetType().GetMethod("pnlTab_pnlD_pBoxHomepage_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(PG, new object[] { null, EventArgs.Empty });
+                    for (int i = 0; i < 50 && !M.Titel.Contains("Cyvolor! - Speichern beendet!"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    Assert.Contains("Cyvolor! - Speichern beendet!", M.Titel);
+                }
+                Assert.Equal("www.example.org", Wert(B, A, "Homepage"));
+                Assert.Equal("www.example.org", Wert(B, C, "Homepage"));
+
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    PG.Loeschen();
+                    for (int i = 0; i < 50 && PG.dgvPers.RowCount > 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                }
+                Assert.Empty(clsDataSet.Suchen("tblNamen", "", "", B));
+                Assert.Equal(0, PG.dgvPers.RowCount);
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
+        public void FehlenderKontaktUndFehlendesDokumentWerdenSauberGemeldet()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                List<string> Texte = new List<string>();
+                Timer Uhr = new Timer { Interval = 50 };
+                Uhr.Tick += (s, e) =>
+                {
+                    foreach (frmMessagebox Box in Application.OpenForms.OfType<frmMessagebox>().Where(f => f.Visible).ToList())
+                    {
+                        Texte.Add(Box.Controls.Find("lblText", true)[0].Text);
+                        Box.msgResult = cyvolorResult.Yes;
+                        Box.Close();
+                    }
+                };
+                Uhr.Start();
+                // Foto eines nicht (mehr) vorhandenen Kontakts: wie pnlGruppen es in pnlBase legt
+                pnlKontaktFoto F = new pnlKontaktFoto(B.TabcontainerAktiv, B, 4711, new System.Collections.ArrayList());
+                B.pnlBase.Controls.Add(F);
+                F.Visible = true;
+                for (int i = 0; i < 20 && B.pnlBase.Controls.Contains(F); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.False(B.pnlBase.Controls.Contains(F));
+
+                // "alle Dokumente senden" mit einem Dokument, das es in der Datenbank nicht mehr gibt
+                pnlPersDetail D = Panel(B, new pnlPersDetail(B, B.TabcontainerAktiv), "perD");
+                D.dgvDokus.Rows.Add(4712, null, "Vertrag.pdf");
+                D.GetType().GetMethod("cmsDateiAktionen_SentAll_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(D, new object[] { null, EventArgs.Empty });
+                Uhr.Stop();
+                Assert.Contains(Texte, t => t.Contains("\"Vertrag.pdf\" wurde in der Datenbank nicht gefunden"));
+            }
+            finally { Schliessen(B); }
+        }
     }
 }
