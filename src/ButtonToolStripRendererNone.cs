@@ -1,22 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace Cyvolor
 {
 	/// <summary>
 	/// Leisten ohne Schaltflächenfläche (msTabliste, msNotizen): nur Bild und Text, der Text färbt
-	/// sich unter der Maus. Das Tag wird nicht gelesen (msTabliste_tsiListe trägt "").
+	/// sich unter der Maus wie bei ButtonToolStripRendererSuchOpt. Das Tag wird nicht gelesen
+	/// (msTabliste_tsiListe trägt "").
 	/// </summary>
-	internal class ButtonToolStripRendererNone : ToolStripRenderer
+	internal class ButtonToolStripRendererNone : ButtonToolStripRendererSuchOpt
 	{
-		protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
-		{
-			if (e.Item.Pressed || e.Item.Selected)
-				e.TextColor = Color.SaddleBrown;
-			else
-				e.TextColor = Color.Navy;
-
-			base.OnRenderItemText(e);
-		}
 	}
 }

@@ -5,30 +5,15 @@ namespace Cyvolor
 {
 	/// <summary>
 	/// Auswahlliste An/CC/BCC (frmMailversandt.cmsToCcBcc) im Aussehen einer aufgeklappten
-	/// ComboBox: weiße Zeilen, die Zeile unter der Maus hinterlegt.
+	/// ComboBox: Fläche wie NotifyIconRenderer, weiße Zeilen, die Zeile unter der Maus hinterlegt.
+	/// Text und Zeilen zeichnet er selbst (nicht in den Farben des NotifyIconRenderer).
 	/// </summary>
-	internal class CboRenderer : ToolStripRenderer
+	internal class CboRenderer : NotifyIconRenderer
 	{
-		protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
-		{
-			// Fläche des Menüs in seiner BackColor (der Basis-Renderer malt sie nicht)
-			using (SolidBrush b = new SolidBrush(e.BackColor))
-				e.Graphics.FillRectangle(b, e.AffectedBounds);
-
-			base.OnRenderToolStripBackground(e);
-		}
-
 		protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
 		{
-			e.TextRectangle = new Rectangle(4, 0, e.Item.Width - 4, e.Item.Height);
-			e.TextFormat = TextFormatFlags.VerticalCenter;
-
-			if (e.Item.Pressed || e.Item.Selected)
-				e.TextColor = Color.White;
-			else
-				e.TextColor = e.Item.ForeColor;
-
-			base.OnRenderItemText(e);
+			Color c = (e.Item.Pressed || e.Item.Selected) ? Color.White : e.Item.ForeColor;
+			TextRenderer.DrawText(e.Graphics, e.Text, e.TextFont, new Rectangle(4, 0, e.Item.Width - 4, e.Item.Height), c, TextFormatFlags.VerticalCenter);
 		}
 
 		protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
@@ -36,8 +21,6 @@ namespace Cyvolor
 			Color c = (e.Item.Pressed || e.Item.Selected) ? Color.SteelBlue : e.Item.BackColor;
 			using (SolidBrush b = new SolidBrush(c))
 				e.Graphics.FillRectangle(b, new Rectangle(0, 0, e.Item.Width, e.Item.Height));
-
-			base.OnRenderMenuItemBackground(e);
 		}
 	}
 }

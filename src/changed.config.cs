@@ -584,15 +584,15 @@ namespace Cyvolor
             cboKontaktDetails2.Text = "";
             cboKontaktDetails3.SelectedIndex = -1;
             cboKontaktDetails3.Text = "";
-            // ConfigLoad fügt ZusatzD/ZusatzP wieder ein
+            // ConfigLoad adds ZusatzD/ZusatzP again
             foreach (ComboBox cbo in new[] { cboKontaktDetails1, cboKontaktDetails2, cboKontaktDetails3 }) { cbo.Items.Remove(Basisform.ZusatzD); cbo.Items.Remove(Basisform.ZusatzP); }
             chkWebUpdate.Checked = false;
             chkWebUpdate.Enabled = false;
         }
 
         /// <summary>
-        /// Autostart-Ordner des Benutzers; wo das System keinen Startup-Ordner kennt (Linux: ""),
-        /// der freedesktop-Autostart-Ordner ~/.config/autostart.
+        /// The user's autostart folder; where the system knows no Startup folder (Linux: ""),
+        /// the freedesktop autostart folder ~/.config/autostart.
         /// </summary>
         private static string AutostartOrdner()
         {

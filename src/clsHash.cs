@@ -16,7 +16,7 @@ namespace Cyvolor
         internal static string getMd5Hash(string input)
         {
             //Byte-Array wird in Hex Wert konvertiert
-            byte[] data = MD5.Create().ComputeHash(Encoding.Default.GetBytes(input ?? ""));
+            byte[] data = MD5.Create().ComputeHash(Encoding.Default.GetBytes(input));
 
             var result = new StringBuilder();
             for (int i = 0; i < data.Length; i++)

@@ -24,13 +24,12 @@ namespace Cyvolor
             return CM;
         }
 
-        private static ToolStripMenuItem NeuerEintrag(ContextMenuStrip CM, string Text, EventHandler Klick)
+        private static void NeuerEintrag(ContextMenuStrip CM, string Text, EventHandler Klick)
         {
             ToolStripMenuItem tsi = new ToolStripMenuItem(Text, null, Klick);
             tsi.DisplayStyle = ToolStripItemDisplayStyle.Text;
             tsi.AutoSize = true;
             CM.Items.Add(tsi);
-            return tsi;
         }
 
         #endregion
@@ -46,29 +45,18 @@ namespace Cyvolor
         {
             ContextMenuStrip CM = NeuesMenue(Schrift);
 
-            ToolStripMenuItem cut = NeuerEintrag(CM, "ausschneiden", delegate (object s, EventArgs e) { rtb.Cut(); });
-            ToolStripMenuItem copy = NeuerEintrag(CM, "kopieren", delegate (object s, EventArgs e) { rtb.Copy(); });
-            ToolStripMenuItem paste = NeuerEintrag(CM, "einfügen", delegate (object s, EventArgs e)
+            NeuerEintrag(CM, "ausschneiden", delegate (object s, EventArgs e) { rtb.Cut(); });
+            NeuerEintrag(CM, "kopieren", delegate (object s, EventArgs e) { rtb.Copy(); });
+            NeuerEintrag(CM, "einfügen", delegate (object s, EventArgs e)
             {
                 if (NurText)
                     rtb.SelectedText = Clipboard.GetText();
                 else
                     rtb.Paste();
             });
-            ToolStripMenuItem del = NeuerEintrag(CM, "löschen", delegate (object s, EventArgs e) { rtb.SelectedText = ""; });
+            NeuerEintrag(CM, "löschen", delegate (object s, EventArgs e) { rtb.SelectedText = ""; });
             CM.Items.Add(new ToolStripSeparator());
-            ToolStripMenuItem all = NeuerEintrag(CM, "alles markieren", delegate (object s, EventArgs e) { rtb.Focus(); rtb.SelectAll(); });
-
-            CM.Opening += delegate (object s, System.ComponentModel.CancelEventArgs e)
-            {
-                // Bearbeiten nur, wenn die Box nicht schreibgeschützt ist
-                bool markiert = rtb.SelectionLength > 0;
-                cut.Enabled = markiert && !rtb.ReadOnly;
-                copy.Enabled = markiert;
-                paste.Enabled = !rtb.ReadOnly && Clipboard.ContainsText();
-                del.Enabled = markiert && !rtb.ReadOnly;
-                all.Enabled = rtb.TextLength > 0;
-            };
+            NeuerEintrag(CM, "alles markieren", delegate (object s, EventArgs e) { rtb.Focus(); rtb.SelectAll(); });
 
             rtb.MouseUp += delegate (object s, MouseEventArgs e)
             {
@@ -107,19 +95,6 @@ namespace Cyvolor
                 if (Text != "")
                     Clipboard.SetText(Text);
             });
-
-            // Rechtsklick auf eine nicht markierte Zeile markiert diese
-            dgv.CellMouseDown += delegate (object s, DataGridViewCellMouseEventArgs e)
-            {
-                if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected)
-                    dgv.CurrentCell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
-            };
-
-            CM.Opening += delegate (object s, System.ComponentModel.CancelEventArgs e)
-            {
-                // ohne Markierung oder ohne die Spalte kein Menü
-                e.Cancel = dgv.SelectedCells.Count == 0 || Spalte < 0 || Spalte >= dgv.Columns.Count;
-            };
 
             dgv.ContextMenuStrip = CM;
         }

@@ -31,7 +31,7 @@ namespace Cyvolor
         /// </summary>
         internal static byte[] TruncateHash(string key, int length)
         {
-            byte[] hash = new SHA1CryptoServiceProvider().ComputeHash(Encoding.Unicode.GetBytes(key ?? ""));
+            byte[] hash = new SHA1CryptoServiceProvider().ComputeHash(Encoding.Unicode.GetBytes(key));
             Array.Resize(ref hash, length);
             return hash;
         }
@@ -42,22 +42,15 @@ namespace Cyvolor
 
         internal string EncryptData(string plaintext)
         {
-            try
+            byte[] plaintextBytes = Encoding.Unicode.GetBytes(plaintext);
+            using (MemoryStream ms = new MemoryStream())
             {
-                byte[] plaintextBytes = Encoding.Unicode.GetBytes(plaintext ?? "");
-                using (MemoryStream ms = new MemoryStream())
+                using (CryptoStream encStream = new CryptoStream(ms, TripleDes.CreateEncryptor(), CryptoStreamMode.Write))
                 {
-                    using (CryptoStream encStream = new CryptoStream(ms, TripleDes.CreateEncryptor(), CryptoStreamMode.Write))
-                    {
-                        encStream.Write(plaintextBytes, 0, plaintextBytes.Length);
-                        encStream.FlushFinalBlock();
-                        return Convert.ToBase64String(ms.ToArray());
-                    }
+                    encStream.Write(plaintextBytes, 0, plaintextBytes.Length);
+                    encStream.FlushFinalBlock();
+                    return Convert.ToBase64String(ms.ToArray());
                 }
-            }
-            catch
-            {
-                return "";
             }
         }
 
@@ -68,7 +61,7 @@ namespace Cyvolor
         {
             try
             {
-                byte[] encryptedBytes = Convert.FromBase64String(encryptedtext ?? "");
+                byte[] encryptedBytes = Convert.FromBase64String(encryptedtext);
                 using (MemoryStream ms = new MemoryStream())
                 {
                     using (CryptoStream decStream = new CryptoStream(ms, TripleDes.CreateDecryptor(), CryptoStreamMode.Write))
@@ -81,12 +74,7 @@ namespace Cyvolor
             }
             catch (Exception ex)
             {
-                if (Meldung)
-                {
-                    string text = "Fehler beim Entschlüsseln der Daten!\r\n" + ex.Message;
-                    if (Basisform != null) { Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Entschlüsselungsfehler!", text); }
-                    else { clsMsg.show(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Entschlüsselungsfehler!", text, null); }
-                }
+                if (Meldung) { Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Entschlüsselungsfehler!", "Fehler beim Entschlüsseln der Daten!\r\n" + ex.Message); }
                 return "";
             }
         }

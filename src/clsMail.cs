@@ -46,7 +46,8 @@ namespace Cyvolor
 
                 using (MailMessage mail = new MailMessage())
                 {
-                    mail.From = Absender();
+                    // Absender des Entwurfs: Benutzer@Computer (das Mailprogramm setzt beim Senden sein Konto ein)
+                    mail.From = new MailAddress(Environment.UserName + "@" + Environment.MachineName);
                     foreach (string adr in lstTo) { mail.To.Add(adr); }
                     foreach (string adr in lstCC) { mail.CC.Add(adr); }
                     foreach (string adr in lstBCC) { mail.Bcc.Add(adr); }
@@ -54,8 +55,8 @@ namespace Cyvolor
                     if (lstBCC.Count > 0) { mail.Headers.Add("Bcc", string.Join(", ", lstBCC)); }
                     // als ungesendeter Entwurf öffnen
                     mail.Headers.Add("X-Unsent", "1");
-                    mail.Subject = Betreff ?? "";
-                    mail.Body = Text ?? "";
+                    mail.Subject = Betreff;
+                    mail.Body = Text;
                     foreach (string datei in lstAnhang) { mail.Attachments.Add(new Attachment(datei)); }
 
                     SmtpClient smtp = new SmtpClient
@@ -71,24 +72,7 @@ namespace Cyvolor
             }
             catch (Exception ex)
             {
-                string text = "Fehler beim Übergeben der E-Mail an das Mailprogramm!\r\n" + ex.Message;
-                if (Basisform != null) { Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Mailfehler!", text); }
-                else { clsMsg.show(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Mailfehler!", text, null); }
-            }
-        }
-
-        /// <summary>
-        /// Absender des Entwurfs: Benutzer@Computer (das Mailprogramm setzt beim Senden sein Konto ein).
-        /// </summary>
-        private static MailAddress Absender()
-        {
-            try
-            {
-                return new MailAddress(Environment.UserName + "@" + Environment.MachineName);
-            }
-            catch (FormatException)
-            {
-                return new MailAddress("cyvolor@localhost");
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Mailfehler!", "Fehler beim Übergeben der E-Mail an das Mailprogramm!\r\n" + ex.Message);
             }
         }
 

@@ -24,23 +24,19 @@ namespace Cyvolor
         #region Tests
 
         /// <summary>
-        /// true, wenn der Text eine gültige Mailadresse ist; sonst false (mit Meldung, wenn Meldung = true).
+        /// true, wenn der Text eine gültige Mailadresse ist; sonst false.
         /// </summary>
         internal static bool MailTest(string Text, bool Meldung, frmBase Basisform)
         {
-            bool ok = Text != null && rxMail.IsMatch(Text.Trim());
-            if (!ok && Meldung) { Hinweis("Cyvolor! - fehlerhafte Mailadresse!", "Die Mailadresse \"" + Text + "\" ist nicht korrekt!", Basisform); }
-            return ok;
+            return rxMail.IsMatch(Text.Trim());
         }
 
         /// <summary>
-        /// true, wenn der Text eine gültige Internetadresse ist; sonst false (mit Meldung, wenn Meldung = true).
+        /// true, wenn der Text eine gültige Internetadresse ist; sonst false.
         /// </summary>
         internal static bool UrlTest(string Text, bool Meldung, frmBase Basisform)
         {
-            bool ok = Text != null && rxUrl.IsMatch(Text.Trim());
-            if (!ok && Meldung) { Hinweis("Cyvolor! - fehlerhafte Internetadresse!", "Die Internetadresse \"" + Text + "\" ist nicht korrekt!", Basisform); }
-            return ok;
+            return rxUrl.IsMatch(Text.Trim());
         }
 
         /// <summary>
@@ -50,7 +46,7 @@ namespace Cyvolor
         internal static string SQLEscape(string Text)
         {
             StringBuilder gefunden = new StringBuilder();
-            foreach (char c in Text ?? "")
+            foreach (char c in Text)
             {
                 if (UnzulaessigeZeichen.IndexOf(c) > -1 && gefunden.ToString().IndexOf(c) == -1)
                 {
@@ -62,11 +58,5 @@ namespace Cyvolor
         }
 
         #endregion
-
-        private static void Hinweis(string Titel, string Text, frmBase Basisform)
-        {
-            if (Basisform != null) { Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, Titel, Text); }
-            else { clsMsg.show(msgTyp.Warnung, msgButton.Ok, Titel, Text, null); }
-        }
     }
 }

@@ -36,9 +36,7 @@ namespace Cyvolor
         /// </summary>
         internal bool User_Load()
         {
-            DataRow[] drUser = clsDataSet.Suchen("tblBenutzer", "id_Benutzer = " + Benutzer_ID, "", this);
-            if (drUser == null || drUser.Length == 0) return false;
-            DataRow dr = drUser[0];
+            DataRow dr = clsDataSet.Suchen("tblBenutzer", "id_Benutzer = " + Benutzer_ID, "", this)[0];
 
             Benutzer_Name = dr["benutzername"].ToString();
             lblLogin.Text = Benutzer_Name;
@@ -53,17 +51,15 @@ namespace Cyvolor
             CloseToMin = Convert.ToBoolean(dr["KreuzToMin"]);
             // Suche: 0 Index, 1 Kategorien, 2 Änderungsdatum/Autor, 3 Dateien, 4 Volltext (wie pnlConfig)
             Suchpanel[] suche = { Suchpanel.Index, Suchpanel.Kategorien, Suchpanel.AenderungsdatumAutor, Suchpanel.Dateien, Suchpanel.Volltext };
-            int sucheNr = dr["Suche"] == DBNull.Value ? 0 : Convert.ToInt32(dr["Suche"]);
-            if (sucheNr >= 0 && sucheNr < suche.Length) Benutzer_SuchOption = suche[sucheNr];
-            if (dr["KontaktAnzeige"].ToString() != "") Benutzer_KontaktAnzeige = dr["KontaktAnzeige"].ToString();
+            Benutzer_SuchOption = suche[Convert.ToInt32(dr["Suche"])];
+            Benutzer_KontaktAnzeige = dr["KontaktAnzeige"].ToString();
             Benutzer_KontaktDetailsPrivat = Convert.ToBoolean(dr["KontaktDetailsPrivat"]);
             Benutzer_UseCyvolorMail = Convert.ToBoolean(dr["useOhamail"]);
             Benutzer_NoAlloneName = Convert.ToBoolean(dr["NoAlloneKontakt"]);
             Benutzer_NoAlloneFile = Convert.ToBoolean(dr["NoAlloneFile"]);
             Benutzer_pnlPersKontaktliste = dr["KontaktFelder"].ToString();
             Benutzer_pnlGruppenKontaktliste = dr["GruppenlisteFelder"].ToString();
-            if (dr["Splitter"] != DBNull.Value)
-                SplitRight.SplitterDistance = Math.Max(SplitRight.Panel1MinSize, Math.Min(Convert.ToInt32(dr["Splitter"]), SplitRight.Height - SplitRight.Panel2MinSize - SplitRight.SplitterWidth));
+            SplitRight.SplitterDistance = Convert.ToInt32(dr["Splitter"]);
             // Administratorsuche nur für Administratoren
             chkAdminsuche.Visible = pBoxAdminsuche.Visible = Benutzer_Gruppe == 1;
             chkAdminsuche.Checked = Benutzer_Gruppe == 1 && Convert.ToBoolean(dr["AdminSuche"]);

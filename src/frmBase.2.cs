@@ -18,14 +18,14 @@ namespace Cyvolor
     public partial class frmBase : System.Windows.Forms.Form
     {
 
+        // Mono raises OnClosing of this window again on Application.Exit: then do nothing more
+        private bool bolAnwendungBeendet = false;
+
         /// <summary>
         /// Order matters here. The tabs are checked for unsaved data before logout, cache cleanup
         /// and settings are written. A "No" in the prompt cancels the close and resets the cursor,
         /// so none of the later steps run.
         /// </summary>
-        // Mono löst bei Application.Exit erneut OnClosing dieses Fensters aus: dann nichts mehr tun
-        private bool bolAnwendungBeendet = false;
-
         protected override void OnClosing(CancelEventArgs e)
         {
             if (bolAnwendungBeendet) return;
@@ -591,8 +591,8 @@ namespace Cyvolor
         }
 
         /// <summary>
-        /// Mausposition relativ zum Item. Mono gibt e.Location eines ToolStripItems relativ zur
-        /// ganzen Leiste an (.NET relativ zum Item), daher aus der Cursorposition gerechnet.
+        /// Mouse position relative to the item. Mono gives e.Location of a ToolStripItem relative to
+        /// the whole strip (.NET relative to the item), so it is computed from the cursor position.
         /// </summary>
         private static Point ItemPunkt(ToolStripItem tsi)
         {

@@ -882,7 +882,7 @@ namespace Cyvolor
 				msg += "Cyvolor! wird jetzt beendet.";
 				SEnde();
 				MsgShow(msgTyp.OK, msgButton.Ok, "Cyvolor! - Datenbank gesperrt!", msg);
-				DBKompSafe = false; // Verbindung ist geschlossen: beim Beenden nicht sichern/abmelden
+				DBKompSafe = false; // connection is closed: no backup/logout on exit
 				System.Windows.Forms.Application.Exit();
 				return;
 			}

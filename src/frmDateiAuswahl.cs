@@ -531,8 +531,8 @@ namespace Cyvolor
         {
             #region --------------------- Übernehme die Links ---------------------
 
-            // Übernommen werden die angehakten Zeilen, auch ohne markierte Zeile (chkAlle)
-            if (dgvDateien.Rows.Count > 0)
+            // Nothing is added unless a grid row is selected.
+            if (dgvDateien.SelectedRows.Count > 0)
             {
                 for (int lauf = 0; lauf < dgvDateien.Rows.Count; lauf++)
                 {

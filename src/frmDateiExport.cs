@@ -765,7 +765,7 @@ namespace Cyvolor
 						list.Add(new MyOleDBParameter("ChangeDate", DateTime.Now));
 						list.Add(new MyOleDBParameter("ChangeFrom", Basisform.lblLogin.Text));
 						list.Add(new MyOleDBParameter("Groesse", result));
-						// wie frmBase.DateiNeuDB: frmDateiInfo liest Name/ACL-Vorschlag, Erstellung und Historie
+						// as in frmBase.DateiNeuDB: frmDateiInfo reads the name/ACL proposal, creation and history
 						list.Add(new MyOleDBParameter("LinkNameNew", text2));
 						list.Add(new MyOleDBParameter("AccessList", ","));
 						list.Add(new MyOleDBParameter("AccessListNew", ","));

@@ -1873,7 +1873,7 @@ namespace Cyvolor
                 }
                 else
                 {
-                    // Abfragefehler (Suchen hat ihn gemeldet): die alte Datei bleibt, Ergebnis setzen und die Speicherform schließen
+                    // lookup error (Suchen has reported it): the old file stays, set the result and close the save form
                     htToGo.Add("bolDelOldFile", false);
                     e.Result = htToGo;
                     Basisform.bgwStop(bgwFileReplace);

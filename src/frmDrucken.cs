@@ -36,7 +36,7 @@ namespace Cyvolor {
             if (printDialog1.ShowDialog() == DialogResult.OK) {
                 // Both branches close the form; on OK it closes before printing starts.
                 Close();
-                // Monos Vorschau (PrintPreviewControl) lässt ihren Vorschau-Controller am Dokument stehen
+                // Mono's preview (PrintPreviewControl) leaves its preview controller on the document
                 Dokument.PrintController = new StandardPrintController();
                 Dokument.Print();
             } else {

@@ -263,8 +263,7 @@ namespace Cyvolor
 
 							if ((int)Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Datensatz löschen?", "Der Kontakt-Vorschlag \"" + strTemp2 + "\" ist nicht korrekt.\r\nSoll er gelöscht werden?") == 0)
 							{
-								OleDbCommand Cmd = new OleDbCommand("Delete from tblNamenNeu where tblNamenNeu_id = " + Convert.ToInt32(DatenTabelle.Rows[i]["tblNamenNeu_id"]).ToString(), clsSQL.ConnDB);
-								Cmd.ExecuteNonQuery();
+								clsSQL.DS_Loeschen("tblNamenNeu", Convert.ToInt32(DatenTabelle.Rows[i]["tblNamenNeu_id"]), Basisform);
 								intEntf++;
 							}
 						}

@@ -1905,7 +1905,7 @@ namespace Cyvolor
             this.pnlDatIndex_msDateiButtons.TabIndex = 396;
             this.pnlDatIndex_msDateiButtons.Tag = "true";
             this.pnlDatIndex_msDateiButtons.Text = "menuStrip1";
-            // (die Knopf-Handler MouseDown/MouseUp gehören an die Einträge, nicht an die Leiste: sender ist dort kein ToolStripMenuItem)
+            // (the button handlers MouseDown/MouseUp belong to the items, not to the strip: there sender is no ToolStripMenuItem)
             // 
             // pnlDatIndex_tsiDatExport
             // 

@@ -973,7 +973,7 @@ namespace Cyvolor
                                 }
                                 else
                                 {
-                                    // "-d"-Zeilen (Löschvorschläge) werden verworfen, der Datensatz bleibt.
+                                    // "-d" rows (deletion proposals) are discarded, the record stays.
                                     int DSID = Convert.ToInt32(dgvThemen.Rows[i].Cells[2].Value);
                                     if (dgvThemen.Rows[i].Cells[2].ToolTipText == "gelöschter Datensatz" ? pnlDSAuswahl_LoeschenRevDel(DSID) : pnlDSAuswahl_LoeschenRevNew(DSID))
                                     {
@@ -1565,8 +1565,8 @@ namespace Cyvolor
         }
 
         /// <summary>
-        /// Verwirft einen Löschvorschlag ("-d") wie pnlLsg.Rev_Lsg_LoeschungVerwerfen: Vermerk in der
-        /// History, DelInfo leeren und "id-d" aus der Revisionsliste nehmen.
+        /// Discards a deletion proposal ("-d") as pnlLsg.Rev_Lsg_LoeschungVerwerfen does: note in the
+        /// history, clear DelInfo and take "id-d" off the revision list.
         /// </summary>
         internal Boolean pnlDSAuswahl_LoeschenRevDel(int DSID)
         {
@@ -1581,8 +1581,8 @@ namespace Cyvolor
             }
             catch (Exception ex)
             {
-                clsErrorLog.Fehler(28025, Tabcontainer.Status, "pnlDSAuswahl_LoeschenRevDel (Löschvorschlag verwerfen)", ex.Message, Basisform.LogFile.ToString(), Basisform);
-                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 28025!", "Fehler beim Verwerfen des Löschvorschlages!\r\n" + ex.Message);
+                clsErrorLog.Fehler(28027, Tabcontainer.Status, "pnlDSAuswahl_LoeschenRevDel (Löschvorschlag verwerfen)", ex.Message, Basisform.LogFile.ToString(), Basisform);
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 28027!", "Fehler beim Verwerfen des Löschvorschlages!\r\n" + ex.Message);
                 return false;
             }
             Basisform.User_NeuRevision(false);
@@ -1618,7 +1618,7 @@ namespace Cyvolor
             }
 
             rev_lsgID = Convert.ToInt32(dtLsgNeu.Rows[0]["tblLoesungenNeu_id"]);
-            // Der Revisionseintrag "-c" trägt die tblLoesungenNeu_id.
+            // The revision entry "-c" carries the tblLoesungenNeu_id.
             string strDSIDR = rev_lsgID.ToString() + "-c";
             string[] linkP = dtLsgNeu.Rows[0]["Links"].ToString().Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
             string[] namenP = dtLsgNeu.Rows[0]["Namen"].ToString().Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);

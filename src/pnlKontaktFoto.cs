@@ -268,7 +268,7 @@ namespace Cyvolor
                 else
                 {
                     Basisform.MsgShow(msgTyp.Info, msgButton.Ok, "Cyvolor! - keine Daten!", "Der Kontakt wurde nicht gefunden!");
-                    // Der Aufrufer hat das Panel in Basisform.pnlBase gelegt.
+                    // The caller has put the panel into Basisform.pnlBase.
                     Basisform.pnlBase.Controls.Remove(this);
                 }
             }

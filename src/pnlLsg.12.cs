@@ -309,7 +309,7 @@ namespace Cyvolor
                     Refresh();
                 }
                 // Bookmarks: column 2 holds the solution id, column 0 the tblFavoriten id.
-                // Rückwärts, da RemoveAt(i) die folgenden Zeilen nachrücken lässt
+                // Backwards, since RemoveAt(i) moves the following rows up
                 for (int i = Basisform.SplitRight_dgvLsg.Rows.Count - 1; i >= 0; i--)
                 {
                     if (Basisform.SplitRight_dgvLsg.Rows[i].Cells[2].Value.ToString() == id.ToString())
@@ -649,7 +649,7 @@ namespace Cyvolor
             {
                 RTB.Select(AChunk.startpos, AChunk.length);
                 RTB.SelectionBackColor = AChunk.BackColor;
-                // Mono zeichnet SelectionBackColor nicht: geänderte Stellen auch in der Schriftfarbe zeigen
+                // Mono does not paint SelectionBackColor: show changed parts in the text colour too
                 if (AChunk.BackColor != colors1[2]) RTB.SelectionColor = AChunk.BackColor;
                 // colors1[1] is the INSERT color (Operation.INSERT is 1 in diff-match-patch); text
                 // with that color is also struck through.

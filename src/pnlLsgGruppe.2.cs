@@ -541,7 +541,7 @@ namespace Cyvolor
             }
 
             // Tabellenwerte alphabetisch sortieren
-            // Dateien und Kontakte haben in Spalte 1 das Bild, der Text steht in Spalte 2
+            // files and contacts have the image in column 1, the text is in column 2
             pnlTab_pnlDateien_dgvCurr.Sort(pnlTab_pnlDateien_dgvCurr.Columns[2], ListSortDirection.Ascending);
             pnlTab_pnlKontakte_dgvCurr.Sort(pnlTab_pnlKontakte_dgvCurr.Columns[2], ListSortDirection.Ascending);
             pnlTab_pnlIndex_dgvCurr.Sort(pnlTab_pnlIndex_dgvCurr.Columns[1], ListSortDirection.Ascending);

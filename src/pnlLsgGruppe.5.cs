@@ -331,30 +331,31 @@ namespace Cyvolor
             pnlLsgGruppe_DatenLoad(false, false, false, false, true);
 
             // Lupenbild-Datensatzberechtigung anpassen (nur mit Lösungspanel, aus pnlSucheGruppen gibt es keines)
-            if (Loesungspanel != null) {
-            int LsgNr = Convert.ToInt32(Loesungspanel.dgvThemen.Rows[Loesungspanel.dgvThemen.SelectedCells[0].RowIndex].Cells[0].Value);
-            // The panel's lock icon is refreshed from the locally cached data set for the record
-            // currently selected in the list.
-            DataRow[] DRow = clsDataSet.Suchen("tblLoesungen", "tblLoesungen_id  = " + LsgNr, "", Basisform);
-            if (DRow != null && DRow.Length != 0)
+            if (Loesungspanel != null)
             {
-                if (DRow[0]["AccessList"].ToString() == ",")
+                int LsgNr = Convert.ToInt32(Loesungspanel.dgvThemen.Rows[Loesungspanel.dgvThemen.SelectedCells[0].RowIndex].Cells[0].Value);
+                // The panel's lock icon is refreshed from the locally cached data set for the record
+                // currently selected in the list.
+                DataRow[] DRow = clsDataSet.Suchen("tblLoesungen", "tblLoesungen_id  = " + LsgNr, "", Basisform);
+                if (DRow != null && DRow.Length != 0)
                 {
-                    Loesungspanel.pBox_Secure.Image = (Image)Properties.Resources.Safe_24_Grey;
-                    Loesungspanel.pBox_Secure.Tag = false;
+                    if (DRow[0]["AccessList"].ToString() == ",")
+                    {
+                        Loesungspanel.pBox_Secure.Image = (Image)Properties.Resources.Safe_24_Grey;
+                        Loesungspanel.pBox_Secure.Tag = false;
+                    }
+                    else
+                    {
+                        Loesungspanel.DSUserGroups = DRow[0]["AccessList"].ToString();
+                        // The leading and trailing commas are stripped in two steps, e.g. ",3,5,"
+                        // becomes "3,5".
+                        Loesungspanel.DSUserGroups = Loesungspanel.DSUserGroups.Substring(1, Loesungspanel.DSUserGroups.Length - 1);
+                        Loesungspanel.DSUserGroups = Loesungspanel.DSUserGroups.Substring(0, Loesungspanel.DSUserGroups.Length - 1);
+                        Loesungspanel.pBox_Secure.Image = (Image)Properties.Resources.Safe_24;
+                        Loesungspanel.pBox_Secure.Tag = true;
+                    }
+                    Loesungspanel.pBox_Secure.Enabled = true;
                 }
-                else
-                {
-                    Loesungspanel.DSUserGroups = DRow[0]["AccessList"].ToString();
-                    // The leading and trailing commas are stripped in two steps, e.g. ",3,5,"
-                    // becomes "3,5".
-                    Loesungspanel.DSUserGroups = Loesungspanel.DSUserGroups.Substring(1, Loesungspanel.DSUserGroups.Length - 1);
-                    Loesungspanel.DSUserGroups = Loesungspanel.DSUserGroups.Substring(0, Loesungspanel.DSUserGroups.Length - 1);
-                    Loesungspanel.pBox_Secure.Image = (Image)Properties.Resources.Safe_24;
-                    Loesungspanel.pBox_Secure.Tag = true;
-                }
-                Loesungspanel.pBox_Secure.Enabled = true;
-            }
             }
 
             SelectionCheck();

@@ -200,7 +200,7 @@ namespace Cyvolor
                 return;
             }
 
-            string ids = string.Join(",", (idList ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Where(s => int.TryParse(s, out _)));
+            string ids = string.Join(",", idList.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
             if (ids == "") return;
             pnlPers_ListeFuellen(clsDataSet.Suchen2("tblNamen", "tblNamen_id In (" + ids + ")", "Name ASC", Basisform, false));
         } // pnlPers_Suchen_Liste
@@ -242,7 +242,7 @@ namespace Cyvolor
             List<string> Gruppen = new List<string>();
             foreach (string g in r["Gruppen"].ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                DataRow[] G = int.TryParse(g, out _) ? clsDataSet.Suchen("tblGruppen3", "tblGruppen3_id = " + g, "", Basisform) : null;
+                DataRow[] G = clsDataSet.Suchen("tblGruppen3", "tblGruppen3_id = " + g, "", Basisform);
                 if (G != null && G.Length > 0) Gruppen.Add(G[0]["Gruppe3"].ToString());
             }
 

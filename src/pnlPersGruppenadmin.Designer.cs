@@ -2,8 +2,6 @@ namespace Cyvolor
 {
     public partial class pnlPersGruppe : System.Windows.Forms.UserControl
     {
-        #region Vom Komponenten-Designer generierter Code
-
         private void InitializeComponent()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -1829,8 +1827,6 @@ namespace Cyvolor
             ((System.ComponentModel.ISupportInitialize)(this.pnlTab_pnlACL_dgvACLAdd)).EndInit();
             this.ResumeLayout(false);
         }
-
-        #endregion
 
         private System.ComponentModel.IContainer components = null;
         internal System.Windows.Forms.DataGridView dgvPers;

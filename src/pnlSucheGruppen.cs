@@ -243,7 +243,7 @@ namespace Cyvolor
                     for (int i = 0; i < rows.Length; i++)
                     {
                         Bitmap icon = Basisform.IconFind(rows[i]["LinkName"].ToString(), rows[i]["Icon"].ToString());
-                        // Tag true: Kontaktdatei (tblLinksP), openFile öffnet sie in dieser Tabelle
+                        // Tag true: contact file (tblLinksP), openFile opens it in that table
                         dgvDaten.Rows[dgvDaten.Rows.Add(Convert.ToInt32(rows[i]["tblLinksP_id"]), icon, rows[i]["LinkName"].ToString())].Tag = true;
                     }
                 }

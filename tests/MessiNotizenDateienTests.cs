@@ -471,31 +471,6 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
-        public void DateiAuswahlUebernimmtAlleAngehaktenOhneMarkierteZeile()
-        {
-            frmBase Basis = Hauptfenster();
-            try
-            {
-                string Quelle = Path.Combine(Path.GetTempPath(), "Handbuch.txt");
-                File.WriteAllText(Quelle, "Handbuch");
-                int DateiId = Basis.DateiNeuDB(Quelle, "Handbuch.txt", true, false, true, -1, ",");
-                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
-                DataGridView Liste = new DataGridView { AllowUserToAddRows = false };
-                foreach (string s in new[] { "id", "icon", "name", "pfad" }) Liste.Columns.Add(s, s);
-                GruppenFavoritenTests.Dialog<frmDateiAuswahl>(F =>
-                {
-                    Warten();
-                    ((CheckBox)F.Controls.Find("chkAlle", true)[0]).CheckState = CheckState.Checked; // Klick auf "alle"
-                    Rufe(F, "chkAlle_Click", null, EventArgs.Empty);
-                    Rufe(F, "tsiIGo_Click", null, EventArgs.Empty);
-                    F.Close();
-                });
-                new frmDateiAuswahl(Basis.TabcontainerAktiv, Liste, Basis, null).ShowDialog();
-                Assert.Equal(DateiId, Convert.ToInt32(Liste.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value));
-            }
-            finally { Ende(Basis); }
-        }
-            [Fact]
         public void ErsetzenEndetAuchNachEinemAbfragefehlerMitErgebnis()
         {
             frmBase Basis = Hauptfenster();

@@ -1,8 +1,8 @@
-// Stand-in for the Windows Script Host shell object (COM class "WScript.Shell", WshShell of
-// IWshRuntimeLibrary / wshom.ocx), which does not exist outside Windows. Only CreateShortcut is
-// provided: it returns a shortcut object (IWshShortcut) whose Save() writes a real shortcut file at
-// the given path. The file is a freedesktop.org desktop entry (text) naming the target, the format
-// Linux desktops use for shortcuts; an .exe target is started through mono.
+// Stand-in für das Shell-Objekt des Windows Script Host (COM-Klasse "WScript.Shell", WshShell aus
+// IWshRuntimeLibrary / wshom.ocx), das es außerhalb von Windows nicht gibt. Nur CreateShortcut ist
+// vorhanden: es liefert ein Verknüpfungsobjekt (IWshShortcut), dessen Save() unter dem angegebenen Pfad
+// eine echte Verknüpfungsdatei schreibt, einen freedesktop.org-Desktop-Eintrag (Text) mit dem Ziel, das
+// Format der Linux-Desktops für Verknüpfungen; ein .exe-Ziel wird über mono gestartet.
 using System;
 using System.IO;
 using System.Text;
