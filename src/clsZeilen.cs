@@ -13,6 +13,8 @@ namespace Cyvolor
 			RTB.Width   = breite - 3;
 			RTB.WordWrap= true;
 			RTB.Font    = f;
+			// Mono wraps the text only if the handle exists before it is set (Windows creates it in GetLineFromCharIndex)
+			RTB.CreateControl();
 			RTB.Text    = text;
 			int s       = RTB.GetLineFromCharIndex(RTB.Text.Length) + 1;
 			float ga = f.GetHeight(RTB.CreateGraphics());

@@ -116,6 +116,42 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void MeldungIstHochGenugFuerIhreUmbrocheneFrage()
+        {
+            frmDBSuche Dialog = new frmDBSuche(null);
+            int Hoehe = 0, Noetig = 0;
+            Timer Uhr = new Timer { Interval = 50 };
+            Uhr.Tick += (s, e) =>
+            {
+                foreach (Form F in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (F is frmMessagebox Box && Box.Visible)
+                    {
+                        Uhr.Stop();
+                        Label Text = Feld<Label>(Box, "lblText");
+                        Hoehe = Text.Height;
+                        Noetig = Text.GetPreferredSize(new System.Drawing.Size(Text.Width, 0)).Height;
+                        Box.msgResult = cyvolorResult.No;
+                        Box.Close();
+                    }
+                }
+            };
+            Uhr.Start();
+            // „Der Zielordner exisitiert nicht, soll er erstellt werden?“ bricht im 310 px breiten Meldungstext um
+            Assert.True(Bedienen(Dialog,
+                () =>
+                {
+                    Aufruf(Dialog, "pnlDBSuche_lblOpt_Click", Dialog, EventArgs.Empty);
+                    Dialog.pnlDBNeu_txtZiel.Text = Path.Combine(Path.GetTempPath(), "CyvolorFehlt_" + Guid.NewGuid().ToString("N"));
+                    Dialog.pnlDBNeu_txtFilename.Text = "Wissen";
+                    Dialog.tsiGo.PerformClick();
+                },
+                () => Dialog.Close()));
+            Uhr.Stop();
+            Assert.True(Noetig > 20 && Hoehe >= Noetig, Hoehe + " < " + Noetig);
+        }
+
+        [Fact]
         public void ErsterBenutzerBrauchtDieKennwortbestaetigung()
         {
             TestUmgebung.NeueDatenbank();
