@@ -75,7 +75,7 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
-        public void DatenbankWirdErstelltUndDannGewaehlt()
+        public void DatenbankWirdErstelltUndGewaehlt()
         {
             string Ordner = Path.Combine(Path.GetTempPath(), "CyvolorNeu_" + Guid.NewGuid().ToString("N"));
             string Datei = Path.Combine(Ordner, "Wissen.dbx");
@@ -95,22 +95,17 @@ namespace Cyvolor.Tests
                         Dialog.pnlDBNeu_txtZiel.Text = Ordner;
                         Dialog.pnlDBNeu_txtFilename.Text = "Wissen";
                         Dialog.tsiGo.PerformClick();
-                    },
-                    () =>
-                    {
-                        Aufruf(Dialog, "pnlDBSuche_lblOpt_Click", Dialog, EventArgs.Empty);
-                        Dialog.pnlDBSuche_txtDB.Text = Datei;
-                        Dialog.tsiGo.PerformClick();
                     });
             }
             finally { M.Dispose(); if (VorlageGelegt) { File.Delete(Vorlage); } }
-            // Ordner fehlt → anlegen? ja; danach scheitert nur explorer.exe (Meldung „Abbruch!"), die Datei liegt da
-            Assert.Equal(new[] { "Cyvolor! - ungültiger Ordner!", "Cyvolor! - Abbruch!" }, M.Titel);
+            // Ordner fehlt → anlegen? ja; danach zeigt explorer.exe (stubs/Explorer, über PATH) den Ordner und der Dialog schließt
+            Assert.Equal(new[] { "Cyvolor! - ungültiger Ordner!" }, M.Titel);
             Assert.True(Fertig);
-            Assert.Equal(Datei, Dialog.strConn);
+            Assert.True(File.Exists(Datei));
             foreach (string Sub in new[] { "Backup", "Dateien", "Updates" }) { Assert.True(Directory.Exists(Path.Combine(Ordner, Sub))); }
 
-            clsSQL.strConn = Datei;
+            // wie Program.Main: die gewählte Datei (mit "\" gebaut, gilt unter MONO_IOMAP)
+            clsSQL.strConn = Dialog.strConn;
             clsSQL.ConnDBOpen();
             Assert.Equal(10, Convert.ToInt32(clsSQL.DS_Suchen("tblSpecial", "Version", "").Rows[0]["Version"]));
         }
