@@ -755,8 +755,10 @@ namespace Cyvolor
                 CMSZu.Width -= intBreite;
             }
             // The width test uses ==, so only a width of exactly 5 closes the menu through it;
-            // otherwise closing relies on the height dropping below 5.
-            if ((CMSZu.Height < 5) || (CMSZu.Width == 5))
+            // otherwise closing relies on the height dropping below 5, or on the height no longer
+            // shrinking: Mono lays a drop-down out to the size of its items (each at least 22
+            // pixels high) after every resize.
+            if ((CMSZu.Height < 5) || (CMSZu.Width == 5) || (CMSZu.Height == intHoehe))
             {
                 CMSZu.Visible = false;
                 // The reference is cleared after hiding, so the next opening has to assign CMSZu
