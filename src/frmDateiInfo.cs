@@ -639,7 +639,7 @@ namespace Cyvolor
         private void DateiTausch_AdmDB()
         {
             // Dateiindex
-            string strDokuName = DGV.Rows[DGV.SelectedCells[0].RowIndex].Cells[4].Value.ToString();
+            string strDokuName = DGV.Rows[DGV.CurrentCell.RowIndex].Cells[4].Value.ToString();
 
             // Check Eingabe
             if (Check_DateinName(true, null, false) == false)
@@ -737,7 +737,7 @@ namespace Cyvolor
             Hashtable htParas = new Hashtable();
             htParas.Add("DateiAltID", DateiID);
             htParas.Add("DateiAltName", strDokuName);
-            htParas.Add("dgvRow", DGV.Rows[DGV.SelectedCells[0].RowIndex]);
+            htParas.Add("dgvRow", DGV.Rows[DGV.CurrentCell.RowIndex]);
             htParas.Add("DateiNeuPfad", fiDatei.FullName);
             htParas.Add("DateiNeuName", DateiNameKomplettNeu);
             htParas.Add("ACL", ACL);

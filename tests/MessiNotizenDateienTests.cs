@@ -471,6 +471,45 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void KlickInDieErsetzenZelleErsetztDieDateiDieserZeile()
+        {
+            frmBase Basis = Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            try
+            {
+                Func<string, string> Datei = Name => { string p = Path.Combine(Path.GetTempPath(), Name); File.WriteAllText(p, Name); return p; };
+                Basis.DateiNeuDB(Datei("Eins.txt"), "Eins.txt", true, false, true, -1, ",");
+                Basis.DateiNeuDB(Datei("Zwei.txt"), "Zwei.txt", true, false, true, -1, ",");
+                string Neu = Datei("Zwei_neu_" + Guid.NewGuid().ToString("N") + ".txt");
+                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                pnlAdminDB D = DateiIndex(Basis);
+
+                // Mausklick in die Ersetzen-Zelle von "Zwei.txt", Dateiwahl im Dialog von Mono, dann "übernehmen"
+                Timer Wahl = new Timer { Interval = 50 };
+                Wahl.Tick += (s, e) =>
+                {
+                    Form F = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "\"Zwei.txt\" ersetzen mit:");
+                    if (F == null) return;
+                    Wahl.Stop();
+                    F.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = Neu; // "File name:"
+                    F.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                };
+                Wahl.Start();
+                GruppenFavoritenTests.Dialog<frmDateiInfo>(F => { Warten(); Rufe(F, "tsiIGo_Click", null, EventArgs.Empty); });
+                System.Drawing.Rectangle Zelle = D.pnlDatIndex_dgvDateien.GetCellDisplayRectangle(8, IndexZeile(D, "Zwei.txt").Index, false);
+                MouseEventArgs Maus = new MouseEventArgs(MouseButtons.Left, 1, Zelle.X + 5, Zelle.Y + 5, 0);
+                Rufe(D.pnlDatIndex_dgvDateien, "OnMouseDown", Maus);
+                Rufe(D.pnlDatIndex_dgvDateien, "OnMouseUp", Maus);
+                Warten();
+
+                Assert.NotNull(IndexZeile(D, "Eins.txt"));
+                Assert.DoesNotContain(D.pnlDatIndex_dgvDateien.Rows.Cast<DataGridViewRow>(), r => r.Cells[4].Value.ToString() == "Zwei.txt");
+                Assert.NotNull(IndexZeile(D, Path.GetFileName(Neu)));
+            }
+            finally { Ende(Basis); }
+        }
+
+        [Fact]
         public void DateiAuswahlUebernimmtAlleAngehaktenOhneMarkierteZeile()
         {
             frmBase Basis = Hauptfenster();
