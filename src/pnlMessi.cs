@@ -370,6 +370,11 @@ namespace Cyvolor
 
                 //Nachricht Scrollpanel
                 msgOut msg_out = new msgOut(Basisform, this, ID, alle);
+                // Mono bricht den Text einer RichTextBox, die erst danach ihr Handle bekommt, zu schmal um
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    msg_out.CreateControl();
+                }
 
                 ArrayList GeleseneOut = new ArrayList();
                 DataRow[] RS = clsDataSet.Suchen("tblBenutzer", "id_Benutzer In (" + empfaenger_ids + ")", "nachname ASC, vorname ASC", Basisform);
@@ -542,6 +547,11 @@ namespace Cyvolor
 
                 //Nachricht Scrollpanel
                 msgIn msg_in = new msgIn(Basisform, this.pnlMessages, this, ID, alle);
+                // Mono bricht den Text einer RichTextBox, die erst danach ihr Handle bekommt, zu schmal um
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    msg_in.CreateControl();
+                }
 
                 //Absender
                 DataRow[] RS_Benutzer = clsDataSet.Suchen("tblBenutzer", "id_Benutzer = " + von_id.ToString(), "", Basisform);
@@ -1248,6 +1258,12 @@ namespace Cyvolor
             rtxtTest.Width = rtfBox.Width;
             rtxtTest.Rtf = rtfBox.Rtf;
             rtxtTest.Invalidate();
+            // Mono löst ContentsResized nicht aus: Höhe von der ersten bis unter die letzte Zeile
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                rtxtTest_ContentsResized(rtxtTest, new ContentsResizedEventArgs(new Rectangle(rtxtTest.Left, rtxtTest.Top, rtxtTest.Width,
+                    rtxtTest.GetPositionFromCharIndex(rtxtTest.TextLength - 1).Y - rtxtTest.GetPositionFromCharIndex(0).Y + rtfBox.Font.Height)));
+            }
             int temp = rtxtTest.Height;
 
             rtxtTest.Text = "";

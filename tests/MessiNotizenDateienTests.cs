@@ -106,6 +106,36 @@ namespace Cyvolor.Tests
             }
             finally { Ende(A); Ende(B); }
         }
+
+        [Fact]
+        public void GesendeteUndEmpfangeneNachrichtZeigenKopfzeileUndGanzenText()
+        {
+            TestUmgebung.NeueDatenbank();
+            clsSQL.DS_Aendern("tblSpecial", 1, new List<MyOleDBParameter> { new MyOleDBParameter("Messi", true) });
+            int Id1 = Benutzer("anna"), Id2 = Benutzer("bernd");
+            frmBase A = Anmelden(Id1), B = Anmelden(Id2);
+            try
+            {
+                pnlMessi MA = A.MessiPanel;
+                A.TabChange(MA.Tabcontainer.TabName, true);
+                MA.dgvOnline.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[0].Value) == Id2).Cells[1].Value = true;
+                MA.rtxtEingabe.Text = "Test ohne Zeilenumbruch\nzweite Zeile";
+                MA.SentMessage();
+                Rufe(B, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                msgOut Aus = MA.pnlMessages.Controls.OfType<msgOut>().Single();
+                msgIn Ein = B.MessiPanel.pnlMessages.Controls.OfType<msgIn>().Single();
+
+                foreach (RichTextBox[] Blase in new[] { new[] { Aus.txtDatumKl, Aus.txtMsg }, new[] { Ein.txtDatumKl, Ein.txtMsg } })
+                {
+                    // Kopf: Datum und Empfänger in zwei Zeilen; Text: zwei Zeilen, die erste nicht umgebrochen, beide in der Höhe
+                    Assert.True(Blase[0].Height >= 2 * Blase[0].Font.Height, "Kopfzeile " + Blase[0].Height);
+                    int Abstand = Blase[1].GetPositionFromCharIndex(Blase[1].TextLength - 1).Y - Blase[1].GetPositionFromCharIndex(0).Y;
+                    Assert.InRange(Abstand, 1, Blase[1].Font.Height);
+                    Assert.True(Blase[1].Height >= Abstand + Blase[1].Font.Height, "Text " + Blase[1].Height);
+                }
+            }
+            finally { Ende(A); Ende(B); }
+        }
     
         [Fact]
         public void NotizWirdAngelegtVerschobenUndGeloescht()
