@@ -32,6 +32,7 @@ namespace Cyvolor
         {
             UserID = Basisform.Benutzer_ID;
             clsKontextmenue.RTFAddKontextmenue(txtMsg, false, Basisform.F_Standard);
+            pnlMessi.DatensatzLinksMono(txtMsg, txtMsg_LinkClicked);
         }
 
         private void pBoxQuit_Click(object sender, EventArgs e)

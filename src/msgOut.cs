@@ -38,6 +38,7 @@ namespace Cyvolor
 		{
 			UserID = Basisform.Benutzer_ID;
 			clsKontextmenue.RTFAddKontextmenue(txtMsg, false, Basisform.F_Standard);
+			pnlMessi.DatensatzLinksMono(txtMsg, txtMsg_LinkClicked);
 			MsgBasisPanel = MessiPanel.pnlMessages;
 		}
 

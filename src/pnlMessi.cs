@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Cyvolor
@@ -54,6 +55,7 @@ namespace Cyvolor
                 Initialisieren = false;
 
                 clsKontextmenue.RTFAddKontextmenue(this.rtxtEingabe, true, Basisform.F_Standard, true);
+                DatensatzLinksMono(this.rtxtEingabe, rtxtEingabe_LinkClicked);
                 this.MS_Senden.Renderer = new ButtonToolStripRendererStandard();
             }
         }
@@ -1079,6 +1081,30 @@ namespace Cyvolor
                     this.Cursor = Cursors.Default;
                 }
             }
+        }
+
+        /// <summary>
+        /// Mono erkennt in einer RichTextBox nur www., http:/, https:/ und ftp:/ als Link: dort ruft ein Klick auf
+        /// einen Datensatz-Verweis "\\Cyvolor!-Datensatz_Nr.&lt;Nr&gt;" LinkClicked wie unter Windows.
+        /// </summary>
+        internal static void DatensatzLinksMono(RichTextBox rtfBox, LinkClickedEventHandler LinkClicked)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                return;
+            }
+
+            rtfBox.MouseClick += (sender, e) =>
+            {
+                int Pos = rtfBox.GetCharIndexFromPosition(e.Location);
+                foreach (Match Link in Regex.Matches(rtfBox.Text, @"\\\\Cyvolor!-Datensatz_Nr\.\d+"))
+                {
+                    if (Pos >= Link.Index && Pos < Link.Index + Link.Length)
+                    {
+                        LinkClicked(rtfBox, new LinkClickedEventArgs(Link.Value));
+                    }
+                }
+            };
         }
 
         private void MS_Senden_tsiGo_Click(object sender, EventArgs e)

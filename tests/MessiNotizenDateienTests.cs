@@ -136,6 +136,34 @@ namespace Cyvolor.Tests
             }
             finally { Ende(A); Ende(B); }
         }
+
+        [Fact]
+        public void KlickAufDatensatzVerweisInEmpfangenerNachrichtOeffnetDenDatensatz()
+        {
+            TestUmgebung.NeueDatenbank();
+            clsSQL.DS_Aendern("tblSpecial", 1, new List<MyOleDBParameter> { new MyOleDBParameter("Messi", true) });
+            int Id1 = Benutzer("anna"), Id2 = Benutzer("bernd");
+            frmBase A = Anmelden(Id1), B = Anmelden(Id2);
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                int Ds = Datensatz(B, "Verweisziel");
+                pnlMessi MA = A.MessiPanel;
+                A.TabChange(MA.Tabcontainer.TabName, true);
+                MA.dgvOnline.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[0].Value) == Id2).Cells[1].Value = true;
+                MA.rtxtEingabe.Text = @"Siehe \\Cyvolor!-Datensatz_Nr." + Ds + " bitte";
+                MA.SentMessage();
+                Rufe(B, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                RichTextBox Text = B.MessiPanel.pnlMessages.Controls.OfType<msgIn>().Single().txtMsg;
+
+                // Mausklick mitten in den Verweis
+                System.Drawing.Point Punkt = Text.GetPositionFromCharIndex(Text.Text.IndexOf("Datensatz"));
+                Rufe(Text, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, Punkt.X + 3, Punkt.Y + 5, 0));
+                Assert.Equal(Ds, Convert.ToInt32(((pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg")).dgvThemen.Rows[0].Cells[0].Value));
+                Assert.Empty(M.Titel);
+            }
+            finally { Ende(A); Ende(B); }
+        }
     
         [Fact]
         public void NotizWirdAngelegtVerschobenUndGeloescht()
