@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Cyvolor
@@ -54,6 +55,7 @@ namespace Cyvolor
                 Initialisieren = false;
 
                 clsKontextmenue.RTFAddKontextmenue(this.rtxtEingabe, true, Basisform.F_Standard, true);
+                DatensatzLinksMono(this.rtxtEingabe, rtxtEingabe_LinkClicked);
                 this.MS_Senden.Renderer = new ButtonToolStripRendererStandard();
             }
         }
@@ -370,6 +372,11 @@ namespace Cyvolor
 
                 //Nachricht Scrollpanel
                 msgOut msg_out = new msgOut(Basisform, this, ID, alle);
+                // Mono bricht den Text einer RichTextBox, die erst danach ihr Handle bekommt, zu schmal um
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    msg_out.CreateControl();
+                }
 
                 ArrayList GeleseneOut = new ArrayList();
                 DataRow[] RS = clsDataSet.Suchen("tblBenutzer", "id_Benutzer In (" + empfaenger_ids + ")", "nachname ASC, vorname ASC", Basisform);
@@ -542,6 +549,11 @@ namespace Cyvolor
 
                 //Nachricht Scrollpanel
                 msgIn msg_in = new msgIn(Basisform, this.pnlMessages, this, ID, alle);
+                // Mono bricht den Text einer RichTextBox, die erst danach ihr Handle bekommt, zu schmal um
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    msg_in.CreateControl();
+                }
 
                 //Absender
                 DataRow[] RS_Benutzer = clsDataSet.Suchen("tblBenutzer", "id_Benutzer = " + von_id.ToString(), "", Basisform);
@@ -1071,6 +1083,30 @@ namespace Cyvolor
             }
         }
 
+        /// <summary>
+        /// Mono erkennt in einer RichTextBox nur www., http:/, https:/ und ftp:/ als Link: dort ruft ein Klick auf
+        /// einen Datensatz-Verweis "\\Cyvolor!-Datensatz_Nr.&lt;Nr&gt;" LinkClicked wie unter Windows.
+        /// </summary>
+        internal static void DatensatzLinksMono(RichTextBox rtfBox, LinkClickedEventHandler LinkClicked)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                return;
+            }
+
+            rtfBox.MouseClick += (sender, e) =>
+            {
+                int Pos = rtfBox.GetCharIndexFromPosition(e.Location);
+                foreach (Match Link in Regex.Matches(rtfBox.Text, @"\\\\Cyvolor!-Datensatz_Nr\.\d+"))
+                {
+                    if (Pos >= Link.Index && Pos < Link.Index + Link.Length)
+                    {
+                        LinkClicked(rtfBox, new LinkClickedEventArgs(Link.Value));
+                    }
+                }
+            };
+        }
+
         private void MS_Senden_tsiGo_Click(object sender, EventArgs e)
         {
             SentMessage();
@@ -1248,6 +1284,12 @@ namespace Cyvolor
             rtxtTest.Width = rtfBox.Width;
             rtxtTest.Rtf = rtfBox.Rtf;
             rtxtTest.Invalidate();
+            // Mono löst ContentsResized nicht aus: Höhe von der ersten bis unter die letzte Zeile
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                rtxtTest_ContentsResized(rtxtTest, new ContentsResizedEventArgs(new Rectangle(rtxtTest.Left, rtxtTest.Top, rtxtTest.Width,
+                    rtxtTest.GetPositionFromCharIndex(rtxtTest.TextLength - 1).Y - rtxtTest.GetPositionFromCharIndex(0).Y + rtfBox.Font.Height)));
+            }
             int temp = rtxtTest.Height;
 
             rtxtTest.Text = "";

@@ -106,6 +106,64 @@ namespace Cyvolor.Tests
             }
             finally { Ende(A); Ende(B); }
         }
+
+        [Fact]
+        public void GesendeteUndEmpfangeneNachrichtZeigenKopfzeileUndGanzenText()
+        {
+            TestUmgebung.NeueDatenbank();
+            clsSQL.DS_Aendern("tblSpecial", 1, new List<MyOleDBParameter> { new MyOleDBParameter("Messi", true) });
+            int Id1 = Benutzer("anna"), Id2 = Benutzer("bernd");
+            frmBase A = Anmelden(Id1), B = Anmelden(Id2);
+            try
+            {
+                pnlMessi MA = A.MessiPanel;
+                A.TabChange(MA.Tabcontainer.TabName, true);
+                MA.dgvOnline.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[0].Value) == Id2).Cells[1].Value = true;
+                MA.rtxtEingabe.Text = "Test ohne Zeilenumbruch\nzweite Zeile";
+                MA.SentMessage();
+                Rufe(B, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                msgOut Aus = MA.pnlMessages.Controls.OfType<msgOut>().Single();
+                msgIn Ein = B.MessiPanel.pnlMessages.Controls.OfType<msgIn>().Single();
+
+                foreach (RichTextBox[] Blase in new[] { new[] { Aus.txtDatumKl, Aus.txtMsg }, new[] { Ein.txtDatumKl, Ein.txtMsg } })
+                {
+                    // Kopf: Datum und Empfänger in zwei Zeilen; Text: zwei Zeilen, die erste nicht umgebrochen, beide in der Höhe
+                    Assert.True(Blase[0].Height >= 2 * Blase[0].Font.Height, "Kopfzeile " + Blase[0].Height);
+                    int Abstand = Blase[1].GetPositionFromCharIndex(Blase[1].TextLength - 1).Y - Blase[1].GetPositionFromCharIndex(0).Y;
+                    Assert.InRange(Abstand, 1, Blase[1].Font.Height);
+                    Assert.True(Blase[1].Height >= Abstand + Blase[1].Font.Height, "Text " + Blase[1].Height);
+                }
+            }
+            finally { Ende(A); Ende(B); }
+        }
+
+        [Fact]
+        public void KlickAufDatensatzVerweisInEmpfangenerNachrichtOeffnetDenDatensatz()
+        {
+            TestUmgebung.NeueDatenbank();
+            clsSQL.DS_Aendern("tblSpecial", 1, new List<MyOleDBParameter> { new MyOleDBParameter("Messi", true) });
+            int Id1 = Benutzer("anna"), Id2 = Benutzer("bernd");
+            frmBase A = Anmelden(Id1), B = Anmelden(Id2);
+            using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                int Ds = Datensatz(B, "Verweisziel");
+                pnlMessi MA = A.MessiPanel;
+                A.TabChange(MA.Tabcontainer.TabName, true);
+                MA.dgvOnline.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[0].Value) == Id2).Cells[1].Value = true;
+                MA.rtxtEingabe.Text = @"Siehe \\Cyvolor!-Datensatz_Nr." + Ds + " bitte";
+                MA.SentMessage();
+                Rufe(B, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                RichTextBox Text = B.MessiPanel.pnlMessages.Controls.OfType<msgIn>().Single().txtMsg;
+
+                // Mausklick mitten in den Verweis
+                System.Drawing.Point Punkt = Text.GetPositionFromCharIndex(Text.Text.IndexOf("Datensatz"));
+                Rufe(Text, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, Punkt.X + 3, Punkt.Y + 5, 0));
+                Assert.Equal(Ds, Convert.ToInt32(((pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg")).dgvThemen.Rows[0].Cells[0].Value));
+                Assert.Empty(M.Titel);
+            }
+            finally { Ende(A); Ende(B); }
+        }
     
         [Fact]
         public void NotizWirdAngelegtVerschobenUndGeloescht()
@@ -466,6 +524,45 @@ namespace Cyvolor.Tests
                 Assert.Equal("neu", File.ReadAllText(Path.Combine(Ziel, "Plan2.txt")));
                 Assert.Equal("Liste", File.ReadAllText(Path.Combine(Ziel, "Liste.txt")));
                 Assert.Equal(new[] { "Cyvolor! - Datei ersetzen?", "Cyvolor! - Ersetzen erfolgreich!", "Cyvolor! - ungültiger Ordner!" }, M.Titel);
+            }
+            finally { Ende(Basis); }
+        }
+
+        [Fact]
+        public void KlickInDieErsetzenZelleErsetztDieDateiDieserZeile()
+        {
+            frmBase Basis = Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            try
+            {
+                Func<string, string> Datei = Name => { string p = Path.Combine(Path.GetTempPath(), Name); File.WriteAllText(p, Name); return p; };
+                Basis.DateiNeuDB(Datei("Eins.txt"), "Eins.txt", true, false, true, -1, ",");
+                Basis.DateiNeuDB(Datei("Zwei.txt"), "Zwei.txt", true, false, true, -1, ",");
+                string Neu = Datei("Zwei_neu_" + Guid.NewGuid().ToString("N") + ".txt");
+                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                pnlAdminDB D = DateiIndex(Basis);
+
+                // Mausklick in die Ersetzen-Zelle von "Zwei.txt", Dateiwahl im Dialog von Mono, dann "übernehmen"
+                Timer Wahl = new Timer { Interval = 50 };
+                Wahl.Tick += (s, e) =>
+                {
+                    Form F = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "\"Zwei.txt\" ersetzen mit:");
+                    if (F == null) return;
+                    Wahl.Stop();
+                    F.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = Neu; // "File name:"
+                    F.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                };
+                Wahl.Start();
+                GruppenFavoritenTests.Dialog<frmDateiInfo>(F => { Warten(); Rufe(F, "tsiIGo_Click", null, EventArgs.Empty); });
+                System.Drawing.Rectangle Zelle = D.pnlDatIndex_dgvDateien.GetCellDisplayRectangle(8, IndexZeile(D, "Zwei.txt").Index, false);
+                MouseEventArgs Maus = new MouseEventArgs(MouseButtons.Left, 1, Zelle.X + 5, Zelle.Y + 5, 0);
+                Rufe(D.pnlDatIndex_dgvDateien, "OnMouseDown", Maus);
+                Rufe(D.pnlDatIndex_dgvDateien, "OnMouseUp", Maus);
+                Warten();
+
+                Assert.NotNull(IndexZeile(D, "Eins.txt"));
+                Assert.DoesNotContain(D.pnlDatIndex_dgvDateien.Rows.Cast<DataGridViewRow>(), r => r.Cells[4].Value.ToString() == "Zwei.txt");
+                Assert.NotNull(IndexZeile(D, Path.GetFileName(Neu)));
             }
             finally { Ende(Basis); }
         }
