@@ -365,6 +365,8 @@ namespace Cyvolor
         {
             if (!Convert.ToBoolean(pnlTab1_TabreiterKontakte.Tag))
             {
+                // Mono's anchor layout leaves hidden panels where they were: the shown one takes its counterpart's place.
+                pnlKontakte.Location = pnlDateien.Location;
                 pnlDateien.Visible = false;
                 pnlKontakte.Visible = true;
                 pnlTab1_TabreiterKontakte.Tag = true;
@@ -636,6 +638,7 @@ namespace Cyvolor
         {
             if (!Convert.ToBoolean(pnlTab1_TabreiterDateien.Tag))
             {
+                pnlDateien.Location = pnlKontakte.Location;
                 pnlKontakte.Visible = false;
                 pnlDateien.Visible = true;
                 pnlTab1_TabreiterKontakte.Tag = false;

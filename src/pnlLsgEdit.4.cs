@@ -131,6 +131,8 @@ namespace Cyvolor
             // does nothing.
             if (!Convert.ToBoolean(pnlTab2_TabreiterIndex.Tag))
             {
+                // Mono's anchor layout leaves hidden panels where they were: the shown one takes its counterpart's place.
+                pnlIndex.Location = pnlKategorien.Location;
                 pnlKategorien.Visible = false;
                 pnlIndex.Visible = true;
                 pnlTab2_TabreiterIndex.Tag = true;
@@ -207,6 +209,7 @@ namespace Cyvolor
         {
             if (!Convert.ToBoolean(pnlTab2_TabreiterKategorien.Tag))
             {
+                pnlKategorien.Location = pnlIndex.Location;
                 pnlIndex.Visible = false;
                 pnlKategorien.Visible = true;
                 pnlTab2_TabreiterIndex.Tag = false;

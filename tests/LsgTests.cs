@@ -222,5 +222,33 @@ namespace Cyvolor.Tests
             }
             finally { B.Close(); Warten(); }
         }
+
+        [Fact]
+        public void KategorienUndKontakteErscheinenImGroesserenFensterWoIndexUndDateienStehen()
+        {
+            Warten();
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+                int a = Eintrag(B, "Drucker", "Text");
+                // Fenster größer als das Design des Bearbeitungspanels (1250x750), bevor der Datensatz geöffnet wird
+                B.Size = new System.Drawing.Size(B.Width + 200, B.Height + 200);
+                Warten();
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    Assert.True(Lsg.Suche_DatensatzID(a, ""));
+                    Warten();
+                    Lsg.CopyDStoEdit(false);
+                }
+                pnlLsgEdit Edit = (pnlLsgEdit)B.TabcontainerAktiv.PanelRef("pnlLsgEdit");
+                System.Drawing.Point Index = Feld<Panel>(Edit, "pnlIndex").Location, Dateien = Feld<Panel>(Edit, "pnlDateien").Location;
+                foreach (string Reiter in new[] { "pnlTab2_TabreiterKategorien_Click", "pnlTab1_TabreiterKontakte_Click" })
+                    typeof(pnlLsgEdit).GetMethod(Reiter, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Edit, new object[] { null, EventArgs.Empty });
+                Assert.Equal(Index, Feld<Panel>(Edit, "pnlKategorien").Location);
+                Assert.Equal(Dateien, Feld<Panel>(Edit, "pnlKontakte").Location);
+            }
+            finally { B.Close(); Warten(); }
+        }
     }
 }
