@@ -13,12 +13,20 @@ namespace Cyvolor
     {
       string kontaktText = "";
       string dateiText = "";
-      int Width = printDocument1.DefaultPageSettings.Bounds.Width - printDocument1.DefaultPageSettings.Margins.Left;
+      // PageBounds is the whole page; Mono's PageSettings.Bounds leaves out the margins.
+      int Width = e.PageBounds.Width - printDocument1.DefaultPageSettings.Margins.Left;
       Font font1 = new Font("Calibri", 11.25f);
       Font font2 = new Font("Calibri", 22f, FontStyle.Regular);
       Font font3 = new Font("Calibri", 14.25f, FontStyle.Regular);
       Pen pen = new Pen(Color.Black, 1f);
       Graphics graphics = e.Graphics;
+      // Mono's printer Graphics (not its preview) draws text in points but lines in its Display unit
+      // (1/100 inch); there both are drawn in points, scaled to 1/100 inch.
+      if (Type.GetType("Mono.Runtime") != null && !printDocument1.PrintController.IsPreview)
+      {
+        graphics.PageUnit = GraphicsUnit.Point;
+        graphics.ScaleTransform(0.72f, 0.72f);
+      }
       StringFormat Format1 = new StringFormat();
       Format1.Alignment = StringAlignment.Center;
       Format1.LineAlignment = StringAlignment.Near;
