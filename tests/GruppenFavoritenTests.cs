@@ -345,5 +345,30 @@ namespace Cyvolor.Tests
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
+
+        // Öffnet für einen neuen Datensatz die Sammelzuordnung (pnlLsgGruppe) wie "alle" der Lösungssuche.
+        private static pnlLsgGruppe Sammelzuordnung(frmBase Basis, out pnlLsg Lsg)
+        {
+            string Id = "," + MessiNotizenDateienTests.Datensatz(Basis, "Eintrag") + ",";
+            Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
+            Lsg.Suche_NeuErstellte(Id);
+            Rufe(Lsg, "lblAlle_Click", null, EventArgs.Empty);
+            return (pnlLsgGruppe)Basis.PanelRef("pnlLsgGruppe");
+        }
+
+        [Fact]
+        public void SuchwortauswahlDerSammelzuordnungZeigtUebernehmenUndAbbrechen()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            try
+            {
+                Rufe(Sammelzuordnung(Basis, out pnlLsg Lsg), "pnlTab_pnlIndex_pBoxAddNew_Click", null, EventArgs.Empty);
+                MessiNotizenDateienTests.Warten(60);
+                pnlIndexSuche Index = Basis.pnlBase.Controls.OfType<pnlIndexSuche>().Single();
+                foreach (string Knopf in new[] { "tsiGo", "tsiExit" })
+                    Assert.Equal(ToolStripItemPlacement.Main, Feld<ToolStripMenuItem>(Index, Knopf).Placement);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
     }
 }
