@@ -431,6 +431,7 @@ namespace Cyvolor
                             Loesungspanel.TabPanelKatIndex_dgvIndex.ClearSelection();
                         }
                     }
+                    Loesungspanel.TabreiterIndex.Text = "Indizes (" + Loesungspanel.TabPanelKatIndex_dgvIndex.RowCount.ToString() + ")";
                 }
             }
             SelectionCheck();

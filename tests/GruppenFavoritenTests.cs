@@ -370,5 +370,27 @@ namespace Cyvolor.Tests
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
+
+        [Fact]
+        public void GespeichertesSuchwortZaehltImReiterDesAngezeigtenDatensatzes()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                pnlLsgGruppe Gruppe = Sammelzuordnung(Basis, out pnlLsg Lsg);
+                MessiNotizenDateienTests.Warten();
+                Rufe(Gruppe, "pnlTab_pnlIndex_pBoxAddNew_Click", null, EventArgs.Empty);
+                pnlIndexSuche Index = Basis.pnlBase.Controls.OfType<pnlIndexSuche>().Single();
+                Index.cboIndex.Text = "Walze";
+                Rufe(Index, "Uebernahme");
+                Rufe(Index, "tsiGo_Click", null, EventArgs.Empty);
+                Rufe(Gruppe, "pnlTab_pnlIndex_MS_tsiGo_Click", null, EventArgs.Empty);
+                MessiNotizenDateienTests.Warten();
+                Assert.Equal(1, Lsg.TabPanelKatIndex_dgvIndex.RowCount);
+                Assert.Equal("Indizes (1)", Lsg.TabreiterIndex.Text);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
     }
 }
