@@ -345,5 +345,52 @@ namespace Cyvolor.Tests
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
+
+        // Öffnet für einen neuen Datensatz die Sammelzuordnung (pnlLsgGruppe) wie "alle" der Lösungssuche.
+        private static pnlLsgGruppe Sammelzuordnung(frmBase Basis, out pnlLsg Lsg)
+        {
+            string Id = "," + MessiNotizenDateienTests.Datensatz(Basis, "Eintrag") + ",";
+            Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
+            Lsg.Suche_NeuErstellte(Id);
+            Rufe(Lsg, "lblAlle_Click", null, EventArgs.Empty);
+            return (pnlLsgGruppe)Basis.PanelRef("pnlLsgGruppe");
+        }
+
+        [Fact]
+        public void SuchwortauswahlDerSammelzuordnungZeigtUebernehmenUndAbbrechen()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            try
+            {
+                Rufe(Sammelzuordnung(Basis, out pnlLsg Lsg), "pnlTab_pnlIndex_pBoxAddNew_Click", null, EventArgs.Empty);
+                MessiNotizenDateienTests.Warten(60);
+                pnlIndexSuche Index = Basis.pnlBase.Controls.OfType<pnlIndexSuche>().Single();
+                foreach (string Knopf in new[] { "tsiGo", "tsiExit" })
+                    Assert.Equal(ToolStripItemPlacement.Main, Feld<ToolStripMenuItem>(Index, Knopf).Placement);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
+        public void GespeichertesSuchwortZaehltImReiterDesAngezeigtenDatensatzes()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                pnlLsgGruppe Gruppe = Sammelzuordnung(Basis, out pnlLsg Lsg);
+                MessiNotizenDateienTests.Warten();
+                Rufe(Gruppe, "pnlTab_pnlIndex_pBoxAddNew_Click", null, EventArgs.Empty);
+                pnlIndexSuche Index = Basis.pnlBase.Controls.OfType<pnlIndexSuche>().Single();
+                Index.cboIndex.Text = "Walze";
+                Rufe(Index, "Uebernahme");
+                Rufe(Index, "tsiGo_Click", null, EventArgs.Empty);
+                Rufe(Gruppe, "pnlTab_pnlIndex_MS_tsiGo_Click", null, EventArgs.Empty);
+                MessiNotizenDateienTests.Warten();
+                Assert.Equal(1, Lsg.TabPanelKatIndex_dgvIndex.RowCount);
+                Assert.Equal("Indizes (1)", Lsg.TabreiterIndex.Text);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
     }
 }
