@@ -371,6 +371,9 @@ namespace Cyvolor
                 for (int i = 0; i < sAr.Length; i++) {
                     this.dgvMailD.Rows.Add(new object[] { sAr[i].ToString() });
                 }
+                // Under Mono, Rows.Add(values) already starts editing row 0 (EditOnEnter) before the value
+                // is set; ending that edit would store the empty editor text, so it is cancelled here.
+                this.dgvMailD.CancelEdit();
                 this.pnlTab_pnlD_lblMail.Text = "Mail (" + this.dgvMailD.Rows.Count.ToString() + "):";
                 if (this.dgvMailD.Rows.Count > 0)
                     this.dgvMailD.FirstDisplayedScrollingRowIndex = 0;
@@ -381,6 +384,7 @@ namespace Cyvolor
                 string[] sAr = Pers_tel1.Split((",").ToCharArray(), System.StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < sAr.Length; i++)
                     this.dgvTelD.Rows.Add(new object[] { sAr[i].ToString() });
+                this.dgvTelD.CancelEdit();
                 this.pnlTab_pnlD_lblTel.Text = "Telefon (" + this.dgvTelD.Rows.Count.ToString() + "):";
                 if (this.dgvTelD.Rows.Count > 0)
                     this.dgvTelD.FirstDisplayedScrollingRowIndex = 0;
@@ -389,6 +393,7 @@ namespace Cyvolor
                 string[] sAr = Pers_mobil1.Split((",").ToCharArray(), System.StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < sAr.Length; i++)
                     this.dgvTelDM.Rows.Add(new object[] { sAr[i].ToString() });
+                this.dgvTelDM.CancelEdit();
                 this.pnlTab_pnlD_lblTelMobil.Text = "Mobil (" + this.dgvTelDM.Rows.Count.ToString() + "):";
                 if (this.dgvTelDM.Rows.Count > 0)
                     this.dgvTelDM.FirstDisplayedScrollingRowIndex = 0;
@@ -410,6 +415,7 @@ namespace Cyvolor
                 for (int i = 0; i < sAr.Length; i++) {
                     this.dgvMailP.Rows.Add(new object[] { sAr[i].ToString() });
                 }
+                this.dgvMailP.CancelEdit();
                 this.pnlTab_pnlP_lblMail.Text = "Mail (" + this.dgvMailP.Rows.Count.ToString() + "):";
                 if (this.dgvMailP.Rows.Count > 0)
                     this.dgvMailP.FirstDisplayedScrollingRowIndex = 0;
@@ -419,6 +425,7 @@ namespace Cyvolor
                 string[] sAr = Pers_tel2.Split((",").ToCharArray(), System.StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < sAr.Length; i++)
                     this.dgvTelP.Rows.Add(new object[] { sAr[i].ToString() });
+                this.dgvTelP.CancelEdit();
                 this.pnlTab_pnlP_lblTel.Text = "Telefon (" + this.dgvTelP.Rows.Count.ToString() + "):";
                 if (this.dgvTelP.Rows.Count > 0)
                     this.dgvTelP.FirstDisplayedScrollingRowIndex = 0;
@@ -427,6 +434,7 @@ namespace Cyvolor
                 string[] sAr = Pers_MobilPrivat.Split((",").ToCharArray(), System.StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < sAr.Length; i++)
                     this.dgvTelPM.Rows.Add(new object[] { sAr[i].ToString() });
+                this.dgvTelPM.CancelEdit();
                 this.pnlTab_pnlP_lblTelMobil.Text = "Mobil (" + this.dgvTelPM.Rows.Count.ToString() + "):";
                 if (this.dgvTelPM.Rows.Count > 0)
                     this.dgvTelPM.FirstDisplayedScrollingRowIndex = 0;

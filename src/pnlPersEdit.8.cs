@@ -612,6 +612,8 @@ namespace Cyvolor
                         {
                             this.dgvMailD.Rows.Add((object)str2);
                         }
+                        // Mono starts editing row 0 inside Rows.Add, before the value is set (see KontaktSuche)
+                        this.dgvMailD.CancelEdit();
                         // Here the label counts every row, empty rows included. The Count methods
                         // count only rows whose first cell has a value.
                         this.pnlTab_pnlD_lblMail.Text = "Mail (" + this.dgvMailD.Rows.Count.ToString() + "):";

@@ -220,6 +220,53 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void BearbeitenUndSpeichernBehaeltMailTelefonUndMobil()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int G = Gruppe(B, "Team C");
+                int Id = Kontakt(B, "Alpha", "," + G + ",", "Anrede=Herr", "Mail=,a@example.org,b@example.org,", "Telefon1=,0301,", "Mobil=,0170,",
+                    "Mail2=,p@example.org,", "Telefon2=,0302,", "MobilPrivat=,0171,");
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perS-perA-perC");
+                    Assert.True(E.KontaktSuche(null, Id, false, false));
+                    Feld<TextBox>(E, "pnlTab_pnlD_txtPosition").Text = "Leitung";
+                    Assert.Equal(0, E.pnlPersEdit_SpeichernEdit());
+                }
+                Assert.Equal(new[] { ",a@example.org,b@example.org,", ",0301,", ",0170,", ",p@example.org,", ",0302,", ",0171," },
+                    new[] { "Mail", "Telefon1", "Mobil", "Mail2", "Telefon2", "MobilPrivat" }.Select(s => Wert(B, Id, s)));
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
+        public void NeuerKontaktAusVorlageBehaeltDieMailadressen()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int G = Gruppe(B, "Team D");
+                int V = Kontakt(B, "Vorlage", "," + G + ",", "Anrede=Frau", "Mail=,a@example.org,b@example.org,");
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perN");
+                    E.pnlPersEdit_Laden_Start(true);
+                    ComboBox Vorlage = Feld<ComboBox>(E, "pnlVorlage_cboVorlage");
+                    Vorlage.SelectedItem = Vorlage.Items.Cast<clsMultiComboItem>().First(i => i.ID == V);
+                    E.GetType().GetMethod("pnlVorlage_pBoxVorlage_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(E, new object[] { null, EventArgs.Empty });
+                    Feld<TextBox>(E, "txtName").Focus();
+                    Application.DoEvents();
+                    Feld<TextBox>(E, "txtName").Text = "Neu";
+                    Assert.True(E.pnlPersEdit_SpeichernNeu() > 0);
+                }
+                Assert.Equal(",a@example.org,b@example.org,", clsDataSet.Suchen("tblNamen", "Name = 'Neu'", "", B)[0]["Mail"].ToString());
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
         public void RedakteurSpeichertEinenVorschlagOhneDessenDokumenteZuLoeschen()
         {
             frmBase B = TestUmgebung.Hauptfenster();
