@@ -162,6 +162,42 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void ExportierteKontakteKommenMitUmlautenZurueck()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            string Ordner = Path.Combine(Path.GetTempPath(), "Export_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Ordner);
+            try
+            {
+                int G = Gruppe(B, "Alt");
+                Kontakt(B, "Müller", "," + G + ",", "Vorname=Jörg");
+                Kontakt(B, "Weiß", "," + G + ",", "Vorname=Ärne");
+                int Z = Gruppe(B, "Neu");
+                using (new TestUmgebung.Meldungen(cyvolorResult.No))
+                {
+                    pnlPers P = Panel(B, new pnlPers(B, B.TabcontainerAktiv), "perS");
+                    P.pnlPers_GruppeSuchen(G, false);
+                    frmPersExport X = new frmPersExport(B, P.dgvNamen);
+                    X.Show();
+                    Feld<CheckBox>(X, "chkName").Checked = true;
+                    Feld<CheckBox>(X, "chkVorname").Checked = true;
+                    X.txtZiel.Text = Ordner;
+                    X.txtZiel2.Text = "Kontakte";
+                    X.GetType().GetMethod("tsiGo_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(X, new object[] { null, EventArgs.Empty });
+
+                    pnlPersImport I = Panel(B, new pnlPersImport(B, B.TabcontainerAktiv), "perI");
+                    Assert.True(I.DateiLaden(Path.Combine(Ordner, "Kontakte.csv")));
+                    I.lblGruppen.Text = "Firmen  -> Kunden  -> Neu";
+                    I.lblGruppen.Tag = Z;
+                    Assert.Equal(2, I.DatenImportStart());
+                }
+                System.Data.DataRow[] Rows = clsDataSet.Suchen("tblNamen", "Gruppen = '," + Z + ",'", "Name ASC", B);
+                Assert.Equal(new[] { "Müller, Jörg", "Weiß, Ärne" }, Rows.Select(r => r["Name"] + ", " + r["Vorname"]));
+            }
+            finally { Schliessen(B); Directory.Delete(Ordner, true); }
+        }
+
+        [Fact]
         public void StatistikZeigtDieAnzahlDerEintraege()
         {
             frmBase B = TestUmgebung.Hauptfenster();
