@@ -162,6 +162,42 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void ExportierteKontakteKommenMitUmlautenZurueck()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            string Ordner = Path.Combine(Path.GetTempPath(), "Export_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Ordner);
+            try
+            {
+                int G = Gruppe(B, "Alt");
+                Kontakt(B, "Müller", "," + G + ",", "Vorname=Jörg");
+                Kontakt(B, "Weiß", "," + G + ",", "Vorname=Ärne");
+                int Z = Gruppe(B, "Neu");
+                using (new TestUmgebung.Meldungen(cyvolorResult.No))
+                {
+                    pnlPers P = Panel(B, new pnlPers(B, B.TabcontainerAktiv), "perS");
+                    P.pnlPers_GruppeSuchen(G, false);
+                    frmPersExport X = new frmPersExport(B, P.dgvNamen);
+                    X.Show();
+                    Feld<CheckBox>(X, "chkName").Checked = true;
+                    Feld<CheckBox>(X, "chkVorname").Checked = true;
+                    X.txtZiel.Text = Ordner;
+                    X.txtZiel2.Text = "Kontakte";
+                    X.GetType().GetMethod("tsiGo_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(X, new object[] { null, EventArgs.Empty });
+
+                    pnlPersImport I = Panel(B, new pnlPersImport(B, B.TabcontainerAktiv), "perI");
+                    Assert.True(I.DateiLaden(Path.Combine(Ordner, "Kontakte.csv")));
+                    I.lblGruppen.Text = "Firmen  -> Kunden  -> Neu";
+                    I.lblGruppen.Tag = Z;
+                    Assert.Equal(2, I.DatenImportStart());
+                }
+                System.Data.DataRow[] Rows = clsDataSet.Suchen("tblNamen", "Gruppen = '," + Z + ",'", "Name ASC", B);
+                Assert.Equal(new[] { "Müller, Jörg", "Weiß, Ärne" }, Rows.Select(r => r["Name"] + ", " + r["Vorname"]));
+            }
+            finally { Schliessen(B); Directory.Delete(Ordner, true); }
+        }
+
+        [Fact]
         public void StatistikZeigtDieAnzahlDerEintraege()
         {
             frmBase B = TestUmgebung.Hauptfenster();
@@ -215,6 +251,53 @@ namespace Cyvolor.Tests
                     Assert.Equal("Gartenweg", Feld<ComboBox>(E, "pnlTab_pnlP_cboStrasse").Text);
                     Assert.Equal("12a", E.pnlTab_pnlP_txtStrasseNr.Text);
                 }
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
+        public void BearbeitenUndSpeichernBehaeltMailTelefonUndMobil()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int G = Gruppe(B, "Team C");
+                int Id = Kontakt(B, "Alpha", "," + G + ",", "Anrede=Herr", "Mail=,a@example.org,b@example.org,", "Telefon1=,0301,", "Mobil=,0170,",
+                    "Mail2=,p@example.org,", "Telefon2=,0302,", "MobilPrivat=,0171,");
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perS-perA-perC");
+                    Assert.True(E.KontaktSuche(null, Id, false, false));
+                    Feld<TextBox>(E, "pnlTab_pnlD_txtPosition").Text = "Leitung";
+                    Assert.Equal(0, E.pnlPersEdit_SpeichernEdit());
+                }
+                Assert.Equal(new[] { ",a@example.org,b@example.org,", ",0301,", ",0170,", ",p@example.org,", ",0302,", ",0171," },
+                    new[] { "Mail", "Telefon1", "Mobil", "Mail2", "Telefon2", "MobilPrivat" }.Select(s => Wert(B, Id, s)));
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
+        public void NeuerKontaktAusVorlageBehaeltDieMailadressen()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int G = Gruppe(B, "Team D");
+                int V = Kontakt(B, "Vorlage", "," + G + ",", "Anrede=Frau", "Mail=,a@example.org,b@example.org,");
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perN");
+                    E.pnlPersEdit_Laden_Start(true);
+                    ComboBox Vorlage = Feld<ComboBox>(E, "pnlVorlage_cboVorlage");
+                    Vorlage.SelectedItem = Vorlage.Items.Cast<clsMultiComboItem>().First(i => i.ID == V);
+                    E.GetType().GetMethod("pnlVorlage_pBoxVorlage_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(E, new object[] { null, EventArgs.Empty });
+                    Feld<TextBox>(E, "txtName").Focus();
+                    Application.DoEvents();
+                    Feld<TextBox>(E, "txtName").Text = "Neu";
+                    Assert.True(E.pnlPersEdit_SpeichernNeu() > 0);
+                }
+                Assert.Equal(",a@example.org,b@example.org,", clsDataSet.Suchen("tblNamen", "Name = 'Neu'", "", B)[0]["Mail"].ToString());
             }
             finally { Schliessen(B); }
         }
