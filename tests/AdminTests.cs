@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Cyvolor.Tests.TestUmgebung;
 
 namespace Cyvolor.Tests
 {
@@ -13,22 +14,10 @@ namespace Cyvolor.Tests
     /// </summary>
     public class AdminTests
     {
-        private static object Rufe(object Ziel, string Name, params object[] Args)
-        {
-            MethodInfo M = Ziel.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .First(m => m.Name == Name && m.GetParameters().Length == Args.Length);
-            return M.Invoke(Ziel, Args);
-        }
-
-        private static T Feld<T>(object Ziel, string Name) =>
-            (T)Ziel.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Ziel);
-
         private static T Panel<T>(frmBase Basis) where T : Control => (T)Basis.PanelRef(typeof(T).Name);
 
         private static DataTable Lies(string Tabelle, string Bedingung = "", params MyOleDBParameter[] Werte) =>
             clsSQL.DS_Suchen(Tabelle, "*", Bedingung, Werte.ToList(), null, null, false);
-
-        private static void Warte(int n = 10) { for (int i = 0; i < n; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
 
         /// <summary>Bedient jedes neu sichtbare modale Fenster vom Typ T einmal (nach der Anzeige).</summary>
         private sealed class Dialog<T> : IDisposable where T : Form
@@ -55,17 +44,11 @@ namespace Cyvolor.Tests
             Rufe(F, "tsiISafe_C");
         });
 
-        private static void Menue(frmBase Basis, string Methode)
-        {
-            Rufe(Basis, Methode);
-            Warte();
-        }
-
         /// <summary>Öffnet das Hauptfenster wie nach einer neuen Anmeldung auf derselben Datenbank.</summary>
         private static frmBase Neustart(int Id)
         {
             frmBase Basis = new frmBase(Id, null, 0);
-            using (new TestUmgebung.Meldungen(cyvolorResult.No)) { Basis.Show(); Warte(20); }
+            using (new TestUmgebung.Meldungen(cyvolorResult.No)) { Basis.Show(); Warten(20); }
             return Basis;
         }
 
@@ -97,7 +80,7 @@ namespace Cyvolor.Tests
 
                 // bearbeiten, neue Benutzergruppe zuweisen, speichern
                 U.chkListUser.SelectedIndex = U.chkListUser.Items.Cast<MyComboItem>().ToList().FindIndex(i => i.ID == Id);
-                Warte();
+                Warten();
                 Basis.Button1_C();
                 Assert.Equal("admUB", Basis.TabcontainerAktiv.Status);
                 U.txtVorname.Text = "Moritz";
@@ -116,7 +99,7 @@ namespace Cyvolor.Tests
 
                 // Passwort ändern
                 using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
-                using (Passwort("pw2")) { Rufe(U, "LlblPasswort_LinkClicked", null, null); Warte(30); }
+                using (Passwort("pw2")) { Rufe(U, "LlblPasswort_LinkClicked", null, null); Warten(30); }
                 Assert.Equal(clsHash.getMd5Hash("pw2"), Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Id)).Rows[0]["passwort"].ToString());
 
                 // deaktivieren
@@ -126,7 +109,7 @@ namespace Cyvolor.Tests
                 Assert.False(Convert.ToBoolean(Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Id)).Rows[0]["aktiv"]));
 
                 // löschen
-                using (new TestUmgebung.Meldungen(cyvolorResult.Yes)) { Basis.Button3_C(); Warte(30); }
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes)) { Basis.Button3_C(); Warten(30); }
                 Assert.Empty(Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Id)).Rows);
                 Assert.Single(Lies("tblBenutzer").Rows);
             }
@@ -154,6 +137,7 @@ namespace Cyvolor.Tests
                 }
                 Assert.Equal(Environment.UserName + "@" + Environment.MachineName, Zeile);
                 Assert.Empty(Lies("tblLoginfehler").Rows);
+                Assert.Empty(clsDataSet.Suchen("tblLoginfehler", "", "Datum", Basis));   // auch im Datenbestand des Hauptfensters
                 // erneut anzeigen: keine alten Zeilen mehr
                 using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
                 using (new Dialog<frmLoginFehler>(F => F.Close()))
@@ -412,7 +396,7 @@ namespace Cyvolor.Tests
                 Menue(Basis, "Menue_lblAdmin_pnlSub_lblUser_C");
                 pnlAdminUser U = Panel<pnlAdminUser>(Basis);
                 U.chkListUser.SelectedIndex = U.chkListUser.Items.Cast<MyComboItem>().ToList().FindIndex(i => i.ID == Id);
-                Warte();
+                Warten();
                 Basis.Button1_C();
                 Feld<DataGridView>(U, "dgvUserGroups").Rows.RemoveAt(0);
                 using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button1_C(); }

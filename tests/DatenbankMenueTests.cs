@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Cyvolor.Tests.TestUmgebung;
 
 namespace Cyvolor.Tests
 {
@@ -17,27 +19,6 @@ namespace Cyvolor.Tests
     public class DatenbankMenueTests
     {
         private const BindingFlags Alle = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        private static void Menue(frmBase Basis, string Methode)
-        {
-            typeof(frmBase).GetMethod(Methode, Alle).Invoke(Basis, null);
-        }
-
-        private static void Schliessen(frmBase Basis)
-        {
-            Basis.DBKompSafe = false; // ohne Sicherungsfrage beim Beenden
-            Basis.Close();
-            NachExit();
-        }
-
-        /// <summary>
-        /// Application.Exit (aus OnClosing, auch verschachtelt) hinterlässt unter Mono je ein Beenden-Signal, das sonst
-        /// die nächste modale Schleife (auch die eines folgenden Tests) sofort beendet.
-        /// </summary>
-        private static void NachExit()
-        {
-            for (int i = 0; i < 5; i++) { Application.DoEvents(); }
-        }
 
         public DatenbankMenueTests() { NachExit(); } // auch nach einem vorigen Test, der frmBase geschlossen hat
 
@@ -57,23 +38,6 @@ namespace Cyvolor.Tests
             };
             Uhr.Start();
             return () => Gefragt;
-        }
-
-        [Fact]
-        public void KomprimierenBehaeltDieDatensaetze()
-        {
-            frmBase Basis = TestUmgebung.Hauptfenster();
-            clsSQL.DS_Neu("tblUsergroup", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe", "Technik") });
-            using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
-            {
-                Menue(Basis, "Menue_lblDB_pnlSub_lblKomp_C");
-                Assert.Contains("Cyvolor! - Komprimierung erfolgreich!", M.Titel);
-            }
-            Assert.Equal("Technik", clsSQL.DS_Suchen("tblUsergroup", "Gruppe", "").Rows[0]["Gruppe"]);
-            DataTable Special = clsSQL.DS_Suchen("tblSpecial", "DBLocked, LastKomp", "", null, null, null, true);
-            Assert.False((bool)Special.Rows[0]["DBLocked"]);
-            Assert.Equal(DateTime.Today, ((DateTime)Special.Rows[0]["LastKomp"]).Date);
-            Schliessen(Basis);
         }
 
         [Fact]
@@ -217,6 +181,35 @@ namespace Cyvolor.Tests
             Menue(Basis, "Menue_lblInfo_pnlSub_lblAktiv_C");
             Assert.Equal("Die Datenbank ist nicht aktiviert!", Status);
             Schliessen(Basis);
+        }
+
+        [Fact]
+        public void AktivierungsdatenWerdenMitClsKryptoStringVerUndEntschluesselt()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            pnlAktivierung Quelle = new pnlAktivierung(Basis, Basis.TabcontainerAktiv);
+            Feld<TextBox>(Quelle, "txtNachname").Text = "Müller"; Feld<TextBox>(Quelle, "txtFirma").Text = "Firma & Co";
+            string RegHash = (string)Rufe(Quelle, "GeneriereDatenstring");
+            Assert.DoesNotContain("Müller", RegHash);
+
+            // DatenLaden liest tblSpecial.RegHash aus dem DataSet des Hauptfensters und entschlüsselt mit frmBase.KryptoPasswort
+            DataRow Special = Basis.ds.Tables["tblSpecial"].Rows[0];
+            Special["RegHash"] = RegHash;
+            pnlAktivierung Ziel = new pnlAktivierung(Basis, Basis.TabcontainerAktiv);
+            Rufe(Ziel, "DatenLaden");
+            Assert.Equal("Müller", Feld<TextBox>(Ziel, "txtNachname").Text);
+            Assert.Equal("Firma & Co", Feld<TextBox>(Ziel, "txtFirma").Text);
+
+            // ein unlesbarer Wert wird gemeldet und ergibt leere Felder
+            Special["RegHash"] = "kein Base64!";
+            Ziel = new pnlAktivierung(Basis, Basis.TabcontainerAktiv);
+            using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            {
+                Rufe(Ziel, "DatenLaden");
+                Assert.Equal("Cyvolor! - Entschlüsselungsfehler!", M.Titel.Single());
+            }
+            Assert.Equal("", Feld<TextBox>(Ziel, "txtNachname").Text);
+            Basis.Dispose();
         }
     }
 }

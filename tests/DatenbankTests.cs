@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using Mono.Data.Sqlite;
 using Xunit;
+using static Cyvolor.Tests.TestUmgebung;
 
 namespace Cyvolor.Tests
 {
@@ -27,14 +28,6 @@ namespace Cyvolor.Tests
         {
             DataTable DT = clsSQL.DS_Suchen("tblChangeInfo", "Loeschen, Neu, Aendern", "Tabelle = '" + Tabelle + "'");
             return DT.Rows.Cast<DataRow>().Select(R => R["Loeschen"] + "/" + R["Neu"] + "/" + R["Aendern"]).ToList();
-        }
-
-        // Hauptfenster wie nach der Anmeldung; ein noch anstehendes Beenden (Application.Exit beim Schließen eines
-        // früheren Hauptfensters) wird vorher abgeholt, sonst endet der Startbildschirm sofort
-        private static frmBase Hauptfenster()
-        {
-            System.Windows.Forms.Application.DoEvents();
-            return TestUmgebung.Hauptfenster();
         }
 
         private static DataTable Notiz(int Id, frmBase Basis)
@@ -94,6 +87,9 @@ namespace Cyvolor.Tests
                 }
                 Assert.Equal("nach dem Komprimieren", Notiz(Id, Basis).Rows[0]["NotizText"]);
                 Assert.Single(clsSQL.DS_Suchen("tblBenutzer", "*", "", null, null, Basis, true).Rows);
+                DataTable Special = clsSQL.DS_Suchen("tblSpecial", "DBLocked, LastKomp", "", null, null, null, true);
+                Assert.False((bool)Special.Rows[0]["DBLocked"]);
+                Assert.Equal(System.DateTime.Today, ((System.DateTime)Special.Rows[0]["LastKomp"]).Date);
                 // Änderungsverfolgung zurückgesetzt; danach nur die Zeile des Komprimierungsdatums (tblSpecial)
                 Assert.Equal(new[] { "-1/-1/1" }, Aenderungen("tblSpecial"));
                 Assert.Empty(Aenderungen("tblNotizen"));

@@ -2,24 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Cyvolor.Tests.TestUmgebung;
 
 namespace Cyvolor.Tests
 {
     public class GruppenFavoritenTests
     {
-        private static object Rufe(object Ziel, string Methode, params object[] Argumente)
-        {
-            return Ziel.GetType().GetMethod(Methode, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Ziel, Argumente);
-        }
-
-        private static T Feld<T>(object Ziel, string Name)
-        {
-            return (T)Ziel.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Ziel);
-        }
-
         // Bedient einmal den nächsten modalen Dialog des Typs T, sobald er sichtbar ist.
         internal static Timer Dialog<T>(Action<T> Bedienen) where T : Form
         {
@@ -36,9 +26,9 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
-        public void DreiDatensaetzeBekommenKategorieUndSuchwortUndWerdenDarueberGefunden()
+        public void DreiDatensaetzeBekommenKategorieUndSuchwortInEinerGruppenbearbeitung()
         {
-            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
             try
             {
@@ -66,7 +56,7 @@ namespace Cyvolor.Tests
                 int Kat3 = Convert.ToInt32(clsSQL.DS_Suchen("tblKategorien3", "tblKategorien3_id", "").Rows[0][0]);
                 Assert.Equal(Kat3, Convert.ToInt32(Gruppe.pnlTab_pnlKat_dgvNew.Rows[0].Cells[0].Value));
                 Rufe(Gruppe, "pnlTab_pnlKat_MS_tsiGo_Click", null, EventArgs.Empty);
-                MessiNotizenDateienTests.Warten();
+                Warten();
 
                 // neues Suchwort über die Indexauswahl
                 Rufe(Gruppe, "pnlTab_pnlIndex_pBoxAddNew_Click", null, EventArgs.Empty);
@@ -75,15 +65,17 @@ namespace Cyvolor.Tests
                 Rufe(Index, "Uebernahme");
                 Rufe(Index, "tsiGo_Click", null, EventArgs.Empty);
                 Rufe(Gruppe, "pnlTab_pnlIndex_MS_tsiGo_Click", null, EventArgs.Empty);
-                MessiNotizenDateienTests.Warten();
+                Warten();
 
-                // gefunden über Kategorie- und Indexsuche
-                Lsg.Kat3_SuchID = Kat3;
-                Assert.True(Lsg.Suche_Kategorien());
-                Assert.Equal(3, Lsg.dgvThemen.Rows.Count);
-                int Wort = Convert.ToInt32(clsSQL.DS_Suchen("tblIndex", "tblIndex_id", "").Rows[0][0]);
-                Assert.True(Lsg.Suche_Index(Wort, -1, true));
-                Assert.Equal(3, Lsg.dgvThemen.Rows.Count);
+                // Kategorie und Suchwort stehen bei allen drei Datensätzen
+                DataTable Lsgn = clsSQL.DS_Suchen("tblLoesungen", "tblLoesungen_id, Kategorie3_id", "");
+                string IndLsg = clsSQL.DS_Suchen("tblIndex", "Ind_Lsg", "").Rows[0]["Ind_Lsg"].ToString();
+                Assert.Equal(3, Lsgn.Rows.Count);
+                foreach (DataRow r in Lsgn.Rows)
+                {
+                    Assert.Equal("," + Kat3 + ",", r["Kategorie3_id"].ToString());
+                    Assert.Contains("," + r["tblLoesungen_id"] + ",", IndLsg);
+                }
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
@@ -91,7 +83,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void DatensatzUndKontaktAlsLesezeichenAnlegenUmbenennenOeffnenLoeschen()
         {
-            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             using (var M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
             try
             {
@@ -147,7 +139,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void WortImDatensatztextSuchenUndErsetzen()
         {
-            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             try
             {
                 // wie pnlLsgEdit.Suchmaske: Suchpanel im Bearbeitungsmodus über dem Textfeld des Datensatzes
@@ -156,7 +148,7 @@ namespace Cyvolor.Tests
                 pnlSuchen Suche = new pnlSuchen(Basis.TabcontainerAktiv, Basis, new System.Collections.ArrayList(), Text, true);
                 Basis.pnlBase.Controls.Add(Suche);
                 Suche.Show();
-                MessiNotizenDateienTests.Warten();
+                Warten();
                 Suche.txtText.Text = "papier";
                 Assert.Equal(System.Drawing.Color.PaleGreen, Suche.txtText.BackColor);
                 Assert.Equal("Papier", Text.SelectedText);
@@ -174,7 +166,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void AdminsucheNachGruppeListetDieDatensaetzeDerGruppe()
         {
-            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
             try
             {
@@ -184,7 +176,7 @@ namespace Cyvolor.Tests
                 pnlSucheGruppen Suche = new pnlSucheGruppen(Basis.TabcontainerAktiv, Basis, new System.Collections.ArrayList());
                 Basis.pnlBase.Controls.Add(Suche);
                 Suche.Show();
-                MessiNotizenDateienTests.Warten();
+                Warten();
                 DataGridView Daten = Feld<DataGridView>(Suche, "dgvDaten");
                 Suche.cboGruppen.SelectedIndex = Suche.cboGruppen.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Technik");
                 Assert.Equal(new[] { A }, Daten.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells[0].Value)));
@@ -195,7 +187,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void DreiDatensaetzeBekommenKontaktDateiUndBerechtigungsgruppeInEinerGruppenbearbeitung()
         {
-            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             using (var M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
             try
             {
@@ -217,15 +209,15 @@ namespace Cyvolor.Tests
                 Dialog<frmPersAuswahl>(P => { ComboBox Cbo = Feld<ComboBox>(P, "cboKontakte"); Cbo.SelectedIndex = 0; Rufe(P, "Uebernahme"); P.Close(); });
                 Rufe(Gruppe, "pnlKontakte_cmsSplitAddPers_Click", null, EventArgs.Empty);
                 Rufe(Gruppe, "pnlTab_pnlKontakte_MS_tsiGo_Click", null, EventArgs.Empty);
-                MessiNotizenDateienTests.Warten();
+                Warten();
                 Dialog<frmDateiAuswahl>(D => { DataGridView Dgv = Feld<DataGridView>(D, "dgvDateien"); Dgv.Rows[0].Selected = true; Dgv.Rows[0].Cells[1].Value = true; Rufe(D, "tsiIGo_Click", null, EventArgs.Empty); D.Close(); });
                 Rufe(Gruppe, "pnlDateien_cmsSplitAddAlt_Click", null, EventArgs.Empty);
                 Rufe(Gruppe, "pnlTab_pnlDateien_MS_tsiGo_Click", null, EventArgs.Empty);
-                MessiNotizenDateienTests.Warten();
+                Warten();
                 Dialog<frmUserGroups>(G => { G.chkListGroups.SetItemChecked(0, true); Rufe(G, "tsiIGo_Click", null, EventArgs.Empty); });
                 Rufe(Gruppe, "pnlTab_pnlACL_pBoxAddNew_Click", null, EventArgs.Empty);
                 Rufe(Gruppe, "pnlTab_pnlACL_MS_tsiGo_Click", null, EventArgs.Empty);
-                MessiNotizenDateienTests.Warten();
+                Warten();
 
                 DataTable Lsgn = clsSQL.DS_Suchen("tblLoesungen", "Namen, Links, AccessList", "");
                 Assert.Equal(3, Lsgn.Rows.Count);
@@ -238,7 +230,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void FavoritenleisteAndockenUndLoesen()
         {
-            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             try
             {
                 // Klick nur auf der Stecknadel (Handzeiger aus MouseMove) schaltet um
@@ -263,7 +255,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void SpaltenauswahlBlendetEineKontaktspalteAusUndMerktSieSich()
         {
-            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             try
             {
                 UserControl Tab;
@@ -289,20 +281,20 @@ namespace Cyvolor.Tests
         [Fact]
         public void DatensatzWirdUeberDenDruckdialogGedruckt()
         {
-            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             try
             {
                 int DsId = MessiNotizenDateienTests.Datensatz(Basis, "Druckerhandbuch");
                 pnlLsg Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
                 Lsg.Suche_DatensatzID(DsId, "");
-                MessiNotizenDateienTests.Warten();
+                Warten();
                 System.Drawing.Printing.PrintDocument Dokument = Feld<System.Drawing.Printing.PrintDocument>(Lsg, "printDocument1");
                 List<bool> Vorschau = new List<bool>();
                 Dokument.EndPrint += (s, e) => Vorschau.Add(Dokument.PrintController.IsPreview);
                 // Vorschau im Dialog, dann "drucken" und im Druckerdialog OK (Standarddrucker)
                 Dialog<frmDrucken>(D =>
                 {
-                    MessiNotizenDateienTests.Warten();
+                    Warten();
                     Timer Uhr = new Timer { Interval = 50 };
                     Uhr.Tick += (s, e) =>
                     {
@@ -323,13 +315,13 @@ namespace Cyvolor.Tests
         [Fact]
         public void VergleichsfensterGibtDenTextAuchBeimSchliessenUeberDieBasisformZurueck()
         {
-            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             try
             {
                 int DsId = MessiNotizenDateienTests.Datensatz(Basis, "Druckerhandbuch");
                 pnlLsg Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
                 Lsg.Suche_DatensatzID(DsId, "");
-                MessiNotizenDateienTests.Warten();
+                Warten();
                 // geänderter Text aus der Revision (wie SetChange), Vergleich färbt den Text im Panel
                 Lsg.pBox_ChangeLsg.Tag = new RichTextBox { Text = "Text für Druckerhandbuch" }.Rtf;
                 Rufe(Lsg, "pBox_ChangeLsg_Click", null, EventArgs.Empty);

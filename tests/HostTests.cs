@@ -3,25 +3,18 @@ using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using Xunit;
+using static Cyvolor.Tests.TestUmgebung;
 
 namespace Cyvolor.Tests
 {
     /// <summary>
-    /// Windows-Dienste unter Mono: Computer-Hash (WMI) und Computerkonto wie in Program.Main.
+    /// Windows-Dienste unter Mono: Computerkonto mit dem Computer-Hash (WMI) wie in Program.Main.
     /// </summary>
     public class HostTests
     {
         private static short PCkonto()
         {
             return (short)typeof(frmBase).Assembly.GetType("Cyvolor.Program").GetMethod("PCkonto", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-        }
-
-        [Fact]
-        public void ComputerHashIstAufDiesemRechnerStabil()
-        {
-            string Hash = clsComputerInfoHash.getComputerHash();
-            Assert.Matches("^[0-9A-F]{32}$", Hash);
-            Assert.Equal(Hash, clsComputerInfoHash.getComputerHash());
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Cyvolor;
 using Xunit;
+using static Cyvolor.Tests.TestUmgebung;
 
 namespace Cyvolor.Tests
 {
@@ -56,22 +57,6 @@ namespace Cyvolor.Tests
             B.TabcontainerAktiv.Status = Status;
             Application.DoEvents();
             return Pnl;
-        }
-
-        /// <summary>
-        /// Schließt das Hauptfenster. Sein OnClosing ruft Application.Exit; unter Mono beendet die dabei gesendete
-        /// Quit-Meldung sonst die nächste modale Schleife (den Ladebildschirm des nächsten Hauptfensters).
-        /// </summary>
-        private static void Schliessen(frmBase B)
-        {
-            B.Close();
-            Application.DoEvents();
-        }
-
-        /// <summary>Steuerelement eines Panels nach seinem Namen.</summary>
-        private static T Feld<T>(Control C, string Name) where T : Control
-        {
-            return (T)C.Controls.Find(Name, true)[0];
         }
 
         private static string Wert(frmBase B, int Id, string Spalte)
@@ -313,6 +298,37 @@ namespace Cyvolor.Tests
                 Assert.Contains(Texte, t => t.Contains("\"Vertrag.pdf\" wurde in der Datenbank nicht gefunden"));
             }
             finally { Schliessen(B); }
+        }
+
+        [Fact]
+        public void KontaktbearbeitungWeistFehlerhafteMailadresseUndUnzulaessigeZeichenAb()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            pnlPersEdit Panel = new pnlPersEdit(Basis, Basis.TabcontainerAktiv);
+            Func<string, DataGridViewCellValidatingEventArgs> Ereignis = Wert => (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(
+                typeof(DataGridViewCellValidatingEventArgs), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, new object[] { 0, 0, Wert }, null);
+
+            DataGridViewCellValidatingEventArgs Falsch = Ereignis("max@@beispiel.de");
+            using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            {
+                Rufe(Panel, "dgv_MailCellValidating", null, Falsch);
+                Assert.Equal("Cyvolor! - fehlerhafte Mailadresse!", M.Titel.Single());
+            }
+            Assert.True(Falsch.Cancel);
+            DataGridViewCellValidatingEventArgs Richtig = Ereignis("max.muster@beispiel.de");
+            Rufe(Panel, "dgv_MailCellValidating", null, Richtig);
+            Assert.False(Richtig.Cancel);
+
+            // clsRegex.SQLEscape: Zeichen, die in den Listenfeldern nicht erlaubt sind
+            DataGridViewCellValidatingEventArgs Z = Ereignis("Müller, Hans");
+            using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            {
+                Rufe(Panel, "dgv_CellValidating", null, Z);
+                Assert.Equal("Cyvolor! - unzulässige Eingabe!", M.Titel.Single());
+            }
+            Assert.True(Z.Cancel);
+            Panel.Dispose();
+            Basis.Dispose();
         }
     }
 }

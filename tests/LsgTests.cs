@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Cyvolor;
 using Xunit;
+using static Cyvolor.Tests.TestUmgebung;
 
 namespace Cyvolor.Tests
 {
@@ -37,9 +38,6 @@ namespace Cyvolor.Tests
                 new MyOleDBParameter("Freigabe", true), new MyOleDBParameter("IndexText", Text), new MyOleDBParameter("Ind_Lsg", "," + string.Join(",", Ids) + ",")
             }, B);
         }
-
-        /// <summary>Ein privates Feld des Panels (Designer-Steuerelemente, dtIndex2).</summary>
-        private static T Feld<T>(object O, string Name) => (T)O.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(O);
 
         private static List<int> Treffer(pnlLsg Lsg)
         {
@@ -106,9 +104,6 @@ namespace Cyvolor.Tests
             }
             finally { B.Close(); Warten(); }
         }
-
-        /// <summary>Arbeitet die Nachrichten ab, auch das Beenden (Application.Exit) eines vorher geschlossenen Hauptfensters.</summary>
-        private static void Warten() { for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
 
         [Fact]
         public void AenderungEinesNichtRedakteursWirdRevisionUndNachFreigabeUebernommen()

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Cyvolor.Tests.TestUmgebung;
 
 namespace Cyvolor.Tests
 {
@@ -44,29 +45,6 @@ namespace Cyvolor.Tests
         internal static void Ende(frmBase Basis)
         {
             Basis.Dispose();
-        }
-
-        // Wie TestUmgebung.Hauptfenster, wartet aber bis das Starttab offen ist. Hat ein vorheriger Test sein Hauptfenster
-        // geschlossen (OnClosing ruft Application.Exit), beendet das noch anstehende Quit den Splash dieses Starts: dann neu.
-        internal static frmBase Hauptfenster()
-        {
-            for (int Versuch = 0; ; Versuch++)
-            {
-                frmBase Basis = TestUmgebung.Hauptfenster();
-                for (int i = 0; i < 250 && Basis.TabcontainerAktiv == null; i++) Warten(1);
-                if (Basis.TabcontainerAktiv != null || Versuch == 2) return Basis;
-                Basis.Dispose();
-            }
-        }
-
-        internal static void Warten(int n = 20)
-        {
-            for (int i = 0; i < n; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-        }
-
-        private static object Rufe(object Ziel, string Methode, params object[] Argumente)
-        {
-            return Ziel.GetType().GetMethod(Methode, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Ziel, Argumente);
         }
 
         [Fact]
@@ -184,6 +162,7 @@ namespace Cyvolor.Tests
                 int DsId = Datensatz(Basis, "Dateitest", "," + DateiId + ",");
                 DataRow Alt = clsSQL.DS_Suchen("tblLinks", "CRC, LinkDatei, ChangeDate", "tblLinks_id = " + DateiId).Rows[0];
                 string CrcAlt = Alt["CRC"].ToString(), Gespeichert = Basis.DateiPfad + Alt["LinkDatei"];
+                Assert.NotEqual(File.ReadAllBytes(Quelle), File.ReadAllBytes(Gespeichert));
 
                 // öffnen: entschlüsselt in den Datei-Cache. Die Übergabe an das System (Process.Start mit
                 // ShellExecute) scheitert unter Mono hier; die Überwachung übernimmt danach, was der Worker ihr übergibt.
@@ -242,12 +221,15 @@ namespace Cyvolor.Tests
                 Warten();
                 Assert.Equal(new[] { "Cyvolor! - Dateifehler!" }, M.Titel);
                 Assert.False(File.Exists(Path.Combine(Basis.DateiCache.FullName, "Brief.txt")));
+                // und lässt sich nicht entschlüsseln: kein halbes Ziel bleibt liegen
+                Assert.False(clsKryptoFile.DecryptFile_AES(Gespeichert, Path.Combine(Basis.DateiCache.FullName, "Brief.txt"), Basis, false));
+                Assert.False(File.Exists(Path.Combine(Basis.DateiCache.FullName, "Brief.txt")));
             }
             finally { Ende(Basis); }
         }
     
         [Fact]
-        public void MailAnZweiAdressenUndOhneAdresseWirdMitAnhangGeschrieben()
+        public void MailAnDieAdressenDesDialogsUndOhneAdresseWirdMitAnhangGeschrieben()
         {
             frmBase Basis = Hauptfenster();
             using (var M = new TestUmgebung.Meldungen(cyvolorResult.OK))
@@ -259,24 +241,27 @@ namespace Cyvolor.Tests
                 Func<string[]> Mails = () => Directory.Exists(Ablage) ? Directory.GetFiles(Ablage, "*.eml", SearchOption.AllDirectories) : new string[0];
                 string[] Vorher = Mails();
 
-                // Empfänger im Dialog: erst eine fehlerhafte Adresse (abgewiesen), dann zwei gültige
+                // Empfänger im Dialog: erst eine fehlerhafte Adresse (abgewiesen), dann drei gültige
                 GruppenFavoritenTests.Dialog<frmMailversandt>(F =>
                 {
-                    F.dgvAdressaten.Rows.Add("An", Properties.Resources.dgvCombobox, "anna@");
                     F.dgvAdressaten.Rows.Add("CC", Properties.Resources.dgvCombobox, "Bernd (bernd@example.org)");
+                    F.dgvAdressaten.Rows.Add("An", Properties.Resources.dgvCombobox, "anna@");
+                    F.dgvAdressaten.Rows.Add("BCC", Properties.Resources.dgvCombobox, "clara@example.org");
                     Rufe(F, "tsiISend_Click", null, EventArgs.Empty);
-                    F.dgvAdressaten.Rows[0].Cells[2].Value = "anna@example.org";
+                    F.dgvAdressaten.Rows[1].Cells[2].Value = "anna@example.org";
                     Rufe(F, "tsiISend_Click", null, EventArgs.Empty);
                 });
                 frmMailversandt Dlg = new frmMailversandt(Basis, Basis.CyvolorMailadressen());
                 Dlg.ShowDialog();
                 Assert.False(Dlg.Abbruch);
                 Assert.Equal("Cyvolor! - fehlerhafte Mailadresse!", M.Titel[0]);
+                Assert.Equal(new[] { "bernd@example.org" }, Dlg.AdresslisteCC.Cast<string>());   // die Abweisung hat die Listen geleert
 
                 // wie pnlLsg (Datei senden): Adressen aus dem Dialog, die Datei als Anhang; dann ohne Dialog (keine Adresse)
                 clsMail Mail = new clsMail();
                 foreach (string a in Dlg.AdresslisteTo) Mail.AddTo(a);
                 foreach (string a in Dlg.AdresslisteCC) Mail.AddCC(a);
+                foreach (string a in Dlg.AdresslisteBCC) Mail.AddBCC(a);
                 Mail.AddAttachment(Anhang);
                 string Kennung = Guid.NewGuid().ToString("N");
                 Mail.SendMailPopup("Angebot", "siehe Anhang " + Kennung, Basis);
@@ -286,8 +271,11 @@ namespace Cyvolor.Tests
 
                 string[] Neu = Mails().Except(Vorher).Select(File.ReadAllText).Where(t => t.Contains(Kennung)).ToArray();
                 Assert.Equal(2, Neu.Length);
-                string Zwei = Neu.Single(t => t.Contains("anna@example.org"));
-                Assert.Contains("bernd@example.org", Zwei);
+                string MitAdressen = Neu.Single(t => t.Contains("anna@example.org"));
+                Assert.Contains("To: anna@example.org", MitAdressen);
+                Assert.Contains("Cc: bernd@example.org", MitAdressen);
+                Assert.Contains("Bcc: clara@example.org", MitAdressen);
+                Assert.Contains("Subject: Angebot", MitAdressen);
                 Assert.All(Neu, t => Assert.Contains("Angebot.txt", t));
             }
             finally { Ende(Basis); }

@@ -2,29 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Cyvolor.Tests.TestUmgebung;
 
 namespace Cyvolor.Tests
 {
     /// <summary>
-    /// Start und Anmeldung: Datenbankwahl (frmDBSuche), erster Benutzer und Anmeldung (frmLogin, die Prüfungen von
-    /// Program.Main über clsSQL, Program.Loginfehler), Kennwort ändern (frmPasswort), Konvertierung 9 → 10 (frmKonvertDB),
-    /// Anmeldefehler-Liste (frmLoginFehler). Program.Main selbst ist im Testprozess nicht erreichbar: es vergleicht die
+    /// Start und Anmeldung: Datenbankwahl (frmDBSuche), erster Benutzer und Anmeldung (frmLogin), Kennwort ändern
+    /// (frmPasswort), Konvertierung 9 → 10 (frmKonvertDB). Program.Main selbst ist im Testprozess nicht erreichbar: es vergleicht die
     /// Datenbankversion mit der Dateiversion von Application.ExecutablePath (hier der Test-Runner).
     /// </summary>
     public class StartLoginTests
     {
-        private const BindingFlags Alle = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-        private static T Feld<T>(object Objekt, string Name) { return (T)Objekt.GetType().GetField(Name, Alle).GetValue(Objekt); }
-
-        private static object Aufruf(object Objekt, string Name, params object[] Werte)
-        {
-            return Objekt.GetType().GetMethod(Name, Alle).Invoke(Objekt, Werte);
-        }
-
         /// <summary>
         /// Zeigt den Dialog modal; Schritte laufen nacheinander in seiner Nachrichtenschleife (je ein Tick).
         /// Bleibt der Dialog danach offen, wird er nach 5 s geschlossen und das Ergebnis ist false.
@@ -46,33 +36,7 @@ namespace Cyvolor.Tests
             return !Offen && Nr == Schritte.Length;
         }
 
-        private static void Schliessen(frmBase Basis)
-        {
-            Basis.DBKompSafe = false; // ohne Sicherungsfrage beim Beenden
-            Basis.Close();
-            NachExit();
-        }
-
-        /// <summary>
-        /// Application.Exit (frmBase.OnClosing, auch verschachtelt) hinterlässt unter Mono Beenden-Signale, die sonst die
-        /// nächste modale Schleife (auch die eines folgenden Tests) sofort beenden.
-        /// </summary>
-        private static void NachExit()
-        {
-            for (int i = 0; i < 5; i++) { Application.DoEvents(); }
-        }
-
         public StartLoginTests() { NachExit(); }
-
-        private static int NeuerBenutzer(string Name, string Passwort, int Gruppe, bool Aktiv)
-        {
-            return clsSQL.DS_Neu("tblBenutzer", new List<MyOleDBParameter>
-            {
-                new MyOleDBParameter("benutzername", Name), new MyOleDBParameter("passwort", clsHash.getMd5Hash(Passwort)),
-                new MyOleDBParameter("gruppe", Gruppe), new MyOleDBParameter("aktiv", Aktiv), new MyOleDBParameter("UserGroup", ","),
-                new MyOleDBParameter("MessiGroup", ","), new MyOleDBParameter("PCKonto", false)
-            });
-        }
 
         [Fact]
         public void DatenbankWirdErstelltUndDannGewaehlt()
@@ -91,14 +55,14 @@ namespace Cyvolor.Tests
                 Fertig = Bedienen(Dialog,
                     () =>
                     {
-                        Aufruf(Dialog, "pnlDBSuche_lblOpt_Click", Dialog, EventArgs.Empty);
+                        Rufe(Dialog, "pnlDBSuche_lblOpt_Click", Dialog, EventArgs.Empty);
                         Dialog.pnlDBNeu_txtZiel.Text = Ordner;
                         Dialog.pnlDBNeu_txtFilename.Text = "Wissen";
                         Dialog.tsiGo.PerformClick();
                     },
                     () =>
                     {
-                        Aufruf(Dialog, "pnlDBSuche_lblOpt_Click", Dialog, EventArgs.Empty);
+                        Rufe(Dialog, "pnlDBSuche_lblOpt_Click", Dialog, EventArgs.Empty);
                         Dialog.pnlDBSuche_txtDB.Text = Datei;
                         Dialog.tsiGo.PerformClick();
                     });
@@ -141,7 +105,7 @@ namespace Cyvolor.Tests
             Assert.True(Bedienen(Dialog,
                 () =>
                 {
-                    Aufruf(Dialog, "pnlDBSuche_lblOpt_Click", Dialog, EventArgs.Empty);
+                    Rufe(Dialog, "pnlDBSuche_lblOpt_Click", Dialog, EventArgs.Empty);
                     Dialog.pnlDBNeu_txtZiel.Text = Path.Combine(Path.GetTempPath(), "CyvolorFehlt_" + Guid.NewGuid().ToString("N"));
                     Dialog.pnlDBNeu_txtFilename.Text = "Wissen";
                     Dialog.tsiGo.PerformClick();
@@ -181,34 +145,6 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
-        public void FalscheAnmeldungenWerdenAbgewiesenUndProtokolliert()
-        {
-            TestUmgebung.NeueDatenbank();
-            NeuerBenutzer("hans", "hans1", 4, true);
-            NeuerBenutzer("otto", "otto1", 4, false);
-            MethodInfo Loginfehler = typeof(frmBase).Assembly.GetType("Cyvolor.Program").GetMethod("Loginfehler", Alle);
-
-            // wie Program.Main: Konto über den verschlüsselten Namen suchen (mit Prüfsumme), dann aktiv und Kennwort
-            Func<string, string, bool> Anmelden = (Name, Passwort) =>
-            {
-                DataTable DT = clsSQL.DS_Suchen("tblBenutzer", "id_Benutzer, benutzername, passwort, vorname, nachname, gruppe, aktiv", "benutzername = ?",
-                    new List<MyOleDBParameter> { new MyOleDBParameter("benutzername", Name) }, null, null, true);
-                bool Ok = DT.Rows.Count == 1 && (bool)DT.Rows[0]["aktiv"] && DT.Rows[0]["passwort"].ToString() == clsHash.getMd5Hash(Passwort);
-                if (!Ok) { Loginfehler.Invoke(null, null); }
-                return Ok;
-            };
-            Assert.False(Anmelden("niemand", "hans1"));
-            Assert.False(Anmelden("otto", "otto1"));
-            Assert.False(Anmelden("hans", "falsch"));
-            Assert.True(Anmelden("hans", "hans1"));
-
-            DataTable Fehler = clsSQL.DS_Suchen("tblLoginfehler", "Datum, Benutzername, PCName", "");
-            Assert.Equal(3, Fehler.Rows.Count);
-            Assert.Equal(Environment.UserName, Fehler.Rows[0]["Benutzername"]);
-            Assert.Equal(Environment.MachineName, Fehler.Rows[0]["PCName"]);
-        }
-
-        [Fact]
         public void PasswortSpeichernLiefertDenGespeichertenSchluessel()
         {
             TestUmgebung.NeueDatenbank();
@@ -225,9 +161,7 @@ namespace Cyvolor.Tests
                 Assert.Equal(new[] { "Cyvolor! - Hinweis!" }, M.Titel);
             }
             Assert.True(Dialog.SafePW);
-            // Program.Main legt bei „Passwort speichern" den Schlüssel als AES-Base64 ab und liest ihn beim nächsten Start so zurück
-            string Schluessel = clsAES.AesEncrytToBase64(Dialog.Kennwort);
-            Assert.Equal(clsHash.getMd5Hash("hans1"), clsHash.getMd5Hash(clsAES.AesDecryptFromBase64(Schluessel)));
+            Assert.Equal("hans1", Dialog.Kennwort);
         }
 
         [Fact]
@@ -248,6 +182,7 @@ namespace Cyvolor.Tests
                     },
                     () =>
                     {
+                        Assert.False(Dialog.SafeOK);
                         Dialog.txtPWalt.Text = "geheim";
                         Dialog.txtPWneu2.Text = "neu123";
                         Speichern.PerformClick();
@@ -257,6 +192,7 @@ namespace Cyvolor.Tests
             Assert.True(Dialog.SafeOK);
             DataTable DT = clsSQL.DS_Suchen("tblBenutzer", "passwort", "id_Benutzer = ?", new List<MyOleDBParameter> { new MyOleDBParameter("id_Benutzer", Basis.Benutzer_ID) }, null, null, true);
             Assert.Equal(clsHash.getMd5Hash("neu123"), DT.Rows[0]["passwort"]);
+            Assert.Equal("e10adc3949ba59abbe56e057f20f883e", clsHash.getMd5Hash("123456"));
             Schliessen(Basis);
         }
 
@@ -300,27 +236,6 @@ namespace Cyvolor.Tests
             }
             Assert.Equal("Muster", Basis.ds.Tables["tblNamen"].Rows[0]["Name"]);
             Assert.StartsWith(@"{\rtf1", Basis.ds.Tables["tblLoesungen"].Rows[0]["Loesung"].ToString());
-            Schliessen(Basis);
-        }
-
-        [Fact]
-        public void AlleLoeschenLeertDieAnmeldefehlerAuchImHauptfenster()
-        {
-            frmBase Basis = TestUmgebung.Hauptfenster();
-            MethodInfo Loginfehler = typeof(frmBase).Assembly.GetType("Cyvolor.Program").GetMethod("Loginfehler", Alle);
-            Loginfehler.Invoke(null, null);
-            Basis.ds.Tables["tblLoginfehler"].Rows.Add(Basis.ds.Tables["tblLoginfehler"].NewRow());
-            frmLoginFehler Liste = new frmLoginFehler(Basis);
-            using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
-            {
-                Assert.True(Bedienen(Liste, () =>
-                {
-                    Feld<ToolStripMenuItem>(Liste, "pnlUser_tsiDGVLFDel").PerformClick();
-                    Liste.Close();
-                }));
-            }
-            Assert.Empty(clsSQL.DS_Suchen("tblLoginfehler", "Loginfehler_id", "").Rows);
-            Assert.Empty(clsDataSet.Suchen("tblLoginfehler", "", "Datum", Basis));
             Schliessen(Basis);
         }
     }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static Cyvolor.Tests.TestUmgebung;
 
 namespace Cyvolor.Tests
 {
@@ -17,13 +18,6 @@ namespace Cyvolor.Tests
         private static TabContainer Container(frmBase Basis, string TabName) =>
             Basis.pnlTabs.Controls.OfType<TabContainer>().FirstOrDefault(c => c.TabName == TabName);
 
-        /// <summary>Schließt das Hauptfenster und lässt Monos Application.Exit ablaufen, bevor das nächste startet.</summary>
-        private static void Schliessen(frmBase Basis) { Basis.Close(); Warten(); }
-
-        private static void Warten() { for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
-
-        private static frmBase Oeffnen() { Warten(); return TestUmgebung.Hauptfenster(); }
-
         private static string Text(ToolStripItem Knopf) => Knopf.Text.Replace("&", "");
 
         private static TabContainer NeuerTab(frmBase Basis, Tabtyp Typ, string Status)
@@ -37,7 +31,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void TabsOeffnenWechselnUndSchliessenMitNachbarn()
         {
-            frmBase Basis = Oeffnen();
+            frmBase Basis = Hauptfenster();
             try
             {
                 TabContainer Start = Basis.TabcontainerAktiv;
@@ -79,7 +73,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void TabMitUngespeichertenAenderungenFragtVorDemSchliessen()
         {
-            frmBase Basis = Oeffnen();
+            frmBase Basis = Hauptfenster();
             try
             {
                 TabContainer Neu = NeuerTab(Basis, Tabtyp.PersonNeu, "perN");
@@ -104,7 +98,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void SeitenknoepfeZeigenDenStatusUndFuehrenSeineAktionenAus()
         {
-            frmBase Basis = Oeffnen();
+            frmBase Basis = Hauptfenster();
             try
             {
                 TabContainer Tab = NeuerTab(Basis, Tabtyp.PersonNeu, "perN");
@@ -136,7 +130,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void StarttabFolgtDemStartpanelDesBenutzers()
         {
-            frmBase Basis = Oeffnen();
+            frmBase Basis = Hauptfenster();
             int Id = Basis.Benutzer_ID;
             Schliessen(Basis);
             clsSQL.DS_Aendern("tblBenutzer", Id, new List<MyOleDBParameter> { new MyOleDBParameter("Startpanel", "Person") });

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static Cyvolor.Tests.TestUmgebung;
 
 namespace Cyvolor.Tests
 {
@@ -57,15 +58,6 @@ namespace Cyvolor.Tests
             }
 
             public void Dispose() { Server.Kill(); Server.WaitForExit(); }
-        }
-
-        // Hauptfenster wie nach der Anmeldung; die automatische Updateprüfung beim Start (frmBase_Load) ist abgewartet
-        private static frmBase Hauptfenster()
-        {
-            Application.DoEvents();
-            frmBase Basis = TestUmgebung.Hauptfenster();
-            while (Basis.frmBase_bgwWebupdate.IsBusy) { Application.DoEvents(); Thread.Sleep(20); }
-            return Basis;
         }
 
         [Fact]
