@@ -1,7 +1,7 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Cyvolor.Tests.TestUmgebung;
 
 namespace Cyvolor.Tests
 {
@@ -26,20 +26,17 @@ namespace Cyvolor.Tests
             frmBase Basis = TestUmgebung.Hauptfenster();
             try
             {
-                const BindingFlags Alle = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-                ContextMenuStrip Menue = (ContextMenuStrip)typeof(frmBase).GetField("cms_MenueEingabe", Alle).GetValue(Basis);
-                object Knopf = typeof(frmBase).GetField("Menue_New", Alle).GetValue(Basis);
-                MethodInfo Klick = typeof(frmBase).GetMethod("Menue_New_Click", Alle);
-                Action Warte = () => { for (int i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } };
+                ContextMenuStrip Menue = Feld<ContextMenuStrip>(Basis, "cms_MenueEingabe");
+                object Knopf = Feld<object>(Basis, "Menue_New");
                 Basis.Animation = true;
 
                 // Eingabe öffnen, mit Escape schließen (die Schließanimation läuft), wieder öffnen
-                Klick.Invoke(Basis, new[] { Knopf, EventArgs.Empty });
-                Warte();
+                Rufe(Basis, "Menue_New_Click", Knopf, EventArgs.Empty);
+                Warten(50);
                 Menue.Close(ToolStripDropDownCloseReason.Keyboard);
-                Warte();
-                Klick.Invoke(Basis, new[] { Knopf, EventArgs.Empty });
-                Warte();
+                Warten(50);
+                Rufe(Basis, "Menue_New_Click", Knopf, EventArgs.Empty);
+                Warten(50);
 
                 Assert.True(Menue.Visible);
                 Assert.False(Basis.TimerCMSZu.Enabled);
