@@ -57,7 +57,7 @@ namespace Cyvolor
                     TimerPanelAuf.Enabled = false;
                     TimerPanelZu.Enabled = true;
                 }
-                else { Close(); Visible = false; }
+                else { Enabled = true; Close(); }
             }
             else Close();
         }
@@ -177,8 +177,8 @@ namespace Cyvolor
                 Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Lesezeichentitel fehlt!", "Bitte einen Lesezeichentext angeben!");
                 return;
             }
-            // The form stays disabled from here on and is only closed, not re-enabled, so each
-            // branch below must end in frmFavorit_Schliessen, on success and on failure alike.
+            // The form stays disabled from here on until it is closed, so each branch below
+            // must end in frmFavorit_Schliessen, on success and on failure alike.
             Enabled = false;
             //neues Datensatz-Lesezeichen einlesen: in tag steht Datensatz-Id
             if (pnlTop_lblTop.Text == "neues Datensatz-Lesezeichen")
@@ -472,9 +472,9 @@ namespace Cyvolor
             if (curHeight < 7 && curW < 7)
             {
                 TimerPanelZu.Enabled = false;
+                // Mono schließt das nach dem Speichern gesperrte (Enabled = false) Formular mit Close nicht: vorher freigeben
+                Enabled = true;
                 Close();
-                // Mono schließt das nach dem Speichern gesperrte (Enabled = false) Formular mit Close nicht: Ausblenden beendet ShowDialog
-                Visible = false;
             }
         }
 

@@ -74,12 +74,12 @@ namespace Cyvolor
                 }
                 else
                 {
-                    this.Hide();
+                    this.Close();
                 }
             }
             else
             {
-                this.Hide();
+                this.Close();
             }
         }
         #endregion
@@ -337,11 +337,11 @@ namespace Cyvolor
                 this.Width = this.Width - width;
             }
             // Tested on the size before this tick. Both sides must already be under 7 pixels
-            // before the form hides, so Load's 7x7 start is reached on the next open.
+            // before the form closes, so Load's 7x7 start is reached on the next open.
             if (height < 7 && width < 7)
             {
                 TimerPanelZu.Enabled = false;
-                this.Hide();//Formular verbergen, damit es beim nächsten Aufruf wieder groß und mit Animation wird.
+                this.Close();//Formular schließen (ein Dialog wird dabei nur verborgen), damit es beim nächsten Aufruf wieder groß und mit Animation wird.
             }
         }
         #endregion

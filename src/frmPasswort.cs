@@ -53,12 +53,12 @@ namespace Cyvolor
                 }
                 else
                 {
-                    this.Hide();
+                    this.Close();
                 }
             }
             else
             {
-                this.Hide();
+                this.Close();
             }
         }
 
@@ -388,7 +388,7 @@ namespace Cyvolor
             if ((FormHoehe < 7) && (FormBreite < 7))
             {
                 this.TimerPanelZu.Enabled = false;
-                this.Hide();
+                this.Close();
             }
         }
 

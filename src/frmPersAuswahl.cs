@@ -302,13 +302,13 @@ namespace Cyvolor
                 this.Width = this.Width - lintHoehe;
             }
 
-            // The window is hidden here rather than closed, so it only ends up invisible; the
+            // The window is closed here; as a dialog it is only hidden, not disposed. The
             // check uses the sizes from before this tick's reduction.
             if (lintBreite < 7 & lintHoehe < 7)
             {
                 TimerPanelZu.Enabled = false;
 
-                this.Hide();
+                this.Close();
             }
         }
         #endregion

@@ -7,7 +7,7 @@ using System.Drawing;
 namespace Cyvolor {
     /// <summary>
     /// Dialog for picking the user groups an account should join; the caller reads Speichern after
-    /// the form is hidden to tell "übernehmen" from a plain close.
+    /// the form is closed to tell "übernehmen" from a plain close.
     /// </summary>
     public class frmUserGroups : Form {
         private enum Quelle {
@@ -77,10 +77,10 @@ namespace Cyvolor {
                     TimerPanelAuf.Enabled = false;
                     TimerPanelZu.Enabled = true;
                 } else {
-                    Hide();
+                    Close();
                 }
             } else {
-                Hide();
+                Close();
             }
         }
         private void pBoxTop_MouseDown(object sender, MouseEventArgs e) {
@@ -214,11 +214,11 @@ namespace Cyvolor {
                 Width -= Breite;                    // Rest subtrahieren
             }
 
-            // Checks the sizes from before this tick's shrink, so the form is hidden only when
+            // Checks the sizes from before this tick's shrink, so the form is closed only when
             // both sides were already under 7, the starting size set in Load.
             if (Hoehe < 7 & Breite < 7) {
                 TimerPanelZu.Enabled = false;
-                Hide();
+                Close();
             }
         }
         private void tsiIExit_Click(object sender, EventArgs e) {

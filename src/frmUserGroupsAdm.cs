@@ -172,7 +172,7 @@ namespace Cyvolor
         #endregion
         #region Timer-Animation für Form SCHLIESSEN
         /// <summary>
-        /// Shrinks the form each tick and hides it once both sides are below 7 pixels. Here the
+        /// Shrinks the form each tick and closes it once both sides are below 7 pixels. Here the
         /// width-based step variable is applied to Width and the height-based one to Height. With
         /// 320x410 that is 15 per tick on width and 20 per tick on height.
         /// </summary>
@@ -211,9 +211,9 @@ namespace Cyvolor
             if (Height < 7 && Width < 7)
             {
                 TimerPanelZu.Enabled = false;
-                // Hides the form rather than closing it, so the instance and its list stay alive
-                // after the animation.
-                this.Hide();
+                // Closes the dialog; Close ends ShowDialog without disposing the form, so the
+                // instance and its list stay alive after the animation.
+                this.Close();
             }
         }
         #endregion
@@ -233,7 +233,7 @@ namespace Cyvolor
 
         /// <summary>
         /// Closing goes through the shrink animation only when the base form has animation enabled.
-        /// Otherwise the form is hidden at once. Either way the form is hidden, not disposed.
+        /// Otherwise the form is closed at once. Either way the modal form is closed, not disposed.
         /// </summary>
         private void frmUserGroupsAdm_Schliessen()
         {
@@ -248,12 +248,12 @@ namespace Cyvolor
                 }
                 else
                 {
-                    this.Hide();
+                    this.Close();
                 }
             }
             else
             {
-                this.Hide();
+                this.Close();
             }
         }
 

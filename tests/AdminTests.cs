@@ -91,6 +91,7 @@ namespace Cyvolor.Tests
                 using (new TestUmgebung.Meldungen(cyvolorResult.OK))
                 using (Passwort("pw1")) { Basis.Button1_C(); }
                 Assert.Equal("admU", Basis.TabcontainerAktiv.Status);
+                Assert.True(Basis.Enabled);   // der geschlossene Dialog gibt das Hauptfenster wieder frei
                 DataRow Max = Lies("tblBenutzer", "benutzername = ?", new MyOleDBParameter("benutzername", "max")).Rows[0];
                 int Id = Convert.ToInt32(Max["id_Benutzer"]);
                 Assert.Equal(clsHash.getMd5Hash("pw1"), Max["passwort"].ToString());
@@ -106,6 +107,7 @@ namespace Cyvolor.Tests
                 {
                     Rufe(U, "pBoxNewGroup_Click", null, EventArgs.Empty);
                 }
+                Assert.True(Basis.Enabled);
                 using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button1_C(); }
                 Assert.Equal("admU", Basis.TabcontainerAktiv.Status);
                 Max = Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Id)).Rows[0];
@@ -129,6 +131,29 @@ namespace Cyvolor.Tests
                 using (new TestUmgebung.Meldungen(cyvolorResult.Yes)) { Basis.Button3_C(); Warte(30); }
                 Assert.Empty(Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Id)).Rows);
                 Assert.Single(Lies("tblBenutzer").Rows);
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        [Fact]
+        public void BenutzergruppeImVerwaltungsdialogAnlegenUndHauptfensterBleibtBedienbar()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblUser_C");
+                pnlAdminUser U = Panel<pnlAdminUser>(Basis);
+                using (new Dialog<frmUserGroupsAdm>(F =>
+                {
+                    Feld<TextBox>(F, "txtEdit").Text = "Vertrieb";
+                    Rufe(F, "pBoxNew_Click", null, EventArgs.Empty);
+                    Rufe(F, "tsiIExit_Click", null, EventArgs.Empty);
+                }))
+                {
+                    Rufe(U, "LlblUserGruppen_LinkClicked", null, null);
+                }
+                Assert.Equal("Vertrieb", Lies("tblUsergroup").Rows.Cast<DataRow>().Single()["Gruppe"].ToString());
+                Assert.True(Basis.Enabled);
             }
             finally { Basis.Dispose(); }
         }

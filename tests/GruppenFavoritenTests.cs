@@ -113,6 +113,7 @@ namespace Cyvolor.Tests
                 Neu.txtText.Text = "Eva";
                 Neu.ShowDialog();
                 Assert.Equal(2, clsSQL.DS_Suchen("tblFavoriten", "tblFavoriten_id", "").Rows.Count);
+                Assert.True(Basis.Enabled);   // der geschlossene Dialog gibt das Hauptfenster wieder frei
 
                 // umbenennen über das Kontextmenü der Favoritenleiste
                 foreach (DataGridView Leiste in new[] { Basis.SplitRight_dgvLsg, Basis.SplitRight_dgvPers })
@@ -214,8 +215,9 @@ namespace Cyvolor.Tests
                 pnlLsgGruppe Gruppe = (pnlLsgGruppe)Basis.PanelRef("pnlLsgGruppe");
 
                 // Kontakt über frmPersAuswahl, Datei über frmDateiAuswahl, Gruppe über frmUserGroups; je Reiter speichern
-                Dialog<frmPersAuswahl>(P => { ComboBox Cbo = Feld<ComboBox>(P, "cboKontakte"); Cbo.SelectedIndex = 0; Rufe(P, "Uebernahme"); P.Close(); });
+                Dialog<frmPersAuswahl>(P => { ComboBox Cbo = Feld<ComboBox>(P, "cboKontakte"); Cbo.SelectedIndex = 0; Rufe(P, "Uebernahme"); Rufe(P, "tsiIExit_Click", null, EventArgs.Empty); });
                 Rufe(Gruppe, "pnlKontakte_cmsSplitAddPers_Click", null, EventArgs.Empty);
+                Assert.True(Basis.Enabled);
                 Rufe(Gruppe, "pnlTab_pnlKontakte_MS_tsiGo_Click", null, EventArgs.Empty);
                 MessiNotizenDateienTests.Warten();
                 Dialog<frmDateiAuswahl>(D => { DataGridView Dgv = Feld<DataGridView>(D, "dgvDateien"); Dgv.Rows[0].Selected = true; Dgv.Rows[0].Cells[1].Value = true; Rufe(D, "tsiIGo_Click", null, EventArgs.Empty); D.Close(); });

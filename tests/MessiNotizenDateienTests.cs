@@ -271,6 +271,7 @@ namespace Cyvolor.Tests
                 frmMailversandt Dlg = new frmMailversandt(Basis, Basis.CyvolorMailadressen());
                 Dlg.ShowDialog();
                 Assert.False(Dlg.Abbruch);
+                Assert.True(Basis.Enabled);   // der geschlossene Dialog gibt das Hauptfenster wieder frei
                 Assert.Equal("Cyvolor! - fehlerhafte Mailadresse!", M.Titel[0]);
 
                 // wie pnlLsg (Datei senden): Adressen aus dem Dialog, die Datei als Anhang; dann ohne Dialog (keine Adresse)
