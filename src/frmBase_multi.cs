@@ -646,13 +646,12 @@ namespace Cyvolor
 			{
 				if (this.MessiUser == false | MessiTemp == false)
 				{
-					// The flag stays set while the message is shown, so ticks arriving in the
-					// meantime do not raise it again.
+					// The flag stays set once the message was shown, so later ticks (also those
+					// arriving while it is on screen) do not raise it again.
 					if (MessiReActivated == false)
 					{
 						MessiReActivated = true;
 						MsgShow(msgTyp.OK, msgButton.Ok, "Cyvolor! - Messenger aktiviert", "Der Messenger wurde aktiviert, bitte starten Sie\r\nCyvolor! neu, um ihn zu nutzen!");
-						MessiReActivated = false;
 					}
 				}
 			}

@@ -159,6 +159,31 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void MessengerFuerDenAngemeldetenBenutzerMeldetSichEinmal()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                clsSQL.DS_Aendern("tblSpecial", 1, new List<MyOleDBParameter> { new MyOleDBParameter("Messi", true) }, Basis);
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblUser_C");
+                pnlAdminUser U = Panel<pnlAdminUser>(Basis);
+                U.chkListUser.SelectedIndex = U.chkListUser.Items.Cast<MyComboItem>().ToList().FindIndex(i => i.ID == Basis.Benutzer_ID);
+                Warte();
+                Basis.Button1_C();
+                U.chkMessi.Checked = true;
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    Basis.Button1_C();
+                    // der Timer des Hauptfensters (alle 30 s) zweimal
+                    Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                    Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                    Assert.Single(M.Titel.Where(t => t == "Cyvolor! - Messenger aktiviert"));
+                }
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        [Fact]
         public void AbgewieseneAnmeldungWirdProtokolliertAngezeigtUndGeleert()
         {
             // Program.Main protokolliert die abgewiesene Anmeldung; danach meldet sich der Administrator an.
