@@ -312,6 +312,7 @@ namespace Cyvolor.Tests
                 frmMailversandt Dlg = new frmMailversandt(Basis, Basis.CyvolorMailadressen());
                 Dlg.ShowDialog();
                 Assert.False(Dlg.Abbruch);
+                Assert.True(Basis.Enabled);   // der geschlossene Dialog gibt das Hauptfenster wieder frei
                 Assert.Equal("Cyvolor! - fehlerhafte Mailadresse!", M.Titel[0]);
                 Assert.Equal(new[] { "bernd@example.org" }, Dlg.AdresslisteCC.Cast<string>());   // die Abweisung hat die Listen geleert
 
