@@ -151,7 +151,7 @@ namespace Cyvolor.Tests
                 Menue(Basis, "Menue_lblAdmin_pnlSub_lblUser_C");
                 pnlAdminUser U = Panel<pnlAdminUser>(Basis);
                 U.chkListUser.SelectedIndex = U.chkListUser.Items.Cast<MyComboItem>().ToList().FindIndex(i => i.ID == Basis.Benutzer_ID);
-                Warte();
+                Warten();
                 Basis.Button1_C();
                 U.chkMessi.Checked = true;
                 using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
