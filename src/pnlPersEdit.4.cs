@@ -74,9 +74,10 @@ namespace Cyvolor
                     if (DokuID == -1)
                     {
                         string Path = dgvDokus.Rows[i].Cells[3].Value.ToString();
-                        // Removes the six-character "Link: " prefix from the display name. A
-                        // shorter name throws.
-                        string File = dgvDokus.Rows[i].Cells[2].Value.ToString().Remove(0, 6); // remove "Link: "
+                        // Removes the six-character "_Neu: " prefix from the display name. frmDateiInfo
+                        // adds it only when the contact has an ID, so it is removed under the same condition.
+                        string File = dgvDokus.Rows[i].Cells[2].Value.ToString();
+                        if (KontaktID != -1) File = File.Remove(0, 6); // remove "_Neu: "
                         string ACL = dgvDokus.Rows[i].Cells[4].Value.ToString();
 
                         // Existing files may be overwritten only when editing. For a new contact

@@ -345,7 +345,7 @@ namespace Cyvolor.Tests
             using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
             try
             {
-                string Quelle = Path.Combine(Path.GetTempPath(), "Vertrag.txt");
+                string Quelle = Path.Combine(Path.GetTempPath(), "vertrag_klein.txt");
                 File.WriteAllText(Quelle, "Vertrag");
                 // neuer Kontakt in der Kontaktbearbeitung, mit einer Datei in der Dokumentenliste
                 Basis.TabcontainerAktiv.RemoveAllPanels();
@@ -354,19 +354,22 @@ namespace Cyvolor.Tests
                 Basis.TabcontainerAktiv.Status = "lsgN-perN";
                 Warten();
                 ((TextBox)E.Controls.Find("txtName", true)[0]).Text = "Huber";
-                E.dgvDokus.Rows.Add(-1, Properties.Resources.FileAttachment_16, "Link: Vertrag.txt", Quelle, ",");
+                // die Datei nimmt wie pBoxDocNew_Click der Dialog frmDateiInfo in die Dokumentenliste auf
+                frmDateiInfo Neu = new frmDateiInfo(frmDateiInfo.Status.Neu_Aufnehmen_DGV, true, Basis, Basis.TabcontainerAktiv) { fiDatei = new FileInfo(Quelle), DGV = E.dgvDokus, KontaktID = E.KontaktID };
+                GruppenFavoritenTests.Dialog<frmDateiInfo>(F => Rufe(F, "tsiIGo_Click", null, EventArgs.Empty));
+                Neu.ShowDialog();
                 int Kontakt = E.pnlPersEdit_SpeichernNeu();
                 string LinksP = clsSQL.DS_Suchen("tblNamen", "LinksP", "tblNamen_id = " + Kontakt).Rows[0]["LinksP"].ToString();
                 int DateiId = Convert.ToInt32(LinksP.Trim(','));
                 DataRow Zeile = clsSQL.DS_Suchen("tblLinksP", "LinkName, LinkDatei, CRC", "tblLinksP_id = " + DateiId).Rows[0];
-                Assert.Equal("Vertrag.txt", Zeile["LinkName"].ToString());
+                Assert.Equal("vertrag_klein.txt", Zeile["LinkName"].ToString());
                 Assert.Equal(Basis.DateiCRCstring(Basis.DateiPfad + Zeile["LinkDatei"]), Zeile["CRC"].ToString());
 
                 Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
                 frmDateiInfo Info = new frmDateiInfo(frmDateiInfo.Status.DB_Anzeigen, true, Basis, Basis.TabcontainerAktiv) { DateiID = DateiId };
                 GruppenFavoritenTests.Dialog<frmDateiInfo>(F => { Warten(); F.Close(); });
                 Info.ShowDialog();
-                Assert.Equal("Vertrag", Info.pnlAllg_txtDateiname.Text);
+                Assert.Equal("vertrag_klein", Info.pnlAllg_txtDateiname.Text);
                 Assert.Contains("Datei erstellt", Info.txtLog.Text);
             }
             finally { Ende(Basis); }
