@@ -57,7 +57,7 @@ namespace Cyvolor
                     TimerPanelAuf.Enabled = false;
                     TimerPanelZu.Enabled = true;
                 }
-                else { Close(); Visible = false; }
+                else { Close(); Visible = false; DialogResult = DialogResult.Cancel; }
             }
             else Close();
         }
@@ -226,7 +226,7 @@ namespace Cyvolor
                             Basisform.TimerLesezeichenAuf.Enabled = false;
                             Basisform.TimerLesezeichenZu.Enabled = true;
                         }
-                        else Basisform.SplitRight.Visible = false;
+                        else Basisform.SplitRight_BasisPanel.Visible = false;
                     }
                     // After the scroll above, the list is reset to its first row; this runs last
                     // in the success path, after the message box returns.
@@ -304,7 +304,7 @@ namespace Cyvolor
                             Basisform.TimerLesezeichenAuf.Enabled = false;
                             Basisform.TimerLesezeichenZu.Enabled = true;
                         }
-                        else Basisform.SplitRight.Visible = false;
+                        else Basisform.SplitRight_BasisPanel.Visible = false;
                     }
                     Basisform.SplitRight_dgvPers.FirstDisplayedScrollingRowIndex = 0;
 
@@ -379,7 +379,7 @@ namespace Cyvolor
                             Basisform.TimerLesezeichenAuf.Enabled = false;
                             Basisform.TimerLesezeichenZu.Enabled = true;
                         }
-                        else Basisform.SplitRight.Visible = false;
+                        else Basisform.SplitRight_BasisPanel.Visible = false;
                     }
                     Basisform.SplitRight_dgvPers.FirstDisplayedScrollingRowIndex = 0;
 
@@ -473,8 +473,10 @@ namespace Cyvolor
             {
                 TimerPanelZu.Enabled = false;
                 Close();
-                // Mono schließt das nach dem Speichern gesperrte (Enabled = false) Formular mit Close nicht: Ausblenden beendet ShowDialog
+                // Mono schließt das nach dem Speichern gesperrte (Enabled = false) Formular mit Close nicht: Ausblenden beendet ShowDialog,
+                // DialogResult löst wie Close FormClosed aus, erst das gibt das von ShowDialog gesperrte Hauptfenster wieder frei
                 Visible = false;
+                DialogResult = DialogResult.Cancel;
             }
         }
 
@@ -491,7 +493,7 @@ namespace Cyvolor
                 Basisform.TimerLesezeichenAuf.Enabled = false;
                 Basisform.TimerLesezeichenZu.Enabled = true;
             }
-            else Basisform.SplitRight.Visible = false;
+            else Basisform.SplitRight_BasisPanel.Visible = false;
             TimerSplitRightClose.Enabled = false;
         }
 

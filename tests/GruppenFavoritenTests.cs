@@ -145,6 +145,34 @@ namespace Cyvolor.Tests
         }
     
         [Fact]
+        public void LesezeichenOhneAnimationSpeichernLaesstDieLeisteWiederOeffnen()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                Basis.Animation = false;
+                int KId = clsSQL.DS_Neu("tblNamen", new List<MyOleDBParameter> { new MyOleDBParameter("Name", "Huber"), new MyOleDBParameter("Vorname", "Eva"),
+                    new MyOleDBParameter("Gruppen", ","), new MyOleDBParameter("LinksP", ","), new MyOleDBParameter("AccessList", ","), new MyOleDBParameter("Freigabe", true),
+                    new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("ChangeDate", DateTime.Now), new MyOleDBParameter("Historie", "") }, Basis);
+                // wie pnlPersDetail.pBoxFavorit_Click
+                frmFavorit Neu = new frmFavorit(Basis);
+                Neu.pnlTop_lblTop.Text = "neues Kontakt-Lesezeichen";
+                Neu.txtText.Tag = KId;
+                Neu.txtText.Text = "Eva Huber";
+                Dialog<frmFavorit>(F => Rufe(F, "speichern"));
+                Neu.ShowDialog();
+                // nach dem Speichern: Hauptfenster wieder bedienbar, Leiste ganz zu und beim nächsten Öffnen mit Inhalt
+                Assert.True(Basis.Enabled);
+                Assert.False(Basis.SplitRight_BasisPanel.Visible);
+                Basis.LesezeichenShow();
+                Assert.True(Basis.SplitRight.Visible);
+                Assert.Equal(1, Basis.SplitRight_dgvPers.Rows.Count);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
         public void WortImDatensatztextSuchenUndErsetzen()
         {
             frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
