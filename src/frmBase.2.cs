@@ -594,7 +594,7 @@ namespace Cyvolor
         /// Mausposition relativ zum Item. Mono gibt e.Location eines ToolStripItems relativ zur
         /// ganzen Leiste an (.NET relativ zum Item), daher aus der Cursorposition gerechnet.
         /// </summary>
-        private static Point ItemPunkt(ToolStripItem tsi)
+        internal static Point ItemPunkt(ToolStripItem tsi)
         {
             Point P = tsi.Owner.PointToClient(Control.MousePosition);
             P.Offset(-tsi.Bounds.X, -tsi.Bounds.Y);

@@ -75,6 +75,8 @@ namespace Cyvolor
                 else
                 {
                     this.Hide();
+                    // Mono gibt die von ShowDialog gesperrten Fenster erst mit FormClosed wieder frei: DialogResult löst es wie Close aus
+                    this.DialogResult = DialogResult.Cancel;
                 }
             }
             else
@@ -342,6 +344,7 @@ namespace Cyvolor
             {
                 TimerPanelZu.Enabled = false;
                 this.Hide();//Formular verbergen, damit es beim nächsten Aufruf wieder groß und mit Animation wird.
+                this.DialogResult = DialogResult.Cancel;   // wie oben: Mono gibt die gesperrten Fenster erst mit FormClosed frei
             }
         }
         #endregion

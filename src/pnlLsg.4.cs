@@ -586,7 +586,7 @@ namespace Cyvolor
             if (Basisform.Benutzer_UseCyvolorMail == false) return;
             ToolStripMenuItem tsi = sender as ToolStripMenuItem;
             Rectangle rTsi = new Rectangle(tsi.Width - 25, 0, 25, tsi.Height);
-            Point Mouse = new Point(e.X, e.Y);
+            Point Mouse = frmBase.ItemPunkt(tsi);
             // This uses the same rightmost 25-pixel strip as the Open item, and it also sets the
             // tooltip text.
             if (rTsi.Contains(Mouse))

@@ -292,6 +292,53 @@ namespace Cyvolor.Tests
             }
             finally { Ende(Basis); }
         }
+        [Fact]
+        public void DateiUeberDasDateimenueRechtsPerMailAnZweiKontakteSenden()
+        {
+            frmBase Basis = Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                Basis.Animation = false;
+                string Anhang = Path.Combine(Path.GetTempPath(), "Preisliste.txt");
+                File.WriteAllText(Anhang, "Preise");
+                int DateiId = Basis.DateiNeuDB(Anhang, "Preisliste.txt", true, false, true, -1, ",");
+                int DsId = Datensatz(Basis, "Preise", "," + DateiId + ",");
+                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                pnlLsg Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
+                Lsg.Suche_DatensatzID(DsId, "");
+                Warten();
+                string Ablage = Path.Combine(Path.GetTempPath(), "Cyvolor!Mail");
+                Func<string[]> Mails = () => Directory.Exists(Ablage) ? Directory.GetFiles(Ablage, "*.eml", SearchOption.AllDirectories) : new string[0];
+                string[] Vorher = Mails();
+
+                // Dateimenü über die Aktionsspalte öffnen, Maus auf den rechten Teil von "Datei per Mail senden"; Mono meldet
+                // e.Location relativ zur ganzen Leiste
+                Lsg.dgvDateien.CurrentCell = Lsg.dgvDateien.Rows[0].Cells[3];
+                Rufe(Lsg, "dgvDateien_CellClick", Lsg.dgvDateien, new DataGridViewCellEventArgs(3, 0));
+                Warten();
+                ToolStripMenuItem Senden = Lsg.cmsDateiAktionen_Sent;
+                System.Drawing.Point Rechts = new System.Drawing.Point(Senden.Bounds.Left + Senden.Width - 10, Senden.Bounds.Top + Senden.Height / 2);
+                Cursor.Position = Lsg.cmsDateiAktionen.PointToScreen(Rechts);
+                Rufe(Lsg, "cmsDateiAktionen_MouseMove", Senden, new MouseEventArgs(MouseButtons.None, 0, Rechts.X, Rechts.Y, 0));
+                bool Dialog = false;
+                GruppenFavoritenTests.Dialog<frmMailversandt>(F =>
+                {
+                    Dialog = true;
+                    F.dgvAdressaten.Rows.Add("An", Properties.Resources.dgvCombobox, "Eva Huber (eva@example.org)");
+                    F.dgvAdressaten.Rows.Add("An", Properties.Resources.dgvCombobox, "Bernd Meier (bernd@example.org)");
+                    Rufe(F, "tsiISend_Click", null, EventArgs.Empty);
+                });
+                Rufe(Lsg, "cmsDateiAktionen_Sent_Click", Senden, EventArgs.Empty);
+
+                Assert.True(Dialog);
+                Assert.True(Basis.Enabled);
+                string Mail = Mails().Except(Vorher).Select(File.ReadAllText).Single(t => t.Contains("Preisliste.txt"));
+                Assert.Contains("To: eva@example.org, bernd@example.org", Mail);
+            }
+            finally { Ende(Basis); }
+        }
+
             [Fact]
         public void RundsendungAnGruppeUndAlleWirdGelesenUndGeloescht()
         {
