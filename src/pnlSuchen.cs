@@ -22,6 +22,7 @@ namespace Cyvolor
         private RichTextBox rTxt;
         internal TabContainer Tabcontainer;
         private bool Initialisieren = true, Bearbeiten;
+        private Hashtable TrefferSchrift = new Hashtable();   // Zeichenindex -> { alte Schriftfarbe, Trefferfarbe }
         //KomponentenVariable .................................................
         private IContainer components;
         private PictureBox pnlTop_pBoxTop;
@@ -129,7 +130,7 @@ namespace Cyvolor
             // All highlights are reset to white. A zero selection length then leaves the caret at
             // index 0.
             rTxt.Select(0, rTxt.Text.Length);
-            rTxt.SelectionBackColor = Color.White;
+            TrefferZuruecksetzen();
             rTxt.SelectionLength = 0;
             // With animation on, the container's timers slide the panel away. Otherwise the panel
             // is removed from the base form at once.
@@ -278,7 +279,7 @@ namespace Cyvolor
                 // background to white moves the selection. Without the saved value, the search
                 // would always start at 0.
                 rTxt.Select(0, rTxt.Text.Length);
-                rTxt.SelectionBackColor = Color.White;
+                TrefferZuruecksetzen();
                 if (txtText.Text.Trim() != "")
                 {
                     int Index = -1;
@@ -298,7 +299,7 @@ namespace Cyvolor
                     {
                         txtText.BackColor = Color.PaleGreen;
                         rTxt.Select(Index, txtText.Text.Length);
-                        rTxt.SelectionBackColor = Color.LightSteelBlue;
+                        TrefferFaerben(Color.LightSteelBlue);
                         if (rTxt.SelectionStart < VisibleWordsStart || rTxt.SelectionStart > VisibleWordsEnd)
                         {
                             rTxt.ScrollToCaret();
@@ -319,7 +320,7 @@ namespace Cyvolor
                         {
                             txtText.BackColor = Color.PaleGreen;
                             rTxt.Select(Index, txtText.Text.Length);
-                            rTxt.SelectionBackColor = Color.LightSteelBlue;
+                            TrefferFaerben(Color.LightSteelBlue);
                             if (rTxt.SelectionStart < VisibleWordsStart || rTxt.SelectionStart > VisibleWordsEnd)
                             {
                                 rTxt.ScrollToCaret();
@@ -344,7 +345,7 @@ namespace Cyvolor
             {
                 int zeichenindex;
                 rTxt.Select(0, rTxt.Text.Length);
-                rTxt.SelectionBackColor = Color.White;
+                TrefferZuruecksetzen();
                 if (txtText.Text.Trim() != "")
                 {
                     // A lowercase copy is used to find every match after the first, so the
@@ -365,7 +366,7 @@ namespace Cyvolor
                     while (zeichenindex > -1)
                     {
                         rTxt.Select(zeichenindex, txtText.Text.Trim().Length);
-                        rTxt.SelectionBackColor = Color.Yellow;
+                        TrefferFaerben(Color.Yellow);
                         // The next search starts one character after the last match start, so
                         // overlapping matches are all highlighted. For example, "aa" in "aaa"
                         // highlights at 0 and at 1.
@@ -423,7 +424,7 @@ namespace Cyvolor
                 {
                     txtText.BackColor = Color.PaleGreen;
                     rTxt.Select(Index, txtText.Text.Length);
-                    rTxt.SelectionBackColor = Color.LightSteelBlue;
+                    TrefferFaerben(Color.LightSteelBlue);
                     if (rTxt.SelectionStart < VisibleWordsStart || rTxt.SelectionStart > VisibleWordsEnd)
                     {
                         rTxt.ScrollToCaret();
@@ -444,7 +445,7 @@ namespace Cyvolor
                     {
                         txtText.BackColor = Color.PaleGreen;
                         rTxt.Select(Index, txtText.Text.Length);
-                        rTxt.SelectionBackColor = Color.LightSteelBlue;
+                        TrefferFaerben(Color.LightSteelBlue);
                         if (rTxt.SelectionStart < VisibleWordsStart || rTxt.SelectionStart > VisibleWordsEnd)
                         {
                             rTxt.ScrollToCaret();
@@ -495,7 +496,7 @@ namespace Cyvolor
             // search with the new case setting continues from the same place.
             int aktZeichenIndex = rTxt.SelectionStart;
             rTxt.Select(0, rTxt.Text.Length);
-            rTxt.SelectionBackColor = Color.White;
+            TrefferZuruecksetzen();
             if (txtText.Text.Trim() != "")
             {
                 int Index = -1;
@@ -513,7 +514,7 @@ namespace Cyvolor
                 {
                     txtText.BackColor = Color.PaleGreen;
                     rTxt.Select(Index, txtText.Text.Length);
-                    rTxt.SelectionBackColor = Color.LightSteelBlue;
+                    TrefferFaerben(Color.LightSteelBlue);
                     if (rTxt.SelectionStart < VisibleWordsStart || rTxt.SelectionStart > VisibleWordsEnd)
                     {
                         rTxt.ScrollToCaret();
@@ -534,7 +535,7 @@ namespace Cyvolor
                     {
                         txtText.BackColor = Color.PaleGreen;
                         rTxt.Select(Index, txtText.Text.Length);
-                        rTxt.SelectionBackColor = Color.LightSteelBlue;
+                        TrefferFaerben(Color.LightSteelBlue);
                         if (rTxt.SelectionStart < VisibleWordsStart || rTxt.SelectionStart > VisibleWordsEnd)
                         {
                             rTxt.ScrollToCaret();
@@ -566,7 +567,7 @@ namespace Cyvolor
             // whole-text select below would otherwise overwrite it.
             int aktZeichenIndex = rTxt.SelectionStart;
             rTxt.Select(0, rTxt.Text.Length);
-            rTxt.SelectionBackColor = Color.White;
+            TrefferZuruecksetzen();
             if (txtText.Text.Trim() != "")
             {
                 int VisibleWordsStart = rTxt.GetCharIndexFromPosition(new Point(0, 0));
@@ -592,7 +593,7 @@ namespace Cyvolor
                 {
                     txtText.BackColor = Color.PaleGreen;
                     rTxt.Select(Index, txtText.Text.Length);
-                    rTxt.SelectionBackColor = Color.LightSteelBlue;
+                    TrefferFaerben(Color.LightSteelBlue);
                     if (rTxt.SelectionStart < VisibleWordsStart || rTxt.SelectionStart > VisibleWordsEnd)
                     {
                         rTxt.ScrollToCaret();
@@ -615,7 +616,7 @@ namespace Cyvolor
                     {
                         txtText.BackColor = Color.PaleGreen;
                         rTxt.Select(Index, txtText.Text.Length);
-                        rTxt.SelectionBackColor = Color.LightSteelBlue;
+                        TrefferFaerben(Color.LightSteelBlue);
                         if (rTxt.SelectionStart < VisibleWordsStart || rTxt.SelectionStart > VisibleWordsEnd)
                         {
                             rTxt.ScrollToCaret();
@@ -631,6 +632,41 @@ namespace Cyvolor
             {
                 txtText.BackColor = Color.White;
             }
+        }
+
+        /// <summary>
+        /// Färbt den Hintergrund der Auswahl. Mono zeichnet SelectionBackColor nicht: die Farbe wird wie im
+        /// Vergleich (pnlLsg.12.cs) auch Schriftfarbe; die alte Schriftfarbe jedes Zeichens wird gemerkt.
+        /// </summary>
+        private void TrefferFaerben(Color Farbe)
+        {
+            rTxt.SelectionBackColor = Farbe;
+            int Start = rTxt.SelectionStart, Laenge = rTxt.SelectionLength;
+            for (int i = Start; i < Start + Laenge; i++)
+            {
+                rTxt.Select(i, 1);
+                if (!TrefferSchrift.ContainsKey(i)) TrefferSchrift.Add(i, new Color[] { rTxt.SelectionColor, Farbe });
+            }
+            rTxt.Select(Start, Laenge);
+            rTxt.SelectionColor = Farbe;
+        }
+
+        /// <summary>
+        /// Setzt den Hintergrund der Auswahl auf Weiß und gibt den gefärbten Zeichen, die noch die
+        /// Trefferfarbe tragen, ihre alte Schriftfarbe zurück. Die Auswahl bleibt.
+        /// </summary>
+        private void TrefferZuruecksetzen()
+        {
+            rTxt.SelectionBackColor = Color.White;
+            int Start = rTxt.SelectionStart, Laenge = rTxt.SelectionLength;
+            foreach (DictionaryEntry Zeichen in TrefferSchrift)
+            {
+                Color[] Farben = (Color[])Zeichen.Value;
+                rTxt.Select((int)Zeichen.Key, 1);
+                if (rTxt.SelectionColor.ToArgb() == Farben[1].ToArgb()) rTxt.SelectionColor = Farben[0];
+            }
+            TrefferSchrift.Clear();
+            rTxt.Select(Start, Laenge);
         }
 
         /// <summary>
@@ -665,7 +701,7 @@ namespace Cyvolor
             int CharacterOnStartPosition = rTxt.SelectionStart;
             // The background is reset before replacing so the new text does not keep the match
             // highlight.
-            rTxt.SelectionBackColor = Color.White;
+            TrefferZuruecksetzen();
             // The range is selected again with the search term's length. After the checks above,
             // this equals the current selection.
             rTxt.Select(CharacterOnStartPosition, txtText.Text.Length);
@@ -695,7 +731,7 @@ namespace Cyvolor
             {
                 txtText.BackColor = Color.PaleGreen;
                 rTxt.Select(Index, txtText.Text.Length);
-                rTxt.SelectionBackColor = Color.LightSteelBlue;
+                TrefferFaerben(Color.LightSteelBlue);
                 if (rTxt.SelectionStart < VisibleWordsStart || rTxt.SelectionStart > VisibleWordsEnd)
                 {
                     rTxt.ScrollToCaret();
@@ -716,7 +752,7 @@ namespace Cyvolor
                 {
                     txtText.BackColor = Color.PaleGreen;
                     rTxt.Select(Index, txtText.Text.Length);
-                    rTxt.SelectionBackColor = Color.LightSteelBlue;
+                    TrefferFaerben(Color.LightSteelBlue);
                     if (rTxt.SelectionStart < VisibleWordsStart || rTxt.SelectionStart > VisibleWordsEnd)
                     {
                         rTxt.ScrollToCaret();

@@ -173,6 +173,31 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void TrefferImDatensatztextSindFarbigUndVerschwindenBeimSchliessen()
+        {
+            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            try
+            {
+                // wie pnlLsg.Suchmaske: Suchpanel ohne Ersetzen über dem Text des Datensatzes, ein Wort rot
+                RichTextBox Text = new RichTextBox { Text = "Der Drucker meldet Papierstau.", Size = new System.Drawing.Size(400, 100) };
+                Basis.pnlBase.Controls.Add(Text);
+                pnlSuchen Suche = new pnlSuchen(Basis.TabcontainerAktiv, Basis, new System.Collections.ArrayList(), Text, false);
+                Basis.pnlBase.Controls.Add(Suche);
+                Suche.Show();
+                MessiNotizenDateienTests.Warten();
+                Text.Select(19, 10);
+                Text.SelectionColor = System.Drawing.Color.Red;
+                Suche.txtText.Text = "papier";
+                Text.Select(19, 6);
+                Assert.Equal(System.Drawing.Color.Yellow.ToArgb(), Text.SelectionColor.ToArgb());
+                Suche.pnlSuchen_Schliessen();
+                Text.Select(19, 10);
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), Text.SelectionColor.ToArgb());
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
         public void WortImDatensatztextSuchenUndErsetzen()
         {
             frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
