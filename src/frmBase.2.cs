@@ -594,7 +594,7 @@ namespace Cyvolor
         /// Mouse position relative to the item. Mono gives e.Location of a ToolStripItem relative to
         /// the whole strip (.NET relative to the item), so it is computed from the cursor position.
         /// </summary>
-        private static Point ItemPunkt(ToolStripItem tsi)
+        internal static Point ItemPunkt(ToolStripItem tsi)
         {
             Point P = tsi.Owner.PointToClient(Control.MousePosition);
             P.Offset(-tsi.Bounds.X, -tsi.Bounds.Y);

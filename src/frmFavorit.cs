@@ -226,7 +226,7 @@ namespace Cyvolor
                             Basisform.TimerLesezeichenAuf.Enabled = false;
                             Basisform.TimerLesezeichenZu.Enabled = true;
                         }
-                        else Basisform.SplitRight.Visible = false;
+                        else Basisform.SplitRight_BasisPanel.Visible = false;
                     }
                     // After the scroll above, the list is reset to its first row; this runs last
                     // in the success path, after the message box returns.
@@ -304,7 +304,7 @@ namespace Cyvolor
                             Basisform.TimerLesezeichenAuf.Enabled = false;
                             Basisform.TimerLesezeichenZu.Enabled = true;
                         }
-                        else Basisform.SplitRight.Visible = false;
+                        else Basisform.SplitRight_BasisPanel.Visible = false;
                     }
                     Basisform.SplitRight_dgvPers.FirstDisplayedScrollingRowIndex = 0;
 
@@ -379,7 +379,7 @@ namespace Cyvolor
                             Basisform.TimerLesezeichenAuf.Enabled = false;
                             Basisform.TimerLesezeichenZu.Enabled = true;
                         }
-                        else Basisform.SplitRight.Visible = false;
+                        else Basisform.SplitRight_BasisPanel.Visible = false;
                     }
                     Basisform.SplitRight_dgvPers.FirstDisplayedScrollingRowIndex = 0;
 
@@ -472,7 +472,7 @@ namespace Cyvolor
             if (curHeight < 7 && curW < 7)
             {
                 TimerPanelZu.Enabled = false;
-                // Mono schließt das nach dem Speichern gesperrte (Enabled = false) Formular mit Close nicht: vorher freigeben
+                // Mono does not close the form disabled while saving (Enabled = false) with Close: enable it first
                 Enabled = true;
                 Close();
             }
@@ -491,7 +491,7 @@ namespace Cyvolor
                 Basisform.TimerLesezeichenAuf.Enabled = false;
                 Basisform.TimerLesezeichenZu.Enabled = true;
             }
-            else Basisform.SplitRight.Visible = false;
+            else Basisform.SplitRight_BasisPanel.Visible = false;
             TimerSplitRightClose.Enabled = false;
         }
 

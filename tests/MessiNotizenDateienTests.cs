@@ -339,6 +339,53 @@ namespace Cyvolor.Tests
             }
             finally { Ende(Basis); }
         }
+        [Fact]
+        public void DateiUeberDasDateimenueRechtsPerMailAnZweiKontakteSenden()
+        {
+            frmBase Basis = Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+            try
+            {
+                Basis.Animation = false;
+                string Anhang = Path.Combine(Path.GetTempPath(), "Preisliste.txt");
+                File.WriteAllText(Anhang, "Preise");
+                int DateiId = Basis.DateiNeuDB(Anhang, "Preisliste.txt", true, false, true, -1, ",");
+                int DsId = Datensatz(Basis, "Preise", "," + DateiId + ",");
+                Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
+                pnlLsg Lsg = (pnlLsg)Basis.PanelRef("pnlLsg");
+                Lsg.Suche_DatensatzID(DsId, "");
+                Warten();
+                string Ablage = Path.Combine(Path.GetTempPath(), "Cyvolor!Mail");
+                Func<string[]> Mails = () => Directory.Exists(Ablage) ? Directory.GetFiles(Ablage, "*.eml", SearchOption.AllDirectories) : new string[0];
+                string[] Vorher = Mails();
+
+                // Dateimenü über die Aktionsspalte öffnen, Maus auf den rechten Teil von "Datei per Mail senden"; Mono meldet
+                // e.Location relativ zur ganzen Leiste
+                Lsg.dgvDateien.CurrentCell = Lsg.dgvDateien.Rows[0].Cells[3];
+                Rufe(Lsg, "dgvDateien_CellClick", Lsg.dgvDateien, new DataGridViewCellEventArgs(3, 0));
+                Warten();
+                ToolStripMenuItem Senden = Lsg.cmsDateiAktionen_Sent;
+                System.Drawing.Point Rechts = new System.Drawing.Point(Senden.Bounds.Left + Senden.Width - 10, Senden.Bounds.Top + Senden.Height / 2);
+                Cursor.Position = Lsg.cmsDateiAktionen.PointToScreen(Rechts);
+                Rufe(Lsg, "cmsDateiAktionen_MouseMove", Senden, new MouseEventArgs(MouseButtons.None, 0, Rechts.X, Rechts.Y, 0));
+                bool Dialog = false;
+                GruppenFavoritenTests.Dialog<frmMailversandt>(F =>
+                {
+                    Dialog = true;
+                    F.dgvAdressaten.Rows.Add("An", Properties.Resources.dgvCombobox, "Eva Huber (eva@example.org)");
+                    F.dgvAdressaten.Rows.Add("An", Properties.Resources.dgvCombobox, "Bernd Meier (bernd@example.org)");
+                    Rufe(F, "tsiISend_Click", null, EventArgs.Empty);
+                });
+                Rufe(Lsg, "cmsDateiAktionen_Sent_Click", Senden, EventArgs.Empty);
+
+                Assert.True(Dialog);
+                Assert.True(Basis.Enabled);
+                string Mail = Mails().Except(Vorher).Select(File.ReadAllText).Single(t => t.Contains("Preisliste.txt"));
+                Assert.Contains("To: eva@example.org, bernd@example.org", Mail);
+            }
+            finally { Ende(Basis); }
+        }
+
             [Fact]
         public void RundsendungAnGruppeUndAlleWirdGelesenUndGeloescht()
         {
@@ -392,7 +439,7 @@ namespace Cyvolor.Tests
             using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
             try
             {
-                string Quelle = Path.Combine(Path.GetTempPath(), "Vertrag.txt");
+                string Quelle = Path.Combine(Path.GetTempPath(), "vertrag_klein.txt");
                 File.WriteAllText(Quelle, "Vertrag");
                 // neuer Kontakt in der Kontaktbearbeitung, mit einer Datei in der Dokumentenliste
                 Basis.TabcontainerAktiv.RemoveAllPanels();
@@ -401,19 +448,22 @@ namespace Cyvolor.Tests
                 Basis.TabcontainerAktiv.Status = "lsgN-perN";
                 Warten();
                 ((TextBox)E.Controls.Find("txtName", true)[0]).Text = "Huber";
-                E.dgvDokus.Rows.Add(-1, Properties.Resources.FileAttachment_16, "Link: Vertrag.txt", Quelle, ",");
+                // die Datei nimmt wie pBoxDocNew_Click der Dialog frmDateiInfo in die Dokumentenliste auf
+                frmDateiInfo Neu = new frmDateiInfo(frmDateiInfo.Status.Neu_Aufnehmen_DGV, true, Basis, Basis.TabcontainerAktiv) { fiDatei = new FileInfo(Quelle), DGV = E.dgvDokus, KontaktID = E.KontaktID };
+                GruppenFavoritenTests.Dialog<frmDateiInfo>(F => Rufe(F, "tsiIGo_Click", null, EventArgs.Empty));
+                Neu.ShowDialog();
                 int Kontakt = E.pnlPersEdit_SpeichernNeu();
                 string LinksP = clsSQL.DS_Suchen("tblNamen", "LinksP", "tblNamen_id = " + Kontakt).Rows[0]["LinksP"].ToString();
                 int DateiId = Convert.ToInt32(LinksP.Trim(','));
                 DataRow Zeile = clsSQL.DS_Suchen("tblLinksP", "LinkName, LinkDatei, CRC", "tblLinksP_id = " + DateiId).Rows[0];
-                Assert.Equal("Vertrag.txt", Zeile["LinkName"].ToString());
+                Assert.Equal("vertrag_klein.txt", Zeile["LinkName"].ToString());
                 Assert.Equal(Basis.DateiCRCstring(Basis.DateiPfad + Zeile["LinkDatei"]), Zeile["CRC"].ToString());
 
                 Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
                 frmDateiInfo Info = new frmDateiInfo(frmDateiInfo.Status.DB_Anzeigen, true, Basis, Basis.TabcontainerAktiv) { DateiID = DateiId };
                 GruppenFavoritenTests.Dialog<frmDateiInfo>(F => { Warten(); F.Close(); });
                 Info.ShowDialog();
-                Assert.Equal("Vertrag", Info.pnlAllg_txtDateiname.Text);
+                Assert.Equal("vertrag_klein", Info.pnlAllg_txtDateiname.Text);
                 Assert.Contains("Datei erstellt", Info.txtLog.Text);
             }
             finally { Ende(Basis); }
