@@ -140,7 +140,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void LesezeichenOhneAnimationSpeichernLaesstDieLeisteWiederOeffnen()
         {
-            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             using (new TestUmgebung.Meldungen(cyvolorResult.OK))
             try
             {
@@ -168,7 +168,7 @@ namespace Cyvolor.Tests
         [Fact]
         public void TrefferImDatensatztextSindFarbigUndVerschwindenBeimSchliessen()
         {
-            frmBase Basis = MessiNotizenDateienTests.Hauptfenster();
+            frmBase Basis = Hauptfenster();
             try
             {
                 // wie pnlLsg.Suchmaske: Suchpanel ohne Ersetzen über dem Text des Datensatzes, ein Wort rot
@@ -177,7 +177,7 @@ namespace Cyvolor.Tests
                 pnlSuchen Suche = new pnlSuchen(Basis.TabcontainerAktiv, Basis, new System.Collections.ArrayList(), Text, false);
                 Basis.pnlBase.Controls.Add(Suche);
                 Suche.Show();
-                MessiNotizenDateienTests.Warten();
+                Warten();
                 Text.Select(19, 10);
                 Text.SelectionColor = System.Drawing.Color.Red;
                 Suche.txtText.Text = "papier";
