@@ -145,6 +145,8 @@ namespace Cyvolor.Tests
             try
             {
                 Basis.Animation = false;
+                // die Leiste ist angedockt (Voreinstellung): lösen, so dass sie über den Lesezeichenknopf aufgeht
+                if (!Basis.pBoxLesezeichen.Visible) Rufe(Basis, "SplitRightUnDock");
                 int KId = clsSQL.DS_Neu("tblNamen", new List<MyOleDBParameter> { new MyOleDBParameter("Name", "Huber"), new MyOleDBParameter("Vorname", "Eva"),
                     new MyOleDBParameter("Gruppen", ","), new MyOleDBParameter("LinksP", ","), new MyOleDBParameter("AccessList", ","), new MyOleDBParameter("Freigabe", true),
                     new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("ChangeDate", DateTime.Now), new MyOleDBParameter("Historie", "") }, Basis);
