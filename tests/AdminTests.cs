@@ -44,6 +44,21 @@ namespace Cyvolor.Tests
             Rufe(F, "tsiISafe_C");
         });
 
+        /// <summary>Admin › Datenbank › Datensätze löschen: den einen Revisionseintrag ankreuzen und verwerfen; gibt das Löschpanel.</summary>
+        private static pnlDSAuswahlDel RevisionVerwerfen(frmBase Basis)
+        {
+            Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
+            pnlAdminDB D = Panel<pnlAdminDB>(Basis);
+            using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button4_C(); }
+            Rufe(D, "pnlDatIndex_tsiDelDS_Click", null, EventArgs.Empty);
+            pnlDSAuswahlDel Del = D.SubPanelArray.OfType<pnlDSAuswahlDel>().Single();
+            Del.chkRevision.Checked = true;
+            Assert.Equal(1, Del.dgvThemen.Rows.Count);
+            Del.dgvThemen.Rows[0].Cells[0].Value = true;
+            using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK)) { Rufe(Del, "tsiIGo_Click", null, EventArgs.Empty); }
+            return Del;
+        }
+
         /// <summary>Öffnet das Hauptfenster wie nach einer neuen Anmeldung auf derselben Datenbank.</summary>
         private static frmBase Neustart(int Id)
         {
@@ -382,15 +397,7 @@ namespace Cyvolor.Tests
                 Assert.NotEqual(LsgId, NeuId);
                 Assert.Equal("," + NeuId + "-c,", clsSQL.DS_Suchen("tblSpecial", "Revision", "", null, null, null, false).Rows[0]["Revision"].ToString());
 
-                Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
-                pnlAdminDB D = Panel<pnlAdminDB>(Basis);
-                using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button4_C(); }
-                Rufe(D, "pnlDatIndex_tsiDelDS_Click", null, EventArgs.Empty);
-                pnlDSAuswahlDel Del = D.SubPanelArray.OfType<pnlDSAuswahlDel>().Single();
-                Del.chkRevision.Checked = true;
-                Assert.Equal(1, Del.dgvThemen.Rows.Count);
-                Del.dgvThemen.Rows[0].Cells[0].Value = true;
-                using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK)) { Rufe(Del, "tsiIGo_Click", null, EventArgs.Empty); }
+                RevisionVerwerfen(Basis);
                 Assert.Empty(Lies("tblLoesungenNeu").Rows);
                 Assert.Equal(new[] { Fremd }, Lies("tblIndexAdd").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["tblIndexAdd_id"])));
                 Assert.Equal(2, Lies("tblLoesungen").Rows.Count);
@@ -515,15 +522,7 @@ namespace Cyvolor.Tests
                     Basis.SplitRight_dgvLsg.Rows.Add(F, "Weg", Weg);
                 }
 
-                Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
-                pnlAdminDB D = Panel<pnlAdminDB>(Basis);
-                using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button4_C(); }
-                Rufe(D, "pnlDatIndex_tsiDelDS_Click", null, EventArgs.Empty);
-                pnlDSAuswahlDel Del = D.SubPanelArray.OfType<pnlDSAuswahlDel>().Single();
-                Del.chkRevision.Checked = true;
-                Assert.Equal(1, Del.dgvThemen.Rows.Count);
-                Del.dgvThemen.Rows[0].Cells[0].Value = true;
-                using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK)) { Rufe(Del, "tsiIGo_Click", null, EventArgs.Empty); }
+                pnlDSAuswahlDel Del = RevisionVerwerfen(Basis);
                 DataRow R = Lies("tblLoesungen", "tblLoesungen_id = ?", new MyOleDBParameter("tblLoesungen_id", Bleibt)).Rows[0];
                 Assert.Equal("", R["DelInfo"].ToString());
                 Assert.Contains("Löschvorschlag verworfen", R["History"].ToString());

@@ -167,6 +167,17 @@ namespace Cyvolor.Tests
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
 
+        // Suchpanel über dem Text, wie pnlLsg.Suchmaske (Bearbeiten false) bzw. pnlLsgEdit.Suchmaske (true)
+        private static pnlSuchen Suchpanel(frmBase Basis, RichTextBox Text, bool Bearbeiten)
+        {
+            Basis.pnlBase.Controls.Add(Text);
+            pnlSuchen Suche = new pnlSuchen(Basis.TabcontainerAktiv, Basis, new System.Collections.ArrayList(), Text, Bearbeiten);
+            Basis.pnlBase.Controls.Add(Suche);
+            Suche.Show();
+            Warten();
+            return Suche;
+        }
+
         [Fact]
         public void TrefferImDatensatztextSindFarbigUndVerschwindenBeimSchliessen()
         {
@@ -175,11 +186,7 @@ namespace Cyvolor.Tests
             {
                 // wie pnlLsg.Suchmaske: Suchpanel ohne Ersetzen über dem Text des Datensatzes, ein Wort rot
                 RichTextBox Text = new RichTextBox { Text = "Der Drucker meldet Papierstau.", Size = new System.Drawing.Size(400, 100) };
-                Basis.pnlBase.Controls.Add(Text);
-                pnlSuchen Suche = new pnlSuchen(Basis.TabcontainerAktiv, Basis, new System.Collections.ArrayList(), Text, false);
-                Basis.pnlBase.Controls.Add(Suche);
-                Suche.Show();
-                Warten();
+                pnlSuchen Suche = Suchpanel(Basis, Text, false);
                 Text.Select(19, 10);
                 Text.SelectionColor = System.Drawing.Color.Red;
                 Suche.txtText.Text = "papier";
@@ -200,11 +207,7 @@ namespace Cyvolor.Tests
             {
                 // wie pnlLsgEdit.Suchmaske: Suchpanel im Bearbeitungsmodus über dem Textfeld des Datensatzes
                 RichTextBox Text = new RichTextBox { Text = "Der Drucker meldet Papierstau. Papier nachlegen.", Size = new System.Drawing.Size(400, 100) };
-                Basis.pnlBase.Controls.Add(Text);
-                pnlSuchen Suche = new pnlSuchen(Basis.TabcontainerAktiv, Basis, new System.Collections.ArrayList(), Text, true);
-                Basis.pnlBase.Controls.Add(Suche);
-                Suche.Show();
-                Warten();
+                pnlSuchen Suche = Suchpanel(Basis, Text, true);
                 Suche.txtText.Text = "papier";
                 Assert.Equal(System.Drawing.Color.PaleGreen, Suche.txtText.BackColor);
                 Assert.Equal("Papier", Text.SelectedText);
