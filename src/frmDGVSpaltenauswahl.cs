@@ -116,7 +116,7 @@ namespace Cyvolor
         }
 
         /// <summary>
-        /// With animation on, closing only starts the shrink timer, which ends by hiding the form.
+        /// With animation on, closing only starts the shrink timer, which ends by closing the form.
         /// Without animation, or without a base form, the form is closed directly.
         /// </summary>
         private void frmDGVSpaltenauswahl_Schliessen()
@@ -267,7 +267,7 @@ namespace Cyvolor
         /// Shrinks the form toward zero. Height steps come from the maximum height and width steps
         /// from the maximum width, with the same 10/15/20 tiers as opening. A step is never larger
         /// than the current size. Once both sides are under 7 the timer stops and the form is
-        /// hidden rather than closed.
+        /// closed.
         /// </summary>
         private void TimerPanelZu_Tick(object sender, EventArgs e)
         {
@@ -297,7 +297,7 @@ namespace Cyvolor
             if ((aktHoehe < 7) && (aktBreite < 7))
             {
                 TimerPanelZu.Enabled = false;
-                Hide();
+                Close();
             }
         }
 

@@ -330,6 +330,7 @@ namespace Cyvolor.Tests
                     Rufe(F, "tsiIExit_Click", null, EventArgs.Empty);
                 });
                 Rufe(Pers, "pBoxSpalten_Click", null, EventArgs.Empty);
+                Assert.True(Basis.Enabled);   // der mit Animation geschlossene Dialog gibt das Hauptfenster wieder frei
                 DataGridViewColumn Spalte = Pers.dgvNamen.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == Kopf);
                 Assert.False(Spalte.Visible);
                 Assert.Equal(Basis.dgvSpaltenSpeichern(Pers.dgvNamen), Basis.Benutzer_pnlPersKontaktliste);
