@@ -271,6 +271,10 @@ namespace Cyvolor
             if (tb != null)
             {
                 tb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dgv_KeyPress);
+                // Mono's editing TextBox does not report typing to the grid (CurrentCellDirtyStateChanged, which commits each change
+                // on Windows, is never raised) and Mono's CommitEdit would validate each key: the typed text goes into the cell here
+                if (Type.GetType("Mono.Runtime") != null)
+                    tb.TextChanged += (s, a) => { DataGridViewCell c = (sender as DataGridView).CurrentCell; if (!Equals(c.FormattedValue, tb.Text)) c.Value = tb.Text; };
             }
         }
 

@@ -288,6 +288,41 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void InDieListenGetippteWerteZaehlenBeimDirektenSpeichern()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int G = Gruppe(B, "Team E");
+                int Id = Kontakt(B, "Alpha", "," + G + ",", "Anrede=Herr");
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perS-perA-perC");
+                    Assert.True(E.KontaktSuche(null, Id, false, false));
+                    // "+" der Liste, in die neue Zeile tippen (ohne Enter, ohne die Zelle zu verlassen)
+                    Func<string, string, string, TextBox> Tippe = (Liste, Neu, Text) =>
+                    {
+                        DataGridView Dgv = Feld<DataGridView>(E, Liste);
+                        Rufe(E, Neu, null, EventArgs.Empty);
+                        Dgv.CurrentCell = Dgv.Rows[Dgv.Rows.Count - 1].Cells[0];
+                        Dgv.BeginEdit(true);
+                        TextBox Tb = (TextBox)Dgv.EditingControl;
+                        Tb.Text = Text;
+                        return Tb;
+                    };
+                    TextBox Mail = Tippe("dgvMailD", "pnlTab_pnlD_pBoxMailAdd_Click", "max@@beispiel.de");
+                    Assert.Equal(-1, E.pnlPersEdit_SpeichernEdit());
+                    Assert.Equal("Cyvolor! - Speicherabbruch!", M.Titel.Last());
+                    Mail.Text = "max@beispiel.de";
+                    Tippe("dgvTelDM", "pnlTab_pnlD_pBoxTelMNeu_Click", "0170 1234");
+                    Assert.Equal(0, E.pnlPersEdit_SpeichernEdit());
+                }
+                Assert.Equal(new[] { ",max@beispiel.de,", ",0170 1234," }, new[] { "Mail", "Mobil" }.Select(s => Wert(B, Id, s)));
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
         public void RedakteurSpeichertEinenVorschlagOhneDessenDokumenteZuLoeschen()
         {
             frmBase B = TestUmgebung.Hauptfenster();
