@@ -692,6 +692,11 @@ namespace Cyvolor
             {
                 CMSAuf.Width += intDeltaW;
             }
+            // Windows keeps a drop-down inside its screen's working area whenever its bounds are
+            // set (also the Left/Top the callers set at the mouse after CMSAufStart); Mono does
+            // not, so the growing menu is moved back inside the working area here.
+            System.Drawing.Rectangle rectArbeit = Screen.GetWorkingArea(CMSAuf.Bounds);
+            CMSAuf.Location = new System.Drawing.Point(Math.Min(CMSAuf.Left, rectArbeit.Right - CMSAuf.Width), Math.Min(CMSAuf.Top, rectArbeit.Bottom - CMSAuf.Height));
             // The 4 pixels allow for the menu's frame. Items are shrunk only while the fitted
             // height is no larger than the normal item height. CMSAuf_VisibleItems must not be 0.
             int intFitHeihgt = (CMSAuf.Height - 4) / (CMSAuf_VisibleItems);

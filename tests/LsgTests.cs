@@ -245,5 +245,35 @@ namespace Cyvolor.Tests
             }
             finally { B.Close(); Warten(); }
         }
+
+        [Fact]
+        public void DasKontakteMenueAmUnterenBildschirmrandBleibtImArbeitsbereich()
+        {
+            Warten();
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+                int a = Eintrag(B, "Drucker", "Text");
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    Assert.True(Lsg.Suche_DatensatzID(a, ""));
+                    Warten();
+                    Lsg.CopyDStoEdit(false);
+                }
+                pnlLsgEdit Edit = (pnlLsgEdit)B.TabcontainerAktiv.PanelRef("pnlLsgEdit");
+                // Maus kurz über dem unteren Rand; das Menü klappt mit Animation (Vorgabe) auf
+                System.Drawing.Rectangle Bereich = Screen.PrimaryScreen.WorkingArea;
+                Cursor.Position = new System.Drawing.Point(Bereich.Left + 100, Bereich.Bottom - 5);
+                Warten(2);
+                Rufe(Edit, "pnlKontakte_pBoxAdd_Click", null, EventArgs.Empty);
+                for (int i = 0; i < 100 && B.TimerCMSAuf.Enabled; i++) Warten(1);
+                ContextMenuStrip Menue = Edit.pnlKontakte_cmsSplitAdd;
+                Assert.Equal(Menue.MaximumSize.Height, Menue.Height);
+                Assert.True(Bereich.Contains(Menue.Bounds), Menue.Bounds + " liegt nicht in " + Bereich);
+                Menue.Close();
+            }
+            finally { B.Close(); Warten(); }
+        }
     }
 }
