@@ -367,6 +367,8 @@ namespace Cyvolor
                 this.pnlTab_pnlACL_pnlBottom.Width = this.MaxWidth;
 
             }
+            // Mono's anchor layout skips hidden controls (and later anchors them where they stand): the strips hidden in the designer are put at the bottom as on Windows.
+            this.pnlTab_pnlKontakte_pnlBottom.Top = this.pnlTab_pnlDateien_pnlBottom.Top = this.pnlTab_pnlACL_pnlBottom.Top = this.Height - this.pnlTab_pnlACL_pnlBottom.Height;
             // Three equal column widths are derived from the category panel's width after the cap
             // above. The 125 pixels are held back for the margins and button strips around the
             // columns. For example, a control width of 1000 gives a panel width of 920, so x1 =

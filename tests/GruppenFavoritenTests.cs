@@ -409,6 +409,25 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void LeistenDerReiterKontakteDateienUndBerechtigungenStehenImGroesserenFensterUnten()
+        {
+            frmBase Basis = Hauptfenster();
+            try
+            {
+                // Fenster größer als das Design der Sammelzuordnung (1250x750), bevor sie geöffnet wird
+                Basis.Size = new System.Drawing.Size(Basis.Width + 200, Basis.Height + 200);
+                Warten();
+                pnlLsgGruppe Gruppe = Sammelzuordnung(Basis, out _);
+                foreach (string Reiter in new[] { "Kontakte", "Dateien", "ACL" })
+                {
+                    Rufe(Gruppe, "pnlTab_lblTabreiter" + Reiter + "_Click", null, EventArgs.Empty);
+                    Assert.Equal(Gruppe.ClientSize.Height, Feld<Panel>(Gruppe, "pnlTab_pnl" + Reiter + "_pnlBottom").Bottom);
+                }
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
         public void SuchwortauswahlDerSammelzuordnungZeigtUebernehmenUndAbbrechen()
         {
             frmBase Basis = Hauptfenster();
