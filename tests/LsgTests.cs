@@ -250,6 +250,7 @@ namespace Cyvolor.Tests
         public void DasKontakteMenueAmUnterenBildschirmrandBleibtImArbeitsbereich()
         {
             Warten();
+            System.Drawing.Point Maus = Cursor.Position;
             frmBase B = TestUmgebung.Hauptfenster();
             try
             {
@@ -273,7 +274,8 @@ namespace Cyvolor.Tests
                 Assert.True(Bereich.Contains(Menue.Bounds), Menue.Bounds + " liegt nicht in " + Bereich);
                 Menue.Close();
             }
-            finally { B.Close(); Warten(); }
+            // die Maus zurück: spätere Tests öffnen Menüs ohne Animation an ihr
+            finally { Cursor.Position = Maus; B.Close(); Warten(); }
         }
     }
 }

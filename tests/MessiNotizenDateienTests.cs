@@ -398,7 +398,9 @@ namespace Cyvolor.Tests
             {
                 pnlMessi MA = A.MessiPanel;
                 A.TabChange(MA.Tabcontainer.TabName, true);
-                // wer ist online (wie TimerMessi alle 30 s): bernd (angemeldet), clara nicht
+                // wer ist online (wie TimerMessi alle 30 s): bernd (angemeldet), clara nicht. Die Zeiten sind ganze Sekunden
+                // und bernd übernimmt nur eine neuere: annas Meldung erst eine Sekunde nach dem Start beider Fenster
+                System.Threading.Thread.Sleep(1000);
                 MA.OnlineRefresh();
                 Func<int, bool> Online = Id => MA.dgvOnline.Rows.Cast<DataGridViewRow>().Any(r => r.Visible && Convert.ToInt32(r.Cells[0].Value) == Id);
                 Assert.True(Online(Id2));
