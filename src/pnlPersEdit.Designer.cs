@@ -272,10 +272,21 @@ namespace Cyvolor
             {
                 tb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dgv_KeyPress);
                 // Mono's editing TextBox does not report typing to the grid (CurrentCellDirtyStateChanged, which commits each change
-                // on Windows, is never raised) and Mono's CommitEdit would validate each key: the typed text goes into the cell here
+                // on Windows, is never raised) and Mono's CommitEdit would validate each key: the typed text goes into the cell in
+                // dgv_MonoTextChanged. The grid keeps its TextBox for every cell, so it is hooked only once.
                 if (Type.GetType("Mono.Runtime") != null)
-                    tb.TextChanged += (s, a) => { DataGridViewCell c = (sender as DataGridView).CurrentCell; if (!Equals(c.FormattedValue, tb.Text)) c.Value = tb.Text; };
+                {
+                    tb.TextChanged -= dgv_MonoTextChanged;
+                    tb.TextChanged += dgv_MonoTextChanged;
+                }
             }
+        }
+
+        private void dgv_MonoTextChanged(object sender, EventArgs e)
+        {
+            TextBox tb = (TextBox)sender;
+            DataGridViewCell c = ((IDataGridViewEditingControl)tb).EditingControlDataGridView.CurrentCell;
+            if (!Equals(c.FormattedValue, tb.Text)) c.Value = tb.Text;
         }
 
 		private void dgv_Leave(System.Object sender, System.EventArgs e)
