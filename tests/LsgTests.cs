@@ -15,6 +15,19 @@ namespace Cyvolor.Tests
     /// </summary>
     public class LsgTests
     {
+        /// <summary>Öffnet den Datensatz wie "bearbeiten" der Lösungssuche im Bearbeitungspanel.</summary>
+        private static pnlLsgEdit Bearbeiten(frmBase B, int Id)
+        {
+            pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+            using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
+            {
+                Assert.True(Lsg.Suche_DatensatzID(Id, ""));
+                Warten();
+                Lsg.CopyDStoEdit(false);
+            }
+            return (pnlLsgEdit)B.TabcontainerAktiv.PanelRef("pnlLsgEdit");
+        }
+
         /// <summary>Legt einen Datensatz an wie pnlLsgEdit_NewSafe eines Redakteurs (DS_Neu mit Dataset-Nachtrag).</summary>
         private static int Eintrag(frmBase B, string Thema, string Text, string Kat3 = ",", string Links = ",", string Von = "admin")
         {
@@ -225,18 +238,11 @@ namespace Cyvolor.Tests
             frmBase B = TestUmgebung.Hauptfenster();
             try
             {
-                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
                 int a = Eintrag(B, "Drucker", "Text");
                 // Fenster größer als das Design des Bearbeitungspanels (1250x750), bevor der Datensatz geöffnet wird
                 B.Size = new System.Drawing.Size(B.Width + 200, B.Height + 200);
                 Warten();
-                using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
-                {
-                    Assert.True(Lsg.Suche_DatensatzID(a, ""));
-                    Warten();
-                    Lsg.CopyDStoEdit(false);
-                }
-                pnlLsgEdit Edit = (pnlLsgEdit)B.TabcontainerAktiv.PanelRef("pnlLsgEdit");
+                pnlLsgEdit Edit = Bearbeiten(B, a);
                 System.Drawing.Point Index = Feld<Panel>(Edit, "pnlIndex").Location, Dateien = Feld<Panel>(Edit, "pnlDateien").Location;
                 foreach (string Reiter in new[] { "pnlTab2_TabreiterKategorien_Click", "pnlTab1_TabreiterKontakte_Click" })
                     typeof(pnlLsgEdit).GetMethod(Reiter, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Edit, new object[] { null, EventArgs.Empty });
@@ -254,15 +260,7 @@ namespace Cyvolor.Tests
             frmBase B = TestUmgebung.Hauptfenster();
             try
             {
-                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
-                int a = Eintrag(B, "Drucker", "Text");
-                using (new TestUmgebung.Meldungen(cyvolorResult.Yes))
-                {
-                    Assert.True(Lsg.Suche_DatensatzID(a, ""));
-                    Warten();
-                    Lsg.CopyDStoEdit(false);
-                }
-                pnlLsgEdit Edit = (pnlLsgEdit)B.TabcontainerAktiv.PanelRef("pnlLsgEdit");
+                pnlLsgEdit Edit = Bearbeiten(B, Eintrag(B, "Drucker", "Text"));
                 // Maus kurz über dem unteren Rand; das Menü klappt mit Animation (Vorgabe) auf
                 System.Drawing.Rectangle Bereich = Screen.PrimaryScreen.WorkingArea;
                 Cursor.Position = new System.Drawing.Point(Bereich.Left + 100, Bereich.Bottom - 5);
