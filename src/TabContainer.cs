@@ -68,6 +68,7 @@ namespace Cyvolor
         {
             base.OnControlAdded(e);
             e.Control.BringToFront();
+            frmBase.ZeilenhoeheMono(e.Control);
         }
 
         /// <summary>

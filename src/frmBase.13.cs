@@ -553,6 +553,28 @@ namespace Cyvolor
             }
         }
 
+        /// <summary>
+        /// Mono zeichnet den Text einer Tabellenzeile nicht, wenn die Zeilenhöhe der Schrift nicht ganz hineinpasst
+        /// (Windows schneidet ab). Unter Mono werden daher Vorlage und Zeilen aller Tabellen in c auf die Zeilenhöhe
+        /// ihrer Schrift + 2 Pixel angehoben, wo sie niedriger sind.
+        /// </summary>
+        internal static void ZeilenhoeheMono(Control c)
+        {
+            if (Type.GetType("Mono.Runtime") == null) return;
+            foreach (Control k in c.Controls) ZeilenhoeheMono(k);
+            if (!(c is DataGridView dgv)) return;
+            // Schrift der Zeile, sonst die größte der Spalten bzw. der Tabelle
+            Font zeile = dgv.RowTemplate.DefaultCellStyle.Font ?? dgv.RowsDefaultCellStyle.Font;
+            int h = (zeile ?? dgv.DefaultCellStyle.Font ?? dgv.Font).Height;
+            if (zeile == null)
+                foreach (DataGridViewColumn spalte in dgv.Columns)
+                    if (spalte.DefaultCellStyle.Font != null) h = Math.Max(h, spalte.DefaultCellStyle.Font.Height);
+            h += 2;
+            if (dgv.RowTemplate.Height < h) dgv.RowTemplate.Height = h;
+            foreach (DataGridViewRow r in dgv.Rows)
+                if (r.Height < h) r.Height = h;
+        }
+
 
         /// <summary>
         /// Event-Prozedur für die dgvValueUpdate-Methode

@@ -275,6 +275,7 @@ namespace Cyvolor
             // The controls must exist before any field below is assigned, because SBpublic takes
             // its colour from ForeColor.
             InitializeComponent();
+            ZeilenhoeheMono(this);
             DBPasswort = clsSQL.DBPasswortDeclaration + g + e + f;
             xmlConfig = xmlConfigFile;
             Benutzer_ID = usrID;

@@ -15,6 +15,7 @@ namespace Cyvolor
         public frmLoginFehler(frmBase basisform)
         {
             InitializeComponent();
+            frmBase.ZeilenhoeheMono(this);
 
             // Basisform merken
             Basisform = basisform;

@@ -19,6 +19,7 @@ namespace Cyvolor
         public frmPersonOriginal(frmBase basisform)
         {
             InitializeComponent();
+            frmBase.ZeilenhoeheMono(this);
 
             Basisform = basisform;
         }

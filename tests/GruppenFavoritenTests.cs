@@ -464,5 +464,40 @@ namespace Cyvolor.Tests
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
         }
+
+        [Fact]
+        public void MitgliederlisteEinerGruppeZeigtDenTextIhrerZeilen()
+        {
+            frmBase Basis = Hauptfenster();
+            try
+            {
+                int G1 = clsSQL.DS_Neu("tblGruppen1", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe1", "Firmen") }, Basis);
+                int G2 = clsSQL.DS_Neu("tblGruppen2", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe2", "Kunden"), new MyOleDBParameter("Gruppe1_id", G1) }, Basis);
+                int G3 = clsSQL.DS_Neu("tblGruppen3", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe3", "Hamburg"), new MyOleDBParameter("Gruppe2_id", G2) }, Basis);
+                clsSQL.DS_Neu("tblNamen", new List<MyOleDBParameter> { new MyOleDBParameter("Name", "Kaiser"), new MyOleDBParameter("Vorname", "Hans"),
+                    new MyOleDBParameter("Gruppen", "," + G3 + ","), new MyOleDBParameter("LinksP", ","), new MyOleDBParameter("AccessList", ","), new MyOleDBParameter("Freigabe", true),
+                    new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("ChangeDate", DateTime.Now), new MyOleDBParameter("Historie", "") }, Basis);
+
+                // wie ein Gruppen-Lesezeichen (SplitRight_dgvPers_CellClick): neuer Tab mit pnlGruppen
+                Assert.True(Basis.TabNew(Tabtyp.PersonenGruppe, out UserControl Panel));
+                ((pnlGruppen)Panel).pnlGruppen_Suche3(G3);
+                Warten();
+                DataGridView Liste = ((pnlGruppen)Panel).dgvGruppen;
+                Liste.ClearSelection();
+                DataGridViewCell Zelle = Liste.Rows[0].Cells.Cast<DataGridViewCell>().Single(z => "Kaiser".Equals(z.Value));
+                System.Drawing.Rectangle Feld = Liste.GetCellDisplayRectangle(Zelle.ColumnIndex, 0, false);
+                using (System.Drawing.Bitmap Bild = new System.Drawing.Bitmap(Liste.Width, Liste.Height))
+                {
+                    Liste.DrawToBitmap(Bild, new System.Drawing.Rectangle(0, 0, Liste.Width, Liste.Height));
+                    // Mono zeichnet den Text einer Zeile, die niedriger als die Zeilenhöhe der Schrift ist, gar nicht
+                    bool Text = false;
+                    for (int x = Feld.Left + 1; x < Feld.Right - 1 && !Text; x++)
+                        for (int y = Feld.Top + 1; y < Feld.Bottom - 1 && !Text; y++)
+                            Text = Bild.GetPixel(x, y).GetBrightness() < 0.5;
+                    Assert.True(Text);
+                }
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
     }
 }
