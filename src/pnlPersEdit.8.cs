@@ -87,11 +87,11 @@ namespace Cyvolor
         private void pnlTab_pnlP_pBoxMailAdd_Click(object sender, EventArgs e)
         {
             Basisform.ToolTipStop();
-            // The new row is empty and is not counted until a value is committed. Selecting its
-            // first cell lets the user type into it straight away.
+            // The new row is empty and is not counted until a value is committed. Making its first
+            // cell the current cell opens it for editing (EditOnEnter): the user types into it straight away.
             this.dgvMailP.Rows.Add();
             this.dgvMailP.Focus();
-            this.dgvMailP.Rows[this.dgvMailP.Rows.Count - 1].Cells[0].Selected = true;
+            this.dgvMailP.CurrentCell = this.dgvMailP.Rows[this.dgvMailP.Rows.Count - 1].Cells[0];
         }
         /// <summary>
         /// Every committed edit marks the form for saving and refreshes the counter label.
@@ -171,7 +171,7 @@ namespace Cyvolor
             Basisform.ToolTipStop();
             this.dgvMailD.Rows.Add();
             this.dgvMailD.Focus();
-            this.dgvMailD.Rows[this.dgvMailD.Rows.Count - 1].Cells[0].Selected = true;
+            this.dgvMailD.CurrentCell = this.dgvMailD.Rows[this.dgvMailD.Rows.Count - 1].Cells[0];
         }
         private void pnlTab_pnlD_pBoxMailDel_Click(object sender, EventArgs e)
         {
@@ -257,7 +257,7 @@ namespace Cyvolor
             Basisform.ToolTipStop();
             this.dgvTelD.Rows.Add();
             this.dgvTelD.Focus();
-            this.dgvTelD.Rows[this.dgvTelD.Rows.Count - 1].Cells[0].Selected = true;
+            this.dgvTelD.CurrentCell = this.dgvTelD.Rows[this.dgvTelD.Rows.Count - 1].Cells[0];
         }
         private void pnlTab_pnlD_pBoxTelDel_Click(object sender, EventArgs e)
         {
@@ -302,7 +302,7 @@ namespace Cyvolor
             Basisform.ToolTipStop();
             this.dgvTelP.Rows.Add();
             this.dgvTelP.Focus();
-            this.dgvTelP.Rows[this.dgvTelP.Rows.Count - 1].Cells[0].Selected = true;
+            this.dgvTelP.CurrentCell = this.dgvTelP.Rows[this.dgvTelP.Rows.Count - 1].Cells[0];
         }
         private void pnlTab_pnlP_pBoxTelDel_Click(object sender, EventArgs e)
         {
@@ -440,7 +440,7 @@ namespace Cyvolor
             Basisform.ToolTipStop();
             this.dgvTelDM.Rows.Add();
             this.dgvTelDM.Focus();
-            this.dgvTelDM.Rows[this.dgvTelDM.Rows.Count - 1].Cells[0].Selected = true;
+            this.dgvTelDM.CurrentCell = this.dgvTelDM.Rows[this.dgvTelDM.Rows.Count - 1].Cells[0];
         }
         private void pnlTab_pnlD_pBoxTelMDel_Click(object sender, EventArgs e)
         {
@@ -526,7 +526,7 @@ namespace Cyvolor
             Basisform.ToolTipStop();
             this.dgvTelPM.Rows.Add();
             this.dgvTelPM.Focus();
-            this.dgvTelPM.Rows[this.dgvTelPM.Rows.Count - 1].Cells[0].Selected = true;
+            this.dgvTelPM.CurrentCell = this.dgvTelPM.Rows[this.dgvTelPM.Rows.Count - 1].Cells[0];
         }
         private void pnlTab_pnlP_pBoxTelMDel_Click(object sender, EventArgs e)
         {

@@ -323,6 +323,29 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void PlusDerMaillisteBehaeltDieVorhandeneAdresse()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int G = Gruppe(B, "Team F");
+                int Id = Kontakt(B, "Alpha", "," + G + ",", "Anrede=Herr", "Mail=,a@example.org,");
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perS-perA-perC");
+                    Assert.True(E.KontaktSuche(null, Id, false, false));
+                    // "+" und gleich tippen: der Text geht in die Zelle, die das "+" zum Bearbeiten geöffnet hat
+                    Rufe(E, "pnlTab_pnlD_pBoxMailAdd_Click", null, EventArgs.Empty);
+                    Application.DoEvents();
+                    Assert.IsAssignableFrom<TextBox>(Feld<DataGridView>(E, "dgvMailD").EditingControl).Text = "b@example.org";
+                    Assert.Equal(0, E.pnlPersEdit_SpeichernEdit());
+                }
+                Assert.Equal(",a@example.org,b@example.org,", Wert(B, Id, "Mail"));
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
         public void RedakteurSpeichertEinenVorschlagOhneDessenDokumenteZuLoeschen()
         {
             frmBase B = TestUmgebung.Hauptfenster();
