@@ -387,12 +387,13 @@ namespace Cyvolor
 
         /// <summary>
         /// chkAlle has ThreeState set, so a click moves Unchecked to Checked, Checked to
-        /// Indeterminate, and Indeterminate to Unchecked. Only Checked selects all fields; either
-        /// other result clears them all.
+        /// Indeterminate, and Indeterminate to Unchecked; Mono moves Unchecked to Indeterminate,
+        /// Indeterminate to Checked, and Checked to Unchecked. Only the result of a click on Unchecked
+        /// (Checked, under Mono Indeterminate) selects all fields; either other result clears them all.
         /// </summary>
         private void chkAlle_Click(object sender, EventArgs e)
         {
-            if (chkAlle.CheckState == CheckState.Checked)
+            if (chkAlle.CheckState == (Type.GetType("Mono.Runtime") != null ? CheckState.Indeterminate : CheckState.Checked))
             {
                 foreach (Control c in pnlBase.Controls)
                 {

@@ -183,6 +183,26 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void AlleAuswaehlenKreuztBeimErstenKlickAlleFelderAnUndBeimZweitenKeines()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                pnlPers P = Panel(B, new pnlPers(B, B.TabcontainerAktiv), "perS");
+                frmPersExport X = new frmPersExport(B, P.dgvNamen);
+                X.Show();
+                CheckBox Alle = Feld<CheckBox>(X, "chkAlle");
+                List<CheckBox> Felder = Feld<Panel>(X, "pnlBase").Controls.OfType<CheckBox>().Where(c => c != Alle).ToList();
+                Rufe(Alle, "OnClick", EventArgs.Empty);     // wie ein Mausklick: erst der Zustandswechsel, dann Click
+                Assert.All(Felder, c => Assert.True(c.Checked));
+                Rufe(Alle, "OnClick", EventArgs.Empty);
+                Assert.All(Felder, c => Assert.False(c.Checked));
+                X.Close();
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
         public void StatistikZeigtDieAnzahlDerEintraege()
         {
             frmBase B = TestUmgebung.Hauptfenster();
