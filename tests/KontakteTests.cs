@@ -183,6 +183,26 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void AlleAuswaehlenKreuztBeimErstenKlickAlleFelderAnUndBeimZweitenKeines()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                pnlPers P = Panel(B, new pnlPers(B, B.TabcontainerAktiv), "perS");
+                frmPersExport X = new frmPersExport(B, P.dgvNamen);
+                X.Show();
+                CheckBox Alle = Feld<CheckBox>(X, "chkAlle");
+                List<CheckBox> Felder = Feld<Panel>(X, "pnlBase").Controls.OfType<CheckBox>().Where(c => c != Alle).ToList();
+                Rufe(Alle, "OnClick", EventArgs.Empty);     // wie ein Mausklick: erst der Zustandswechsel, dann Click
+                Assert.All(Felder, c => Assert.True(c.Checked));
+                Rufe(Alle, "OnClick", EventArgs.Empty);
+                Assert.All(Felder, c => Assert.False(c.Checked));
+                X.Close();
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
         public void StatistikZeigtDieAnzahlDerEintraege()
         {
             frmBase B = TestUmgebung.Hauptfenster();
@@ -318,6 +338,29 @@ namespace Cyvolor.Tests
                     Assert.Equal(0, E.pnlPersEdit_SpeichernEdit());
                 }
                 Assert.Equal(new[] { ",max@beispiel.de,", ",0170 1234," }, new[] { "Mail", "Mobil" }.Select(s => Wert(B, Id, s)));
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
+        public void PlusDerMaillisteBehaeltDieVorhandeneAdresse()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int G = Gruppe(B, "Team F");
+                int Id = Kontakt(B, "Alpha", "," + G + ",", "Anrede=Herr", "Mail=,a@example.org,");
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perS-perA-perC");
+                    Assert.True(E.KontaktSuche(null, Id, false, false));
+                    // "+" und gleich tippen: der Text geht in die Zelle, die das "+" zum Bearbeiten geöffnet hat
+                    Rufe(E, "pnlTab_pnlD_pBoxMailAdd_Click", null, EventArgs.Empty);
+                    Application.DoEvents();
+                    Assert.IsAssignableFrom<TextBox>(Feld<DataGridView>(E, "dgvMailD").EditingControl).Text = "b@example.org";
+                    Assert.Equal(0, E.pnlPersEdit_SpeichernEdit());
+                }
+                Assert.Equal(",a@example.org,b@example.org,", Wert(B, Id, "Mail"));
             }
             finally { Schliessen(B); }
         }
