@@ -471,12 +471,8 @@ namespace Cyvolor.Tests
             frmBase Basis = Hauptfenster();
             try
             {
-                int G1 = clsSQL.DS_Neu("tblGruppen1", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe1", "Firmen") }, Basis);
-                int G2 = clsSQL.DS_Neu("tblGruppen2", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe2", "Kunden"), new MyOleDBParameter("Gruppe1_id", G1) }, Basis);
-                int G3 = clsSQL.DS_Neu("tblGruppen3", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe3", "Hamburg"), new MyOleDBParameter("Gruppe2_id", G2) }, Basis);
-                clsSQL.DS_Neu("tblNamen", new List<MyOleDBParameter> { new MyOleDBParameter("Name", "Kaiser"), new MyOleDBParameter("Vorname", "Hans"),
-                    new MyOleDBParameter("Gruppen", "," + G3 + ","), new MyOleDBParameter("LinksP", ","), new MyOleDBParameter("AccessList", ","), new MyOleDBParameter("Freigabe", true),
-                    new MyOleDBParameter("CreateDate", DateTime.Now), new MyOleDBParameter("ChangeDate", DateTime.Now), new MyOleDBParameter("Historie", "") }, Basis);
+                int G3 = KontakteTests.Gruppe(Basis, "Hamburg");
+                KontakteTests.Kontakt(Basis, "Kaiser", "," + G3 + ",", "Vorname=Hans");
 
                 // wie ein Gruppen-Lesezeichen (SplitRight_dgvPers_CellClick): neuer Tab mit pnlGruppen
                 Assert.True(Basis.TabNew(Tabtyp.PersonenGruppe, out UserControl Panel));

@@ -21,7 +21,7 @@ namespace Cyvolor.Tests
         private static readonly string[] Listenspalten = { "Mail", "Telefon1", "Mobil", "Mail2", "Telefon2", "MobilPrivat", "LinksP", "AccessList" };
 
         /// <summary>Kontakt wie ihn pnlPersEdit speichert; Werte als "Spalte=Wert".</summary>
-        private static int Kontakt(frmBase B, string Name, string Gruppen, params string[] Werte)
+        internal static int Kontakt(frmBase B, string Name, string Gruppen, params string[] Werte)
         {
             return clsSQL.DS_Neu("tblNamen", KontaktWerte(Name, Gruppen, Werte), B);
         }
@@ -38,7 +38,7 @@ namespace Cyvolor.Tests
         }
 
         /// <summary>Gruppe1 -> Gruppe2 -> Gruppe3; gibt die Id der Gruppe3.</summary>
-        private static int Gruppe(frmBase B, string Name)
+        internal static int Gruppe(frmBase B, string Name)
         {
             int G1 = clsSQL.DS_Neu("tblGruppen1", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe1", "Firmen") }, B);
             int G2 = clsSQL.DS_Neu("tblGruppen2", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe2", "Kunden"), new MyOleDBParameter("Gruppe1_id", G1) }, B);
