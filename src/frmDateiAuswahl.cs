@@ -499,8 +499,9 @@ namespace Cyvolor
 
         /// <summary>
         /// The Click event fires after the ThreeState box has already moved to its next state
-        /// (Checked to Indeterminate to Unchecked to Checked). A click on a full or partial
-        /// selection therefore clears every row, and a click on an empty selection ticks every row.
+        /// (Checked to Indeterminate to Unchecked to Checked; under Mono Unchecked to Indeterminate
+        /// to Checked to Unchecked). Only the state that follows Unchecked ticks every row, so a click
+        /// on a full or partial selection clears every row, and a click on an empty selection ticks every row.
         /// The state is then set explicitly so Indeterminate never stays after a click. An empty
         /// grid is left unchanged.
         /// </summary>
@@ -508,7 +509,7 @@ namespace Cyvolor
         {
             if (dgvDateien.RowCount > 0)
             {
-                if (chkAlle.CheckState == CheckState.Indeterminate || chkAlle.CheckState == CheckState.Unchecked)
+                if (chkAlle.CheckState != (Type.GetType("Mono.Runtime") != null ? CheckState.Indeterminate : CheckState.Checked))
                 {
                     for (int lauf = 0; lauf < dgvDateien.Rows.Count; lauf++)
                     {

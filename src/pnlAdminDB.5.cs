@@ -822,9 +822,9 @@ namespace Cyvolor
             bolDateilisteStatistik = false;
             if (pnlDatIndex_dgvDateien.RowCount > 0)
             {
-                // The state is read when the click is handled. Indeterminate or Unchecked clears
-                // all rows, and Checked selects all rows.
-                if (((this.pnlDatIndex_dgvDateien_chkAlle.CheckState == CheckState.Indeterminate) || (this.pnlDatIndex_dgvDateien_chkAlle.CheckState == CheckState.Unchecked)))
+                // The state is read when the click is handled. The state that follows Unchecked
+                // (Checked, under Mono Indeterminate) selects all rows, either other state clears them.
+                if (this.pnlDatIndex_dgvDateien_chkAlle.CheckState != (Type.GetType("Mono.Runtime") != null ? CheckState.Indeterminate : CheckState.Checked))
                 {
                     for (int i = 0; i < this.pnlDatIndex_dgvDateien.Rows.Count; i++)
                     {

@@ -925,10 +925,10 @@ namespace Cyvolor
         {
             if (chkListUser.Items.Count > 0)
             {
-                // The click toggles from the box's current state: Indeterminate or Unchecked here
-                // unticks every entry, while the other branch ticks every entry and clears the
-                // details.
-                if (chkAlle.CheckState == CheckState.Indeterminate || chkAlle.CheckState == CheckState.Unchecked) //wenn - oder Haken
+                // The click has already moved the box to its next state: any state but the one that
+                // follows Unchecked (Checked, under Mono Indeterminate) unticks every entry, while the
+                // other branch ticks every entry and clears the details.
+                if (chkAlle.CheckState != (Type.GetType("Mono.Runtime") != null ? CheckState.Indeterminate : CheckState.Checked)) //wenn - oder Haken
                 {
                     for (int i = 0; i < chkListUser.Items.Count; i++)
                     {

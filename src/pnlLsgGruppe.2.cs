@@ -718,10 +718,11 @@ namespace Cyvolor
             if (dgvDatensaetze.RowCount > 0)
             {
                 Cursor = Cursors.WaitCursor;
-                // The check state is read after the click has changed it. If it ends up
-                // indeterminate or unchecked, every entry is deselected; otherwise every entry is
-                // selected. So a click never leaves the box indeterminate.
-                if (chkAlle.CheckState == CheckState.Indeterminate || chkAlle.CheckState == CheckState.Unchecked)
+                // The check state is read after the click has changed it. Unless it ends up in the
+                // state that follows Unchecked (Checked, under Mono Indeterminate), every entry is
+                // deselected; otherwise every entry is selected. So a click never leaves the box
+                // indeterminate.
+                if (chkAlle.CheckState != (Type.GetType("Mono.Runtime") != null ? CheckState.Indeterminate : CheckState.Checked))
                 {
                     chkAlle.CheckState = CheckState.Unchecked;
                     chkAlle.Text = "zu bearbeitende Datensätze (0)";

@@ -787,9 +787,9 @@ namespace Cyvolor
 			if (dgvPers.RowCount > 0)
 			{
 				// By the time this click handler runs, the box has already changed its state.
-				// Indeterminate or Unchecked therefore means all rows are cleared, and Checked
-				// means all rows are ticked.
-				if (chkAlle.CheckState == CheckState.Indeterminate || chkAlle.CheckState == CheckState.Unchecked)
+				// The state that follows Unchecked (Checked, under Mono Indeterminate) means all
+				// rows are ticked, either other state means all rows are cleared.
+				if (chkAlle.CheckState != (Type.GetType("Mono.Runtime") != null ? CheckState.Indeterminate : CheckState.Checked))
 				{
 					for (int i = 0; i < dgvPers.Rows.Count; i++)
 					{
@@ -827,7 +827,7 @@ namespace Cyvolor
 		{
 			if (pnlTab_pnlGrp_dgvGruppeDel.RowCount > 0)
 			{
-				if (pnlTab_pnlGrp_chkDelAlle.CheckState == CheckState.Indeterminate || pnlTab_pnlGrp_chkDelAlle.CheckState == CheckState.Unchecked)
+				if (pnlTab_pnlGrp_chkDelAlle.CheckState != (Type.GetType("Mono.Runtime") != null ? CheckState.Indeterminate : CheckState.Checked))
 				{
 					for (int i = 0; i < pnlTab_pnlGrp_dgvGruppeDel.Rows.Count; i++)
 					{

@@ -182,9 +182,9 @@ namespace Cyvolor
 		private void pnlTab_pnlACL_chkDelAlle_Click(object sender, EventArgs e) {
 			pnlTab_pnlACL_chkFreigeben.CheckState = CheckState.Unchecked;
 			if (pnlTab_pnlACL_dgvACLDel.RowCount > 0) {
-				// The click has already toggled the state. Unchecked or Indeterminate therefore
-				// clears every tick, and only the Checked state ticks all selectable rows.
-				if ((pnlTab_pnlACL_chkDelAlle.CheckState == CheckState.Indeterminate || pnlTab_pnlACL_chkDelAlle.CheckState == CheckState.Unchecked)) {
+				// The click has already toggled the state. Only the state that follows Unchecked
+				// (Checked, under Mono Indeterminate) ticks all selectable rows; either other clears every tick.
+				if (pnlTab_pnlACL_chkDelAlle.CheckState != (Type.GetType("Mono.Runtime") != null ? CheckState.Indeterminate : CheckState.Checked)) {
 					for (int intI = 0; intI < pnlTab_pnlACL_dgvACLDel.Rows.Count; intI++) {
 						pnlTab_pnlACL_dgvACLDel.Rows[intI].Cells[1].Value = false;
 					}

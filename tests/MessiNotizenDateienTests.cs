@@ -570,6 +570,24 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void DateiauswahlAlleKreuztBeimErstenKlickAlleDateienAn()
+        {
+            frmBase Basis = Hauptfenster();
+            try
+            {
+                string Quelle = Path.Combine(Path.GetTempPath(), "Handbuch.txt");
+                File.WriteAllText(Quelle, "Seite 1");
+                foreach (string Name in new[] { "Handbuch.txt", "Anhang.txt" }) Basis.DateiNeuDB(Quelle, Name, true, false, true, -1, ",");
+                frmDateiAuswahl D = new frmDateiAuswahl(Basis.TabcontainerAktiv, new DataGridView(), Basis, null);
+                D.Show();
+                Rufe(Feld<CheckBox>(D, "chkAlle"), "OnClick", EventArgs.Empty);     // wie ein Mausklick: erst der Zustandswechsel, dann Click
+                Assert.Equal(new[] { true, true }, Feld<DataGridView>(D, "dgvDateien").Rows.Cast<DataGridViewRow>().Select(r => (bool)r.Cells[1].Value));
+                D.Close();
+            }
+            finally { Ende(Basis); }
+        }
+
+        [Fact]
         public void KlickInDieErsetzenZelleErsetztDieDateiDieserZeile()
         {
             frmBase Basis = Hauptfenster();
