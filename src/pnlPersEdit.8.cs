@@ -75,6 +75,9 @@ namespace Cyvolor
                     // cyvolorResult.Yes is the result this code treats as consent to delete.
                     if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Mailadresse entfernen?", "Soll die markierte Mailadresse\r\n" + this.dgvMailP.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
+                        // Removing the current row ends its pending edit without validating it, as on Windows. Mono would
+                        // validate it: a refused value kept the removed row current and Rows.Clear then failed on it.
+                        this.dgvMailP.CancelEdit();
                         this.dgvMailP.Rows.Remove(this.dgvMailP.Rows[this.dgvMailP.SelectedCells[0].RowIndex]);
                         this.MailPCount();
                         this.SpeichernSoll = true;
@@ -182,6 +185,7 @@ namespace Cyvolor
                 {
                     if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Mailadresse entfernen?", "Soll die markierte Mailadresse\r\n" + this.dgvMailD.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
+                        this.dgvMailD.CancelEdit();
                         this.dgvMailD.Rows.Remove(this.dgvMailD.Rows[this.dgvMailD.SelectedCells[0].RowIndex]);
                         this.MailDCount();
                         this.SpeichernSoll = true;
@@ -268,6 +272,7 @@ namespace Cyvolor
                 {
                     if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Telefon-Nummer entfernen?", "Soll die markierte Telefonnummer\r\n" + this.dgvTelD.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
+                        this.dgvTelD.CancelEdit();
                         this.dgvTelD.Rows.Remove(this.dgvTelD.Rows[this.dgvTelD.SelectedCells[0].RowIndex]);
                         this.TelDCount();
                         this.SpeichernSoll = true;
@@ -313,6 +318,7 @@ namespace Cyvolor
                 {
                     if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Telefon-Nummer entfernen?", "Soll die markierte Telefonnummer\r\n" + this.dgvTelP.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
+                        this.dgvTelP.CancelEdit();
                         this.dgvTelP.Rows.Remove(this.dgvTelP.Rows[this.dgvTelP.SelectedCells[0].RowIndex]);
                         this.TelPCount();
                         this.SpeichernSoll = true;
@@ -451,6 +457,7 @@ namespace Cyvolor
                 {
                     if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Telefon-Nummer entfernen?", "Soll die markierte Telefonnummer\r\n" + this.dgvTelDM.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
+                        this.dgvTelDM.CancelEdit();
                         this.dgvTelDM.Rows.Remove(this.dgvTelDM.Rows[this.dgvTelDM.SelectedCells[0].RowIndex]);
                         this.TelDMCount();
                         this.SpeichernSoll = true;
@@ -537,6 +544,7 @@ namespace Cyvolor
                 {
                     if (Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Telefon-Nummer entfernen?", "Soll die markierte Telefonnummer\r\n" + this.dgvTelPM.SelectedCells[0].Value.ToString().Trim() + "\r\naus der Liste entfernt werden?") == cyvolorResult.Yes)
                     {
+                        this.dgvTelPM.CancelEdit();
                         this.dgvTelPM.Rows.Remove(this.dgvTelPM.Rows[this.dgvTelPM.SelectedCells[0].RowIndex]);
                         this.TelPMCount();
                         this.SpeichernSoll = true;

@@ -366,6 +366,33 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void AbgewieseneMailzeileLaesstSichEntfernenUndDerEditorSchliessen()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                int G = Gruppe(B, "Team G");
+                int Id = Kontakt(B, "Alpha", "," + G + ",", "Anrede=Herr", "Mail=,a@example.org,");
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK, cyvolorResult.Yes))
+                {
+                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perS-perA-perC");
+                    Assert.True(E.KontaktSuche(null, Id, false, false));
+                    Rufe(E, "pnlTab_pnlD_pBoxMailAdd_Click", null, EventArgs.Empty);
+                    Application.DoEvents();
+                    ((TextBox)Feld<DataGridView>(E, "dgvMailD").EditingControl).Text = "abc-at-x";
+                    Assert.Equal(-1, E.pnlPersEdit_SpeichernEdit());
+                    // Löschen der abgewiesenen Zeile: nur die Rückfrage, dann schließt "zurück" den Editor
+                    Rufe(E, "pnlTab_pnlD_pBoxMailDel_Click", null, EventArgs.Empty);
+                    Assert.Equal("Mail (1):", Feld<Label>(E, "pnlTab_pnlD_lblMail").Text);
+                    E.pnlPersEdit_Schliessen();
+                    Assert.Null(E.Parent);
+                    Assert.Equal(new[] { "Cyvolor! - Speicherabbruch!", "Mailadresse entfernen?" }, M.Titel);
+                }
+            }
+            finally { Schliessen(B); }
+        }
+
+        [Fact]
         public void RedakteurSpeichertEinenVorschlagOhneDessenDokumenteZuLoeschen()
         {
             frmBase B = TestUmgebung.Hauptfenster();
