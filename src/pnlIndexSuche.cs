@@ -187,6 +187,10 @@ namespace Cyvolor
 					}
 					Basisform.SEnde();
 				}
+			// Windows never opens the list narrower than the box; Mono opens it DropDownWidth wide
+			// (2 from the designer), so under Mono it gets the box's width.
+			if(Type.GetType("Mono.Runtime") != null)
+				cboIndex.DropDownWidth = cboIndex.Width;
 			}
 		
 		private void cboIndex_Leave(object sender, EventArgs e)

@@ -47,6 +47,9 @@ namespace Cyvolor
                 // first. Its ID -1 is used in the search filter as ",-1,".
                 cboGruppen.Items.Insert(0, new MyComboItem("- nur für Administratoren -", -1));
                 clsComboboxBreite.breiteAnpassen(cboGruppen);
+                // Windows never opens the list narrower than the box; Mono opens it DropDownWidth wide.
+                if (Type.GetType("Mono.Runtime") != null)
+                    cboGruppen.DropDownWidth = Math.Max(cboGruppen.DropDownWidth, cboGruppen.Width);
             }
         }
 
