@@ -59,6 +59,14 @@ namespace Cyvolor.Tests
             return Pnl;
         }
 
+        /// <summary>Öffnet den Kontakt im Editor wie "bearbeiten" in der Kontaktsuche.</summary>
+        private static pnlPersEdit Bearbeiten(frmBase B, int Id)
+        {
+            pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perS-perA-perC");
+            Assert.True(E.KontaktSuche(null, Id, false, false));
+            return E;
+        }
+
         private static string Wert(frmBase B, int Id, string Spalte)
         {
             return clsDataSet.Suchen("tblNamen", "tblNamen_id = " + Id, "", B)[0][Spalte].ToString();
@@ -271,8 +279,7 @@ namespace Cyvolor.Tests
                     "Mail2=,p@example.org,", "Telefon2=,0302,", "MobilPrivat=,0171,");
                 using (new TestUmgebung.Meldungen(cyvolorResult.OK))
                 {
-                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perS-perA-perC");
-                    Assert.True(E.KontaktSuche(null, Id, false, false));
+                    pnlPersEdit E = Bearbeiten(B, Id);
                     Feld<TextBox>(E, "pnlTab_pnlD_txtPosition").Text = "Leitung";
                     Assert.Equal(0, E.pnlPersEdit_SpeichernEdit());
                 }
@@ -317,8 +324,7 @@ namespace Cyvolor.Tests
                 int Id = Kontakt(B, "Alpha", "," + G + ",", "Anrede=Herr");
                 using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
                 {
-                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perS-perA-perC");
-                    Assert.True(E.KontaktSuche(null, Id, false, false));
+                    pnlPersEdit E = Bearbeiten(B, Id);
                     // "+" der Liste, in die neue Zeile tippen (ohne Enter, ohne die Zelle zu verlassen)
                     Func<string, string, string, TextBox> Tippe = (Liste, Neu, Text) =>
                     {
@@ -352,8 +358,7 @@ namespace Cyvolor.Tests
                 int Id = Kontakt(B, "Alpha", "," + G + ",", "Anrede=Herr", "Mail=,a@example.org,");
                 using (new TestUmgebung.Meldungen(cyvolorResult.OK))
                 {
-                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perS-perA-perC");
-                    Assert.True(E.KontaktSuche(null, Id, false, false));
+                    pnlPersEdit E = Bearbeiten(B, Id);
                     // "+" und gleich tippen: der Text geht in die Zelle, die das "+" zum Bearbeiten geöffnet hat
                     Rufe(E, "pnlTab_pnlD_pBoxMailAdd_Click", null, EventArgs.Empty);
                     Application.DoEvents();
@@ -375,8 +380,7 @@ namespace Cyvolor.Tests
                 int Id = Kontakt(B, "Alpha", "," + G + ",", "Anrede=Herr", "Mail=,a@example.org,");
                 using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK, cyvolorResult.Yes))
                 {
-                    pnlPersEdit E = Panel(B, new pnlPersEdit(B, B.TabcontainerAktiv), "perS-perA-perC");
-                    Assert.True(E.KontaktSuche(null, Id, false, false));
+                    pnlPersEdit E = Bearbeiten(B, Id);
                     Rufe(E, "pnlTab_pnlD_pBoxMailAdd_Click", null, EventArgs.Empty);
                     Application.DoEvents();
                     ((TextBox)Feld<DataGridView>(E, "dgvMailD").EditingControl).Text = "abc-at-x";
