@@ -276,6 +276,7 @@ namespace Cyvolor
             // its colour from ForeColor.
             InitializeComponent();
             ZeilenhoeheMono(this);
+            pnlBase.ControlAdded += (s, a) => ZeilenhoeheMono(a.Control);   // Unterpanels direkt auf dem Hauptfenster
             DBPasswort = clsSQL.DBPasswortDeclaration + g + e + f;
             xmlConfig = xmlConfigFile;
             Benutzer_ID = usrID;

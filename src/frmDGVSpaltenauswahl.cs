@@ -44,6 +44,9 @@ namespace Cyvolor
             Basisform = basisform;
             DGV = dgv;
             InitializeComponent();
+            // Mono ticks a check box cell on a click on the box itself even outside edit mode, on top of the
+            // CellClick toggle; read-only there, only CellClick toggles it, as on Windows.
+            if (Type.GetType("Mono.Runtime") != null) dgvListFelder_colChk.ReadOnly = true;
 
             GruppenPanel = GrpPanel;
         }

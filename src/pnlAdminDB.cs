@@ -188,6 +188,9 @@ namespace Cyvolor
         public pnlAdminDB(frmBase basisform, TabContainer tabcontainer)
         {
             InitializeComponent();
+            // Mono ticks a check box cell on a click on the box itself even outside edit mode, on top of the
+            // CellClick toggle; read-only there, only CellClick toggles it, as on Windows.
+            if (Type.GetType("Mono.Runtime") != null) pnlDatIndex_dgvDateien_colChk.ReadOnly = true;
             Basisform = basisform;
             Tabcontainer = tabcontainer;
         }

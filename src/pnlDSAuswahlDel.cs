@@ -28,6 +28,9 @@ namespace Cyvolor
         public pnlDSAuswahlDel(TabContainer tc, frmBase basisform, ArrayList AufruferSubpanelArray)
         {
             InitializeComponent();
+            // Mono ticks a check box cell on a click on the box itself even outside edit mode, on top of the
+            // CellClick toggle; read-only there, only CellClick toggles it, as on Windows.
+            if (Type.GetType("Mono.Runtime") != null) dgvThemen_colChk.ReadOnly = true;
             Tabcontainer = tc;
             Basisform = basisform;
             AufruferSubPanelArray = AufruferSubpanelArray;

@@ -32,6 +32,9 @@ namespace Cyvolor
         public pnlPersGruppe(frmBase basisform, TabContainer tabcontainer)
         {
             InitializeComponent();
+            // Mono ticks a check box cell on a click on the box itself even outside edit mode, also where
+            // CellContentClick refuses the tick (grey groups), and keeps it when the cell is left; read-only there.
+            if (Type.GetType("Mono.Runtime") != null) frmPersGruppe_dgvACLDel_colChk.ReadOnly = true;
             this.Basisform = basisform;
             this.Tabcontainer = tabcontainer;
         }

@@ -59,6 +59,28 @@ namespace Cyvolor.Tests
             return Del;
         }
 
+        [Fact]
+        public void DatenSuchenDirektAufDemHauptfensterZeigtDenTextDerEinzigenZeile()
+        {
+            frmBase Basis = Hauptfenster();
+            try
+            {
+                int Gruppe = clsSQL.DS_Neu("tblUsergroup", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe", "Vertrieb") }, Basis);
+                int A = MessiNotizenDateienTests.Datensatz(Basis, "Angebot");
+                clsSQL.DS_Aendern("tblLoesungen", A, new List<MyOleDBParameter> { new MyOleDBParameter("AccessList", "," + Gruppe + ",") }, Basis);
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblDB_C");
+                pnlAdminDB D = Panel<pnlAdminDB>(Basis);
+                using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button4_C(); }
+                // Datenbankpflege › "Daten suchen": das Unterpanel liegt auf Basisform.pnlBase, nicht in einem Tab
+                Rufe(D, "pnlDatIndex_tsiGrpSuche_Click", null, EventArgs.Empty);
+                pnlSucheGruppen Suche = Basis.pnlBase.Controls.OfType<pnlSucheGruppen>().Single();
+                Suche.cboGruppen.SelectedIndex = Suche.cboGruppen.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Vertrieb");
+                Warten();
+                Assert.True(GruppenFavoritenTests.ZeigtText(Feld<DataGridView>(Suche, "dgvDaten"), "Angebot"));
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
         /// <summary>Öffnet das Hauptfenster wie nach einer neuen Anmeldung auf derselben Datenbank.</summary>
         private static frmBase Neustart(int Id)
         {

@@ -478,22 +478,28 @@ namespace Cyvolor.Tests
                 Assert.True(Basis.TabNew(Tabtyp.PersonenGruppe, out UserControl Panel));
                 ((pnlGruppen)Panel).pnlGruppen_Suche3(G3);
                 Warten();
-                DataGridView Liste = ((pnlGruppen)Panel).dgvGruppen;
-                Liste.ClearSelection();
-                DataGridViewCell Zelle = Liste.Rows[0].Cells.Cast<DataGridViewCell>().Single(z => "Kaiser".Equals(z.Value));
-                System.Drawing.Rectangle Feld = Liste.GetCellDisplayRectangle(Zelle.ColumnIndex, 0, false);
-                using (System.Drawing.Bitmap Bild = new System.Drawing.Bitmap(Liste.Width, Liste.Height))
-                {
-                    Liste.DrawToBitmap(Bild, new System.Drawing.Rectangle(0, 0, Liste.Width, Liste.Height));
-                    // Mono zeichnet den Text einer Zeile, die niedriger als die Zeilenhöhe der Schrift ist, gar nicht
-                    bool Text = false;
-                    for (int x = Feld.Left + 1; x < Feld.Right - 1 && !Text; x++)
-                        for (int y = Feld.Top + 1; y < Feld.Bottom - 1 && !Text; y++)
-                            Text = Bild.GetPixel(x, y).GetBrightness() < 0.5;
-                    Assert.True(Text);
-                }
+                Assert.True(ZeigtText(((pnlGruppen)Panel).dgvGruppen, "Kaiser"));
             }
             finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        /// <summary>
+        /// Ob die Zelle der ersten Zeile mit diesem Wert ihren Text zeigt (ein dunkles Pixel in ihrem Feld): Mono zeichnet
+        /// den Text einer Zeile, die niedriger als die Zeilenhöhe der Schrift ist, gar nicht.
+        /// </summary>
+        internal static bool ZeigtText(DataGridView Liste, string Wert)
+        {
+            Liste.ClearSelection();
+            DataGridViewCell Zelle = Liste.Rows[0].Cells.Cast<DataGridViewCell>().Single(z => Wert.Equals(z.Value));
+            System.Drawing.Rectangle Feld = Liste.GetCellDisplayRectangle(Zelle.ColumnIndex, 0, false);
+            using (System.Drawing.Bitmap Bild = new System.Drawing.Bitmap(Liste.Width, Liste.Height))
+            {
+                Liste.DrawToBitmap(Bild, new System.Drawing.Rectangle(0, 0, Liste.Width, Liste.Height));
+                for (int x = Feld.Left + 1; x < Feld.Right - 1; x++)
+                    for (int y = Feld.Top + 1; y < Feld.Bottom - 1; y++)
+                        if (Bild.GetPixel(x, y).GetBrightness() < 0.5) return true;
+                return false;
+            }
         }
     }
 }
