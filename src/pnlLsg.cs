@@ -261,6 +261,7 @@ namespace Cyvolor
             Tabcontainer = tabcontainer;
             
             InitializeComponent();
+            pnlMessi.DatensatzLinksMono(rxtLsg, rxtLsg_LinkClicked);
 
 		}
         #endregion

@@ -15,6 +15,7 @@ namespace Cyvolor
 		public pnlLsgEdit(frmBase basisform, TabContainer tabcontainer, int DSID, bool tblLoesungenNeu, bool revision)
 		{
 			this.InitializeComponent();
+			pnlMessi.DatensatzLinksMono(this.rxtLsg, this.rxtLsg_LinkClicked);
 			this.Basisform = basisform;
 			this.Tabcontainer = tabcontainer;
 			this.DatensatzID = DSID;

@@ -179,6 +179,32 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void EinKlickAufDenDatensatzLinkImTextOeffnetDenDatensatz()
+        {
+            Warten();
+            frmBase B = TestUmgebung.Hauptfenster();
+            try
+            {
+                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+                int c = Eintrag(B, "Mail", "Postfach voll");
+                int a = Eintrag(B, "Drucker", "Siehe \\\\Cyvolor!-Datensatz_Nr." + c + " bitte");
+                Assert.True(Lsg.Suche_DatensatzID(a, ""));
+                Warten();
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    // Mausklick mitten in den Verweis (Mono meldet ihn nicht als Link)
+                    System.Drawing.Point Punkt = Lsg.rxtLsg.GetPositionFromCharIndex(Lsg.rxtLsg.Text.IndexOf("Datensatz"));
+                    Rufe(Lsg.rxtLsg, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, Punkt.X + 3, Punkt.Y + 5, 0));
+                    Assert.Empty(M.Titel);
+                }
+                pnlLsg Neu = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+                Assert.NotSame(Lsg, Neu);
+                Assert.Equal(new List<int> { c }, Treffer(Neu));
+            }
+            finally { B.Close(); Warten(); }
+        }
+
+        [Fact]
         public void EinEntferntesKeywortOderKontaktWirdNurAlsEntferntProtokolliert()
         {
             Warten();
