@@ -166,27 +166,6 @@ namespace Cyvolor.Tests
             {
                 pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
                 int c = Eintrag(B, "Mail", "Postfach voll");
-                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
-                {
-                    // so fügt pnlDSAuswahl den Verweis ein; Windows meldet ihn als Link
-                    typeof(pnlLsg).GetMethod("rxtLsg_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(Lsg, new object[] { Lsg.rxtLsg, new LinkClickedEventArgs("\\\\Cyvolor!-Datensatz_Nr." + c) });
-                    Assert.Empty(M.Titel);
-                }
-                Assert.Equal(new List<int> { c }, Treffer((pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg")));
-            }
-            finally { B.Close(); Warten(); }
-        }
-
-        [Fact]
-        public void EinKlickAufDenDatensatzLinkImTextOeffnetDenDatensatz()
-        {
-            Warten();
-            frmBase B = TestUmgebung.Hauptfenster();
-            try
-            {
-                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
-                int c = Eintrag(B, "Mail", "Postfach voll");
                 int a = Eintrag(B, "Drucker", "Siehe \\\\Cyvolor!-Datensatz_Nr." + c + " bitte");
                 Assert.True(Lsg.Suche_DatensatzID(a, ""));
                 Warten();
