@@ -101,9 +101,9 @@ namespace Cyvolor.Forms
         /// </summary>
         private void bgw_DBConvert_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // e.Result is always a bool here, because DoWork sets it to false at its start and to
-            // true at its end.
-            if ((bool)e.Result)
+            // e.Result is a bool when DoWork ended without an exception, because DoWork sets it to
+            // false at its start and to true at its end.
+            if (e.Error == null && (bool)e.Result)
             {
                 KonvertOk = true;
             }
@@ -856,7 +856,14 @@ namespace Cyvolor.Forms
                             // The encrypted original is deleted before the AES output is written
                             // to the same path, because EncrpytFile_AES targets encFile itself.
                             fi.Delete();
-                            clsKryptoFile.EncrpytFile_AES(tmpFile, encFile, null, true);
+                            if (!clsKryptoFile.EncrpytFile_AES(tmpFile, encFile, null, true))
+                            {
+                                // The original is restored from the backup copy made at the start.
+                                File.Copy(encFile.Replace(DBFolderCurr, DBFolderBackup), encFile, true);
+                                File.Delete(tmpFile);
+                                bgw_DBConvert.CancelAsync();
+                                return;
+                            }
                             // The plaintext copy is removed as soon as the AES file exists.
                             File.Delete(tmpFile);
                             // The stored CRC is replaced by the CRC of the new AES file, so later
@@ -873,9 +880,10 @@ namespace Cyvolor.Forms
                         }
                         else
                         {
-                            // When 3DES decryption fails, the encrypted file is deleted while the
-                            // row keeps its old CRC and gets Groesse 0.
-                            fi.Delete();
+                            // When 3DES decryption fails, the encrypted file is kept and the
+                            // conversion stops.
+                            bgw_DBConvert.CancelAsync();
+                            return;
                         }
                     }
                 }
@@ -969,7 +977,13 @@ namespace Cyvolor.Forms
                             FileInfo tmp = new FileInfo(tmpFile);
                             decFileLen = tmp.Length;
                             fi.Delete();
-                            clsKryptoFile.EncrpytFile_AES(tmpFile, encFile, null, true);
+                            if (!clsKryptoFile.EncrpytFile_AES(tmpFile, encFile, null, true))
+                            {
+                                File.Copy(encFile.Replace(DBFolderCurr, DBFolderBackup), encFile, true);
+                                File.Delete(tmpFile);
+                                bgw_DBConvert.CancelAsync();
+                                return;
+                            }
                             File.Delete(tmpFile);
                             CrCOrg = getCrc.GetCRC32(encFile, null).ToString();
                             if (CrCOrg == "")
@@ -981,7 +995,8 @@ namespace Cyvolor.Forms
                         }
                         else
                         {
-                            fi.Delete();
+                            bgw_DBConvert.CancelAsync();
+                            return;
                         }
                     }
                 }
@@ -1626,10 +1641,9 @@ namespace Cyvolor.Forms
                 sqlAdd.Add(new MyOleDBParameter("DBUnLockedFrom", tblSpecial.Rows[i]["DBUnLockedFrom"].ToString()));
                 sqlAdd.Add(new MyOleDBParameter("DBFolder", strDBFolder));
                 sqlAdd.Add(new MyOleDBParameter("KontaktExportFile", tblSpecial.Rows[i]["KontaktExportFile"].ToString()));
-                // The checksum is built from the DBFolder value as read from the row, not from
-                // strDBFolder. When the folder was replaced above, the stored hash and the stored
-                // folder come from different values.
-                mdHash = clsHash.getMd5Hash(tblSpecial.Rows[i]["idSpecial"].ToString() + tblSpecial.Rows[i]["NoExport"].ToString() + tblSpecial.Rows[i]["SingleUser"].ToString() + tblSpecial.Rows[i]["NoPCKonten"].ToString() + tblSpecial.Rows[i]["PrivatIntern"].ToString() + tblSpecial.Rows[i]["DBLocked"].ToString() + tblSpecial.Rows[i]["DBFolder"].ToString());
+                // The checksum is built from strDBFolder, the same DBFolder value that is written
+                // in this update.
+                mdHash = clsHash.getMd5Hash(tblSpecial.Rows[i]["idSpecial"].ToString() + tblSpecial.Rows[i]["NoExport"].ToString() + tblSpecial.Rows[i]["SingleUser"].ToString() + tblSpecial.Rows[i]["NoPCKonten"].ToString() + tblSpecial.Rows[i]["PrivatIntern"].ToString() + tblSpecial.Rows[i]["DBLocked"].ToString() + strDBFolder);
                 sqlAdd.Add(new MyOleDBParameter("Checksum", mdHash));
                 try
                 {
@@ -1715,18 +1729,20 @@ namespace Cyvolor.Forms
             myCMD = new OleDbCommand(strQueryU, clsSQL.ConnDB);
             myCMD.ExecuteNonQuery();
             bgw_DBConvert.ReportProgress(1);
+            string tmpDBFile = DBFolderCurr + @"\" + @"tmp.dbx";
+            bool dbMoved = false;
             try
             {
                 // The shared connection must be closed before the file is moved or compacted. Both
                 // the success path and the catch path reopen clsSQL.ConnDB at clsSQL.strConn, so
                 // the rest of the program always gets an open connection back.
                 clsSQL.ConnDBClose();
-                string tmpDBFile = DBFolderCurr + @"\" + @"tmp.dbx";
                 // CompactDatabase cannot write onto the file it reads from, so the live file is
                 // first moved aside to tmp.dbx and then compacted back under DBName in
                 // DBFolderCurr. This step needs the connection closed first, or the move fails on
                 // the locked file.
                 File.Move(clsSQL.strConn, tmpDBFile);
+                dbMoved = true;
                 string Str2 = clsSQL.DBPasswortDeclaration + clsSQL.DBPasswort;
                 // Source and destination use the same password and the same Encrypt Database flag,
                 // so the compacted file opens with the same credentials as before.
@@ -1737,6 +1753,7 @@ namespace Cyvolor.Forms
                 // The temporary copy is deleted only after CompactDatabase returns without
                 // throwing.
                 File.Delete(tmpDBFile);
+                dbMoved = false;
                 clsSQL.ConnDB = new OleDbConnection(clsSQL.OleDBProvider + clsSQL.strConn + clsSQL.DBPasswortDeclaration + clsSQL.DBPasswort);
                 clsSQL.ConnDB.Open();
             }
@@ -1745,6 +1762,14 @@ namespace Cyvolor.Forms
                 // A compaction failure does not clear the result. Execution continues below, so
                 // e.Result still becomes true and the user is asked to compact manually.
                 clsMsg.show(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Komprimierungsfehler!", "Komprimierungsfehler:" + "\r\n" + ex.Message + "\r\n\r\nBitte komprimieren Sie die Datenbank manuell über \"Datenbank\" -> \"komprimieren\"!");
+                if (dbMoved)
+                {
+                    if (File.Exists(clsSQL.strConn))
+                    {
+                        File.Delete(clsSQL.strConn);
+                    }
+                    File.Move(tmpDBFile, clsSQL.strConn);
+                }
                 clsSQL.ConnDB = new OleDbConnection(clsSQL.OleDBProvider + clsSQL.strConn + clsSQL.DBPasswortDeclaration + clsSQL.DBPasswort);
                 clsSQL.ConnDB.Open();
             }
