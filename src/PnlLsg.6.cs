@@ -291,7 +291,7 @@ namespace Cyvolor
 
 						// NamensListe ends as "3,7" without wrapping commas, or as "," when
 						// nothing was found.
-						if (DRKt.Length != 0)
+						if (DRKt != null && DRKt.Length != 0)
 						{
 							NamensListe = "";
 							for (int I = 0; I < DRKt.Length; I++)
@@ -400,7 +400,7 @@ namespace Cyvolor
 							DRLnk = clsDataSet.Suchen2("tblLinks", "tblLinks_id In (" + sLnkID + ") AND Freigabe = true", "", Basisform, false);
 						}
 
-						if (DRLnk.Length != 0)
+						if (DRLnk != null && DRLnk.Length != 0)
 						{
 							DateiListe = "";
 							string sSt = "";
