@@ -596,7 +596,7 @@ namespace Cyvolor {
                         }
                         #endregion
                     }
-                    break; // weiter zur Anmeldung
+                    if(TMPVersion >= 7 && TMPVersion <= 9) { continue; } // Version erneut prüfen und ggf. weiter anpassen
                 }
                 #endregion
 
