@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 public struct SHFILEINFO
 {
     public IntPtr hIcon;
-    public IntPtr iIcon;
+    public int iIcon;
     public uint dwAttributes;
     /// <summary>
     /// Marshalled as a fixed inline buffer of 260 characters.

@@ -14,7 +14,7 @@
 #define ERROR_MORE_DATA 234
 #define ERROR_NOT_CONNECTED 2250
 
-typedef struct { void *hIcon; intptr_t iIcon; uint32_t dwAttributes; char szDisplayName[260]; char szTypeName[80]; } SHFILEINFO;
+typedef struct { void *hIcon; int iIcon; uint32_t dwAttributes; char szDisplayName[260]; char szTypeName[80]; } SHFILEINFO;
 typedef struct { int fIcon; int xHotspot; int yHotspot; void *hbmMask; void *hbmColor; } ICONINFO;
 
 /* Sucht den Einhängepunkt dir (ohne abschließenden '/') in /proc/mounts; füllt Quelle und Dateisystemtyp. */
