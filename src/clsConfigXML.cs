@@ -107,8 +107,9 @@ namespace Cyvolor
                     // Known names are recorded, and an empty known value is refilled from the
                     // application settings. StrCon and UserName are only recorded, so empty text
                     // is allowed for them.
-                    foreach (XmlNode n in nw)
+                    for (int i = nw.ChildNodes.Count - 1; i >= 0; i--)
                     {
+                        XmlNode n = nw.ChildNodes[i];
                         //alle vorhandenen Parameter abklappern
                         if (n.Name == "StrCon")
                         {
