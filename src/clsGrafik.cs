@@ -128,9 +128,9 @@ namespace Cyvolor
 
                 Color c = myLabel.ForeColor;
 
-                // The text is drawn last so the gradients do not cover it; TextRenderer draws
-                // centered in rect with its own default flags.
-                TextRenderer.DrawText(e.Graphics, myLabel.Text, myLabel.Font, rect, c);
+                // The text is drawn last so the gradients do not cover it; it is aligned in
+                // rect by the StringFormat above.
+                e.Graphics.DrawString(myLabel.Text, myLabel.Font, new SolidBrush(c), rect, f);
             }
         }
 
@@ -728,7 +728,7 @@ namespace Cyvolor
             {
                 float metric = g.MeasureString(lbl.Text, lbl.Font).Width;
 
-                X = lbl.Width - (((int)metric / 2) + 3);
+                X = lbl.Width - ((int)metric + 3);
             }
 
             TextRenderer.DrawText(e.Graphics, lbl.Text, lbl.Font, new Point(X, Y), lbl.ForeColor);
@@ -793,7 +793,7 @@ namespace Cyvolor
             {
                 float metric = g.MeasureString(lbl.Text, lbl.Font).Width;
 
-                X = lbl.Width - (((int)metric / 2) + 3);
+                X = lbl.Width - ((int)metric + 3);
             }
 
             TextRenderer.DrawText(e.Graphics, lbl.Text, lbl.Font, new Point(X, Y), lbl.ForeColor);
@@ -872,7 +872,7 @@ namespace Cyvolor
             {
                 float metric = g.MeasureString(lbl.Text, lbl.Font).Width;
 
-                X = lbl.Width - (((int)metric / 2) + 3);
+                X = lbl.Width - ((int)metric + 3);
             }
 
             TextRenderer.DrawText(e.Graphics, lbl.Text, lbl.Font, new Point(X, Y), lbl.ForeColor);
