@@ -54,7 +54,10 @@ namespace Cyvolor
 
             foreach (MyOleDBParameter Parameter in Parameters)
             {
-                SQL = SQL + Parameter.Spalte + " = ?,";
+                if (Parameter.Typ != OleDbType.Empty)
+                {
+                    SQL = SQL + Parameter.Spalte + " = ?,";
+                }
             }
 
             SQL = SQL.Substring(0, SQL.Length - 1);
