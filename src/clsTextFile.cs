@@ -25,13 +25,13 @@ namespace Cyvolor
         }
         internal static void WriteFile(string sFilename, string sLines)
         {
-            StreamWriter myfile = new StreamWriter(sFilename);
+            StreamWriter myfile = new StreamWriter(sFilename, false, System.Text.Encoding.Default);
             myfile.Write(sLines);
             myfile.Close();
         }
         internal static void Append(string sFilename, string sLines)
         {
-            StreamWriter myfile = new StreamWriter(sFilename, true);
+            StreamWriter myfile = new StreamWriter(sFilename, true, System.Text.Encoding.Default);
             myfile.Write(sLines);
             myfile.Close();
         }
@@ -83,6 +83,7 @@ namespace Cyvolor
                     }
                 }
 
+                myResult = 0;
                 myfile.Close();
             }
             return myResult;
@@ -156,7 +157,7 @@ namespace Cyvolor
                 myresult += sLines;
             }
 
-            StreamWriter myfile2 = new StreamWriter(sFilename);
+            StreamWriter myfile2 = new StreamWriter(sFilename, false, System.Text.Encoding.Default);
             myfile2.Write(myresult);
             myfile2.Close();
         }
