@@ -91,15 +91,16 @@ namespace Cyvolor
 					{
 						if(xmlreader.Name == "Version")
 						{
-							string strversion = xmlreader.GetAttribute("version");
-							Versum = Convert.ToInt32(xmlreader.GetAttribute("version").Replace(".",""));
-							Upd_von = Convert.ToInt32(xmlreader.GetAttribute("von").Replace(".",""));
-							Upd_bis = Convert.ToInt32(xmlreader.GetAttribute("bis").Replace(".",""));
-
-							if(Prog_Version < Upd_von || Prog_Version > Upd_bis)
+							bool weiter;
+							do
 							{
-								xmlreader.ReadToNextSibling("Version");
-							}
+								string strversion = xmlreader.GetAttribute("version");
+								Versum = Convert.ToInt32(xmlreader.GetAttribute("version").Replace(".",""));
+								Upd_von = Convert.ToInt32(xmlreader.GetAttribute("von").Replace(".",""));
+								Upd_bis = Convert.ToInt32(xmlreader.GetAttribute("bis").Replace(".",""));
+
+								weiter = (Prog_Version < Upd_von || Prog_Version > Upd_bis) && xmlreader.ReadToNextSibling("Version");
+							} while(weiter);
 						}
 						else if(xmlreader.Name == "Portabel")
 						{
@@ -380,15 +381,16 @@ namespace Cyvolor
 					{
 						if(xmlreader.Name == "Version")
 						{
-							string strversion = xmlreader.GetAttribute("version");
-							Versum = Convert.ToInt32(xmlreader.GetAttribute("version").Replace(".",""));
-							Upd_von = Convert.ToInt32(xmlreader.GetAttribute("von").Replace(".",""));
-							Upd_bis = Convert.ToInt32(xmlreader.GetAttribute("bis").Replace(".",""));
-
-							if(Prog_Version < Upd_von || Prog_Version > Upd_bis)
+							bool weiter;
+							do
 							{
-								xmlreader.ReadToNextSibling("Version");
-							}
+								string strversion = xmlreader.GetAttribute("version");
+								Versum = Convert.ToInt32(xmlreader.GetAttribute("version").Replace(".",""));
+								Upd_von = Convert.ToInt32(xmlreader.GetAttribute("von").Replace(".",""));
+								Upd_bis = Convert.ToInt32(xmlreader.GetAttribute("bis").Replace(".",""));
+
+								weiter = (Prog_Version < Upd_von || Prog_Version > Upd_bis) && xmlreader.ReadToNextSibling("Version");
+							} while(weiter);
 						}
 						else if(xmlreader.Name == "Datei")
 						{
