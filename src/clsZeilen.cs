@@ -17,8 +17,11 @@ namespace Cyvolor
 			RTB.CreateControl();
 			RTB.Text    = text;
 			int s       = RTB.GetLineFromCharIndex(RTB.Text.Length) + 1;
-			float ga = f.GetHeight(RTB.CreateGraphics());
+			float ga;
+			using (Graphics g = RTB.CreateGraphics()) ga = f.GetHeight(g);
 			Zeilenhoehe = (int)Math.Ceiling(ga) + 1;
+			// Mono frees the fonts of a disposed RichTextBox on the finalizer thread, which corrupts libgdiplus's heap
+			if (Type.GetType("Mono.Runtime") == null) RTB.Dispose();
 			return(s);
 		}
 
