@@ -988,20 +988,22 @@ namespace Cyvolor
         internal Boolean DateiDuplikatKontakt(Boolean Neu, String Dateiname, int DateiID, int KontaktID, Boolean Meldung)
         {
             var DublikatID = -1;
+            var DublikatIDs = new List<int>();
             // per LinkName die vorhandene ID holen
             List<MyOleDBParameter> MyParameter = new List<MyOleDBParameter>();
             MyParameter.Add(new MyOleDBParameter("LinkName", Dateiname));
             if (Neu)
             {
-                // Only the first document with this name is checked. If several documents share
-                // the name, a match in this contact can be missed when the first one belongs to
-                // another contact.
+                // All documents with this name are checked, so a match in this contact is found
+                // even when another contact has a document with the same name.
                 System.Data.DataTable sdrID = clsSQL.DS_Suchen("tblLinksP", "tblLinksP_id", "LinkName = ?", MyParameter, null, this, false);
                 if (sdrID.Rows.Count > 0)
                 {
                     // gleicher Name gibt es schon!
                     DublikatID = Convert.ToInt32(sdrID.Rows[0]["tblLinksP_id"]);
                 }
+                foreach (System.Data.DataRow r in sdrID.Rows)
+                    DublikatIDs.Add(Convert.ToInt32(r["tblLinksP_id"]));
             }
             else
             {
@@ -1013,6 +1015,8 @@ namespace Cyvolor
                     // gleicher Name gibt es schon!
                     DublikatID = Convert.ToInt32(sdrID.Rows[0]["tblLinksP_id"]);
                 }
+                foreach (System.Data.DataRow r in sdrID.Rows)
+                    DublikatIDs.Add(Convert.ToInt32(r["tblLinksP_id"]));
             }
             if (DublikatID > -1)
             {
@@ -1020,7 +1024,7 @@ namespace Cyvolor
                 List<MyOleDBParameter> MyParameter2 = new List<MyOleDBParameter>();
                 MyParameter2.Add(new MyOleDBParameter("tblNamen_id", KontaktID));
                 System.Data.DataTable sdrID = clsSQL.DS_Suchen("tblNamen", "LinksP, Vorname, Name", "tblNamen_id = ?", MyParameter2, null, this, false);
-                if (sdrID.Rows.Count > 0 && sdrID.Rows[0]["LinksP"].ToString().Contains("," + DublikatID.ToString() + ","))
+                if (sdrID.Rows.Count > 0 && DublikatIDs.Any(id => sdrID.Rows[0]["LinksP"].ToString().Contains("," + id.ToString() + ",")))
                 {
                     // ist eine vorhanden
                     if (Meldung)
@@ -1056,7 +1060,7 @@ namespace Cyvolor
                 {
                     // eventuell ist es noch in der Liste des neubestandes
                     System.Data.DataTable sdrIDNeu = clsSQL.DS_Suchen("tblNamenNeu", "LinksP, Vorname, Name", "tblNamen_id = ?", MyParameter2, null, this, false);
-                    if (sdrIDNeu.Rows.Count > 0 && sdrIDNeu.Rows[0]["LinksP"].ToString().Contains("," + DublikatID.ToString() + ","))
+                    if (sdrIDNeu.Rows.Count > 0 && DublikatIDs.Any(id => sdrIDNeu.Rows[0]["LinksP"].ToString().Contains("," + id.ToString() + ",")))
                     {
                         // ist eine vorhanden
                         if (Meldung)
