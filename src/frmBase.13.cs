@@ -838,7 +838,10 @@ namespace Cyvolor
                 {
                     byte[] ib = Convert.FromBase64String(Base64String);
                     System.IO.MemoryStream iMS = new System.IO.MemoryStream(ib);
-                    BM = new System.Drawing.Bitmap(iMS);
+                    using (Bitmap tmp = new System.Drawing.Bitmap(iMS))
+                    {
+                        BM = new System.Drawing.Bitmap(tmp);
+                    }
                     iMS.Close();
                     iMS.Dispose();
                 }
