@@ -475,7 +475,7 @@ namespace Cyvolor
                     links = MT.Rows[0]["LinksP"].ToString();
                     // When bgw is set, the export dialog is skipped. The files are still deleted
                     // further down without being exported.
-                    if (links != "," && !bgw) {
+                    if (links.Length > 1 && links != "," && !bgw) {
                         int DateiCount = 0;
                         // This strips the leading and trailing comma from the stored list, so
                         // ",12,40," becomes "12,40" for the IN clause. It assumes at least two
@@ -693,7 +693,7 @@ namespace Cyvolor
 
                 // wurden Dateien mit diesem Kontakt verknüpft -> löschen
                 //*** Löschen der Kontaktdateien
-                if ((links != ",")) {
+                if ((links.Length > 1 && links != ",")) {
                     strLinks = links.Substring(0, links.Length - 1);
                     strLinks = strLinks.Substring(1, strLinks.Length - 1);
                     strLinks = new string(strLinks.Where(z => char.IsDigit(z) || z == ',').ToArray());
