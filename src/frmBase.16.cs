@@ -156,7 +156,7 @@ namespace Cyvolor
                             break;
                         }
 
-                        if (index1 < 4)
+                        if (index1 < 2)
                         {
                             index1++;
                             Thread.Sleep(500);
@@ -169,7 +169,7 @@ namespace Cyvolor
                             return;
                         }
                     }
-                    else if (index1 < 4)
+                    else if (index1 < 2)
                     {
                         index1++;
                         Thread.Sleep(500);
@@ -279,7 +279,7 @@ namespace Cyvolor
                             break;
                         }
 
-                        if (index1 < 4)
+                        if (index1 < 2)
                         {
                             index1++;
                             Thread.Sleep(500);
@@ -289,7 +289,7 @@ namespace Cyvolor
                             return;
                         }
                     }
-                    else if (index1 < 4)
+                    else if (index1 < 2)
                     {
                         index1++;
                         Thread.Sleep(500);
@@ -423,9 +423,11 @@ namespace Cyvolor
                     {
                         var dataBaseParameters = new List<MyOleDBParameter>();
                         dataBaseParameters.Add(new MyOleDBParameter("Revision", str3));
+                        var gespeichert = false;
                         try
                         {
                             clsSQL.DS_Aendern("tblSpecial", 1, dataBaseParameters, this);
+                            gespeichert = true;
                         }
                         catch (Exception ex)
                         {
@@ -434,7 +436,8 @@ namespace Cyvolor
                             Refresh();
                         }
 
-                        User_NeuRevision(false);
+                        if (gespeichert)
+                            User_NeuRevision(false);
                     }
 
                     foreach (Control cx in pnlTabs.Controls)
