@@ -1727,6 +1727,9 @@ namespace Cyvolor
 				//--------------------------------------------------
 				if (TabcontainerAktiv.Status == "Revision-F") {
 					pnlLsg pnlL = (pnlLsg)PanelRef("pnlLsg");
+					if (pnlL.dgvThemen.SelectedCells.Count == 0) {
+						return;
+					}
 					var vCell = pnlL.dgvThemen.Rows[pnlL.dgvThemen.SelectedCells[0].RowIndex].Cells[0];
 
 					int DataID = Convert.ToInt32(vCell.Value);
@@ -1743,6 +1746,9 @@ namespace Cyvolor
 				//--------------------------------------------------
 				if (TabcontainerAktiv.Status == "Revision-G") {
 					pnlLsg pnlL = (pnlLsg)PanelRef("pnlLsg");
+					if (pnlL.dgvThemen.SelectedCells.Count == 0) {
+						return;
+					}
 					DataGridViewCell vCell = (DataGridViewCell)pnlL.dgvThemen.Rows[pnlL.dgvThemen.SelectedCells[0].RowIndex].Cells[0];
 
 					int DataID = Convert.ToInt32(vCell.Value);
@@ -2093,6 +2099,9 @@ namespace Cyvolor
 				if (TabcontainerAktiv.Status == "Revision-P") {
 					pnlLsg pnlL = (pnlLsg)PanelRef("pnlLsg");
 					DataGridView dgv = pnlL.dgvThemen;
+					if (dgv.SelectedCells.Count == 0) {
+						return;
+					}
 
 					DataGridViewCell vCell = (DataGridViewCell)dgv.Rows[dgv.SelectedCells[0].RowIndex].Cells[0];
 
@@ -2162,6 +2171,9 @@ namespace Cyvolor
 				if (TabcontainerAktiv.Status == "Revision-X") {
 					pnlLsg pnlL = (pnlLsg)PanelRef("pnlLsg");
 					DataGridView dgv = pnlL.dgvThemen;
+					if (dgv.SelectedCells.Count == 0) {
+						return;
+					}
 
 					DataGridViewCell vCell = (DataGridViewCell)dgv.Rows[dgv.SelectedCells[0].RowIndex].Cells[0];
 
@@ -2175,6 +2187,9 @@ namespace Cyvolor
 				if (TabcontainerAktiv.Status == "Revision-Y") {
 					pnlLsg pnlL = (pnlLsg)PanelRef("pnlLsg");
 					DataGridView dgv = pnlL.dgvThemen;
+					if (dgv.SelectedCells.Count == 0) {
+						return;
+					}
 
 					DataGridViewCell vCell = (DataGridViewCell)dgv.Rows[dgv.SelectedCells[0].RowIndex].Cells[0];
 
