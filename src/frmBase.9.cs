@@ -572,9 +572,20 @@ namespace Cyvolor
                     SStart("Datei speichern unter . . .");
                     long longSize = 0;
                     string strCRC = "";
+                    string strSicherung = "";
+                    bool boolGesichert = false;
+                    try
+                    {
+                        strSicherung = Path.GetTempFileName();
+                        File.Copy(strZiel, strSicherung, true);
+                        boolGesichert = true;
+                    }
+                    catch (Exception)
+                    {
+                    }
                     // The edited cache file is encrypted over the server file before the database
-                    // update. If the update then fails, the share holds the new content while the
-                    // record keeps the old CRC and size.
+                    // update. If the update then fails, the previous server file is written back
+                    // from the local copy made above.
                     if (clsKryptoFile.EncrpytFile_AES(strQuelle, strZiel, this, true))
                     {
                         FileInfo fiNeu = new FileInfo(strZiel);
@@ -587,9 +598,13 @@ namespace Cyvolor
                             strCRC = DateiCRCstring(strZiel);
                             if (strCRC == "")
                             {
-                                // This path closes the save form but leaves the wait cursor set
-                                // and does not call SEnde.
+                                // This path closes the save form, writes the previous server file
+                                // back and resets the wait cursor.
                                 SpeicherformClose();
+                                DateiSicherungAufloesen(strSicherung, strZiel, boolGesichert);
+                                SEnde();
+                                Cursor = Cursors.Default;
+                                MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherfehler!", "Fehler beim Aktualisieren der Datei \"" + strDateiname + "\"!\r\nDie Prüfsumme konnte nicht ermittelt werden!");
                                 return;
                             }
                         }
@@ -597,6 +612,7 @@ namespace Cyvolor
                         {
                             SEnde();
                             Cursor = Cursors.Default;
+                            DateiSicherungAufloesen(strSicherung, strZiel, false);
                             MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherfehler!", "Fehler beim Aktualisieren der Datei \"" + strDateiname + "\"!\r\nDie verschlüsselte Datei wurde nicht gefunden!");
                             return;
                         }
@@ -633,6 +649,7 @@ namespace Cyvolor
                             clsErrorLog.Fehler(1041, "frmBase_bgwFileOpen_DoWork", "frmBase_bgwFileOpen_DoWork (aktualisierte Datei in der Datenbank speichern)", eDSSpeichern.Message, LogFile.ToString(), this);
                             // On a database failure the local copy is opened again, so the user
                             // can secure their edits with "save as" as the message asks.
+                            DateiSicherungAufloesen(strSicherung, strZiel, boolGesichert);
                             Process.Start(strQuelle);
                             SEnde();
                             Cursor = Cursors.Default;
@@ -642,10 +659,12 @@ namespace Cyvolor
                         }
                         SEnde();
                         Cursor = Cursors.Default;
+                        DateiSicherungAufloesen(strSicherung, strZiel, false);
                         MsgShow(msgTyp.OK, msgButton.None, "Cyvolor! - Datei aktualisiert!", "Die neue Dateiversion wurde in Cyvolor! gespeichert!");
                     }
                     else
                     {
+                        DateiSicherungAufloesen(strSicherung, strZiel, false);
                         SEnde();
                         Cursor = Cursors.Default;
                         return;
@@ -656,6 +675,21 @@ namespace Cyvolor
                 SEnde();
                 Cursor = Cursors.Default;
                 return;
+            }
+        }
+
+        /// <summary>
+        /// Schreibt bei Bedarf die gesicherte Serverdatei zurück und entfernt die lokale Kopie
+        /// </summary>
+        private void DateiSicherungAufloesen(string strSicherung, string strZiel, bool boolZurueck)
+        {
+            try
+            {
+                if (boolZurueck) File.Copy(strSicherung, strZiel, true);
+                File.Delete(strSicherung);
+            }
+            catch (Exception)
+            {
             }
         }
 
@@ -973,6 +1007,12 @@ namespace Cyvolor
 
         private void frmBase_bgwSichernExtern_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                SpeicherformClose();
+                MsgShow(msgTyp.Error, msgButton.Ok, "Cyvolor! - Speicherfehler!", "Fehler beim Sichern der Datenbank!\r\n" + e.Error.Message);
+                return;
+            }
             // A null result here comes only from the early return when the settings lookup
             // returned null.
             Hashtable htSicherungProtokoll = e.Result as Hashtable;
