@@ -721,6 +721,11 @@ namespace Cyvolor
 
 		private void frmBase_bgwWebupdate_RunWorkerCompleted(System.Object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
+            if (e.Error != null)
+            {
+                MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Updateprüfung fehlgeschlagen!", "Fehler beim Prüfen auf Online-Updates!" + "\r\n" + e.Error.Message);
+                return;
+            }
             clsUpdate.MyUpdateDownload MyResult = (clsUpdate.MyUpdateDownload)e.Result;
             // Codes 1 and 2 both try to apply the update; the app exits only if CheckForUpdate
             // reports it started one.
@@ -757,6 +762,11 @@ namespace Cyvolor
 
             // Codes: 1 download, 2 update, 3 no connection, 4 no download, 9 error. Only 1 and 4
             // are handled here.
+            if (e.Error != null)
+            {
+                MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Updateprüfung fehlgeschlagen!", "Fehler beim Prüfen auf Online-Updates!" + "\r\n" + e.Error.Message);
+                return;
+            }
             int result = Convert.ToInt32(e.Result);
 
 			//Download = 1 | Update = 2 | NoConnection = 3 | NoDownload = 4 | Error = 9
@@ -872,11 +882,11 @@ namespace Cyvolor
                     }
                     catch (Exception ex)
                     {
-                        // If the exe swap fails after the old file was moved aside, it is moved
+                        // If a swap fails after the old file was moved aside, it is moved
                         // back so the program can still start.
-                        if (FileName == "Cyvolor!.exe")
+                        if (File.Exists(DestFile) && !File.Exists(MoveFile))
                         {
-                            // die Original-Exe wiederherstellen
+                            // die Original-Datei wiederherstellen
                             File.Move(DestFile, MoveFile);
                         }
 
