@@ -532,8 +532,8 @@ namespace Cyvolor
         {
             #region --------------------- Übernehme die Links ---------------------
 
-            // Nothing is added unless a grid row is selected.
-            if (dgvDateien.SelectedRows.Count > 0)
+            // Nothing is added unless the grid has rows; only ticked rows are added.
+            if (dgvDateien.Rows.Count > 0)
             {
                 for (int lauf = 0; lauf < dgvDateien.Rows.Count; lauf++)
                 {
