@@ -631,7 +631,7 @@ namespace Cyvolor
 
 		private void bgw_DateiExport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			if ((bool)e.Result)
+			if (e.Error == null && (bool)e.Result)
 			{
 				lblTop.Text = "Dateiexport beendet!";
 			}
@@ -809,7 +809,7 @@ namespace Cyvolor
 				Adminform.DateilisteReset();
 				Adminform.Dateiliste();
 			}
-			if ((bool)e.Result)
+			if (e.Error == null && (bool)e.Result)
 			{
 				lblTop.Text = "Datei-Import beendet!";
 			}
