@@ -104,7 +104,7 @@ namespace Cyvolor
             for (int i = 0; i < dgvAdressaten.RowCount; i++)
             {
                 //jeweils nur solche Zeilen abfragen, in denen auch eine Mailadresse steht
-                if (dgvAdressaten.Rows[i].Cells[1].Value != null && dgvAdressaten.Rows[i].Cells[2].Value.ToString().Trim() != "")
+                if (dgvAdressaten.Rows[i].Cells[2].Value != null && dgvAdressaten.Rows[i].Cells[2].Value.ToString().Trim() != "")
                 {
                     TestText = dgvAdressaten.Rows[i].Cells[2].Value.ToString();
                     pos1 = TestText.IndexOf("(");
