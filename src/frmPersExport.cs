@@ -721,7 +721,10 @@ namespace Cyvolor
             }
             // Every name is written with a trailing separator, so the last character is dropped to
             // leave no empty column at the end.
-            feldnamen = feldnamen.Remove(feldnamen.Length - 1);
+            if (feldnamen.Length > 0)
+            {
+                feldnamen = feldnamen.Remove(feldnamen.Length - 1);
+            }
 
             StreamWriter dataFile = null;
             // ISO-8859-1 holds only Latin-1 characters; text outside that range cannot be written
@@ -943,7 +946,10 @@ namespace Cyvolor
                     }
                     // Drops the trailing separator of the last field written, as was done for the
                     // header.
-                    datensatz = datensatz.Remove(datensatz.Length - 1, 1);
+                    if (datensatz.Length > 0)
+                    {
+                        datensatz = datensatz.Remove(datensatz.Length - 1, 1);
+                    }
                     dataFile.WriteLine(datensatz);
                 }
             }
