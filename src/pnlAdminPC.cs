@@ -762,7 +762,7 @@ namespace Cyvolor
                 }
                 //Update-Statement zusammenstellen
                 var pa = new System.Collections.Generic.List<MyOleDBParameter>();
-                if ((DT.Rows[0]["Hash"].ToString().Trim() ?? "") == "" | chkZugangReset.Checked)
+                if ((DT.Rows[0]["Hash"].ToString().Trim() ?? "") == "" | chkZugangReset.Checked | (txtPW1.Text.Trim() ?? "") == "")
                 {
                     if ((txtPW1.Text.Trim() ?? "") != (DT.Rows[0]["Einmalpasswort"].ToString() ?? "") | chkZugangReset.Checked)
                     {
@@ -912,7 +912,7 @@ namespace Cyvolor
                 dgvComputerSpalte = e.ColumnIndex;
                 dgvComputerZeile = e.RowIndex;
 
-                if ((e.ColumnIndex == 1) | (e.ColumnIndex == 5))
+                if (e.RowIndex >= 0 && ((e.ColumnIndex == 1) | (e.ColumnIndex == 5)))
                 {
                     dgvComputer.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
                     dgvComputer.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.SelectionBackColor = Color.Navy;
