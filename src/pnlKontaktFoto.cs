@@ -242,11 +242,16 @@ namespace Cyvolor
                     }
 
                     // The Foto column is read as Base64 text and decoded into the image bytes.
-                    MemoryStream stream = new MemoryStream(Convert.FromBase64String(r[0]["Foto"].ToString()));
-                    Bitmap bitmap = new Bitmap(stream);
-                    pBoxFoto.Image = bitmap;
-                    stream.Close();
-                    stream.Dispose();
+                    string foto = r[0]["Foto"].ToString();
+                    if (foto != "")
+                    {
+                        MemoryStream stream = new MemoryStream(Convert.FromBase64String(foto));
+                        Bitmap bitmap = new Bitmap(stream);
+                        pBoxFoto.Image = new Bitmap(bitmap);
+                        bitmap.Dispose();
+                        stream.Close();
+                        stream.Dispose();
+                    }
 
                     lblAnrede.Text = anrede;
                     lblVorname.Text = r[0]["Vorname"].ToString();
