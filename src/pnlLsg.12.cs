@@ -441,6 +441,7 @@ namespace Cyvolor
                     Cursor = Cursors.Default;
                     Basisform.SEnde();
                     Basisform.MsgShow(msgTyp.OK, msgButton.Ok, "Cyvolor! - gespeichert!", "Das Löschvorhaben wurde gespeichert, ist aber noch von einem Redakteur zu bestätigen!");
+                    Basisform.frmBase_Timer.Start();
                 }
                 catch (Exception ex)
                 {
