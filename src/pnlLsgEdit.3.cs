@@ -383,7 +383,7 @@ namespace Cyvolor
         /// </summary>
         internal void dgvKontakt_Aktualisieren(int ID, bool Del, String KontaktAnzeige)
         {
-            for (int i = 0; i < dgvKontakte.Rows.Count; i++)
+            for (int i = dgvKontakte.Rows.Count - 1; i >= 0; i--)
             {
                 if ((Bitmap)dgvKontakte.Rows[i].Cells[1].Value == Basisform.imgUser)
                 {
