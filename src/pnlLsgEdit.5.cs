@@ -515,6 +515,7 @@ namespace Cyvolor
             int Sp8 = PixToTwips(Tabelle.Spalte8);
             for (int i = 0; i < Zeilen; i++)
             {
+                int rowStart = rtf.Length;
                 rtf += @"\trowd ";
                 rtf += @"\trgaph30";
                 rtf += @"\trowd\trgaph30";
@@ -560,7 +561,14 @@ namespace Cyvolor
                         }
                     }
                 }
-                rtf += @"\intbl \cell \row";
+                string rowRtf = rtf.Substring(rowStart);
+                int anzZellen = (rowRtf.Length - rowRtf.Replace(@"\cellx", "").Length) / 6;
+                rtf += @"\intbl ";
+                for (int j = 0; j < anzZellen; j++)
+                {
+                    rtf += @"\cell ";
+                }
+                rtf += @"\row";
             }
             // \pard ends the table paragraph properties, so text typed after the table is not part
             // of the last row.
