@@ -398,7 +398,13 @@ namespace Cyvolor
         private void bgwSafeIndex_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             Basisform.frmBase_Timer.Start();
-            if (e.Result.ToString() == "")
+            if (e.Error != null)
+            {
+                // Das Speicherformular schließt sonst nur das Ende der Arbeitsmethode
+                Basisform.SpeicherformClose();
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherfehler!", "Fehler beim Speichern der Datensätze!\r\n" + e.Error.Message);
+            }
+            if (e.Error != null || e.Result.ToString() == "")
             {
                 Cursor = System.Windows.Forms.Cursors.Default;
                 Refresh();
@@ -589,7 +595,10 @@ namespace Cyvolor
                     return;
                 }
             }
-            pnlTab_pnlKontakte_dgvNew.Rows.Remove(pnlTab_pnlKontakte_dgvNew.CurrentRow);
+            if (pnlTab_pnlKontakte_dgvNew.CurrentRow != null)
+            {
+                pnlTab_pnlKontakte_dgvNew.Rows.Remove(pnlTab_pnlKontakte_dgvNew.CurrentRow);
+            }
         }
 
         private void pnlTab_pnlKontakte_pBoxAddNew_Click(object sender, System.EventArgs e)
