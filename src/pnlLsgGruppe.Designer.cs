@@ -152,7 +152,13 @@ namespace Cyvolor
         private void bgwSafeKategorien_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             Basisform.frmBase_Timer.Start();
-            if (e.Result.ToString() == "")
+            if (e.Error != null)
+            {
+                // Das Speicherformular schließt sonst nur das Ende der Arbeitsmethode
+                Basisform.SpeicherformClose();
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherfehler!", "Fehler beim Speichern der Datensätze!\r\n" + e.Error.Message);
+            }
+            if (e.Error != null || e.Result.ToString() == "")
             {
                 this.Cursor = Cursors.Default; this.Refresh(); return;
             }
@@ -708,7 +714,13 @@ namespace Cyvolor
         private void bgwSafeDateien_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             Basisform.frmBase_Timer.Start();
-            if (e.Result.ToString() == "")
+            if (e.Error != null)
+            {
+                // Das Speicherformular schließt sonst nur das Ende der Arbeitsmethode
+                Basisform.SpeicherformClose();
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherfehler!", "Fehler beim Speichern der Datensätze!\r\n" + e.Error.Message);
+            }
+            if (e.Error != null || e.Result.ToString() == "")
             {
                 this.Cursor = Cursors.Default; this.Refresh(); return;
             }
