@@ -346,10 +346,10 @@ namespace Cyvolor
                 try
                 {
                     MemoryStream ms = new MemoryStream(Convert.FromBase64String(Foto));
-                    Bitmap bm = new Bitmap(ms);
-                    // The Bitmap was created from the stream, and the stream is closed right
-                    // after. GDI+ expects the stream to stay open for the bitmap's lifetime, which
-                    // is worth keeping in mind when this block is changed.
+                    Bitmap bm;
+                    using (Bitmap tmp = new Bitmap(ms)) bm = new Bitmap(tmp);
+                    // The Bitmap is a copy of one read from the stream, so it does not depend on
+                    // the stream, which is closed right after.
                     pBoxFoto.Image = bm;
                     pBoxFoto.BackgroundImage = null;
                     ms.Close();
@@ -465,7 +465,7 @@ namespace Cyvolor
 
             // Gruppen holds tblGruppen3 ids wrapped in commas. Once trimmed, the ids go straight
             // into an SQL-style In (...) filter.
-            if (Gruppen != ",")
+            if (Gruppen != "," && Gruppen != "")
             {
                 Gruppen = Gruppen.Substring(1, Gruppen.Length - 1);
                 Gruppen = Gruppen.Substring(0, Gruppen.Length - 1);
@@ -621,8 +621,8 @@ namespace Cyvolor
                     drBrf = clsDataSet.Suchen2("tblLoesungen", "Namen like '%," + OrigID.ToString() + ",%' AND Freigabe = true", "Stichwort ASC", Basisform, false);
                 }
 
-                // Unlike the other lookups, drBrf is not checked for null here.
-                if (drBrf.Length != 0)
+                // Like the other lookups, drBrf is checked for null here.
+                if (drBrf != null && drBrf.Length != 0)
                 {
                     for (int i = 0; i < drBrf.Length; i++)
                     {
