@@ -516,7 +516,7 @@ namespace Cyvolor
 					this.dgvHistorie.Rows.Remove(this.dgvHistorie.Rows[e.RowIndex]);
 				}
 			}
-			else if (e.ColumnIndex == 1 && !this.pBoxLocked.Visible)
+			else if (e.ColumnIndex == 1 && !this.pBoxLocked.Visible && Convert.ToBoolean(this.dgvHistorie.Rows[e.RowIndex].Tag))
 			{
 				// The edit icon unlocks the text row below the header, and dgvHistorie_CellLeave
 				// locks it again.
