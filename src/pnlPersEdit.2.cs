@@ -329,7 +329,10 @@ namespace Cyvolor
                     // A photo that is not valid Base64 or not an image is ignored, and the
                     // placeholder background stays.
                     MemoryStream ms = new MemoryStream(Convert.FromBase64String(Pers_foto));
-                    Bitmap img = new Bitmap((System.IO.Stream)ms);
+                    Bitmap img;
+                    using (Bitmap imgStream = new Bitmap((System.IO.Stream)ms)) {
+                        img = new Bitmap(imgStream);
+                    }
                     pBoxFoto.Image = (Bitmap)img;
                     pBoxFoto.BackgroundImage = null;
                     pBoxFoto.Size = img.Size;
@@ -337,7 +340,7 @@ namespace Cyvolor
                     this.FotoCurrent = img;
 
 
-                    // Bitmap can need its source stream for as long as it is alive, yet the stream
+                    // The image is a copy that does not depend on the stream, so the stream
                     // is closed here after the image is assigned.
                     ms.Close();
                     ms.Dispose();
@@ -446,7 +449,7 @@ namespace Cyvolor
             this.pnlTab_pnlD_cboFa.Text = Pers_Firma;
             this.pnlTab_pnlD_cboAbt.Text = Pers_Abteilung;
 
-            if (Pers_Gruppe != ",") {
+            if (Pers_Gruppe != "," && Pers_Gruppe != "") {
                 // Pers_Gruppe is stored with a comma at each end; dropping the first and last
                 // character turns ",3,7," into "3,7" for the In (...) filter. The value "," alone
                 // means no groups and skips this block.
