@@ -646,7 +646,7 @@ namespace Cyvolor
                 int GruppenID = this.GruppenID;
                 this.GruppenSuchen(GruppenID);
             }
-            if (!(str1 != ","))
+            if (!(str1 != ",") || string.IsNullOrEmpty(str1))
                 return;
             // The stored group list has a comma at each end. Cutting the first and the last
             // character turns ",3,7," into "3,7", which is the form the IN clause needs. A value
