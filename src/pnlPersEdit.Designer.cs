@@ -363,7 +363,7 @@ namespace Cyvolor
 					dgvHistorie.Rows.Remove(dgvHistorie.Rows[e.RowIndex]);
 				}
 			}
-			else if (e.ColumnIndex == 1)
+			else if (e.ColumnIndex == 1 && Convert.ToBoolean(dgvHistorie.Rows[e.RowIndex].Tag))
 			{
 				dgvHistorie.Rows[e.RowIndex + 1].Cells[0].ReadOnly = false;
 				dgvHistorie.Rows[e.RowIndex + 1].Cells[0].Selected = true;
