@@ -307,9 +307,11 @@ namespace Cyvolor
 
 		private void pnlTab_pnlACL_pBoxACLAddDel_Click(object sender, EventArgs e) {
 			Basisform.ToolTipStop();
-			// No SelectedRows check is made here as in the Delete key handler; CurrentRow must
-			// exist when this runs.
-			pnlTab_pnlACL_dgvACLAdd.Rows.Remove(pnlTab_pnlACL_dgvACLAdd.CurrentRow);
+			// No SelectedRows check is made here as in the Delete key handler; nothing is removed
+			// while there is no CurrentRow.
+			if (pnlTab_pnlACL_dgvACLAdd.CurrentRow != null) {
+				pnlTab_pnlACL_dgvACLAdd.Rows.Remove(pnlTab_pnlACL_dgvACLAdd.CurrentRow);
+			}
 		}
 		private void pnlTab_pnlACL_pBoxACLDelInfo_Click(object sender, EventArgs e) {
 			string strValue = "";
