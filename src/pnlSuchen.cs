@@ -713,9 +713,9 @@ namespace Cyvolor
             // danach findet eine übliche Suchabarbeitung statt.
             int VisibleWordsStart = rTxt.GetCharIndexFromPosition(new Point(0, 0));
             int VisibleWordsEnd = rTxt.GetCharIndexFromPosition(new Point(9999, rTxt.ClientSize.Height));
-            // The search continues one character after the replaced spot, capped at the new text
-            // length. For example, a replacement at 10 searches from 11.
-            int Suchstart = Math.Min(CharacterOnStartPosition + 1, rTxt.TextLength);
+            // The search continues right after the inserted replacement text, capped at the new
+            // text length. For example, a 3 character replacement at 10 searches from 13.
+            int Suchstart = Math.Min(CharacterOnStartPosition + txtErsetzen.Text.Length, rTxt.TextLength);
             int Index = -1;
 
             //Suche mit oder ohne Berücksichtigung der Groß-/Kleinschreibung.
