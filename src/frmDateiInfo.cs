@@ -1394,7 +1394,7 @@ namespace Cyvolor
                     if (dt.Rows.Count > 0)
                     {
                         string Links = dt.Rows[0]["LinksP"].ToString();
-                        if (Links != ",")
+                        if (Links.Length > 1 && Links != ",")
                         {
                             // This strips the framing commas so the list fits into an SQL IN
                             // clause: ",4,9," becomes "4,9".

@@ -1763,7 +1763,7 @@ namespace Cyvolor
                                 string LinkP = dtIndRev.Rows[0]["LinksP"].ToString();
                                 clsSQL.DS_Loeschen("tblNamen", Convert.ToInt32(dtIndRev.Rows[0]["tblNamen_id"]), Basisform);
 
-                                if (LinkP != ",")
+                                if (LinkP.Length > 1 && LinkP != ",")
                                 {
                                     LinkP = LinkP.Substring(1, LinkP.Length - 1);
                                     LinkP = LinkP.Substring(0, LinkP.Length - 1);

@@ -487,7 +487,7 @@ namespace Cyvolor
                         // The contact row goes first. If that delete throws, none of its files are
                         // touched.
                         clsSQL.DS_Loeschen("tblNamen", MyI2, Basisform);
-                        if (MyLinksP2 != ",")
+                        if (MyLinksP2.Length > 1 && MyLinksP2 != ",")
                         {
                             MyLinksP2 = MyLinksP2.Substring(1, MyLinksP2.Length - 1);
                             MyLinksP2 = MyLinksP2.Substring(0, MyLinksP2.Length - 1);
