@@ -274,9 +274,15 @@ namespace Cyvolor
         private void bgwSafeKontakte_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             Basisform.frmBase_Timer.Start();
+            if (e.Error != null)
+            {
+                // Das Speicherformular schließt sonst nur das Ende der Arbeitsmethode
+                Basisform.SpeicherformClose();
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherfehler!", "Fehler beim Speichern der Datensätze!\r\n" + e.Error.Message);
+            }
             // An empty result means the save stopped before any record was processed. The grids
             // are then left as they are so the input can be corrected.
-            if (e.Result.ToString() == "")
+            if (e.Error != null || e.Result.ToString() == "")
             {
                 this.Cursor = Cursors.Default;
                 this.Refresh();

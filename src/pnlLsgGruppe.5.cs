@@ -312,9 +312,15 @@ namespace Cyvolor
         private void bgwSafeGruppen_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             Basisform.frmBase_Timer.Start();
+            if (e.Error != null)
+            {
+                // Das Speicherformular schließt sonst nur das Ende der Arbeitsmethode
+                Basisform.SpeicherformClose();
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherfehler!", "Fehler beim Speichern der Datensätze!\r\n" + e.Error.Message);
+            }
 
             //Beenden, wenn nichts geändert werden sollte...
-            if (e.Result.ToString() == "") {
+            if (e.Error != null || e.Result.ToString() == "") {
                 this.Cursor = Cursors.Default;
                 this.Refresh();
                 return;

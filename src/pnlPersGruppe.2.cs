@@ -535,6 +535,14 @@ namespace Cyvolor
         this.pnlPersGruppeRefresh();
         this.aktualisierenThis = false;
       }
+      if (e.Error != null)
+      {
+        // Das Speicherformular schließt sonst nur das Ende der Arbeitsmethode
+        this.Basisform.SpeicherformClose();
+        this.Basisform.frmBase_Timer.Start();
+        this.Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherfehler!", "Fehler beim Speichern der Kontakte!\r\n" + e.Error.Message);
+        return;
+      }
       Hashtable result = (Hashtable) e.Result;
       int num = (int) result[(object) "intKontakte"];
       if ((bool) result[(object) "bolAbbruch"])
@@ -591,6 +599,13 @@ namespace Cyvolor
     private void bgwDel_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
       this.Basisform.frmBase_Timer.Start();
+      if (e.Error != null)
+      {
+        // Das Speicherformular schließt sonst nur das Ende der Arbeitsmethode
+        this.Basisform.SpeicherformClose();
+        this.Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler!", "Fehler beim Löschen der Kontakte!\r\n" + e.Error.Message);
+        return;
+      }
       ArrayList result = (ArrayList) e.Result;
       if (result.Count <= 0)
         return;
