@@ -445,10 +445,11 @@ namespace Cyvolor
                         {
                             //BASE64-Daten in Image umwandeln
                             Byte[] bytBlob = Convert.FromBase64String(rowData[0]["Foto"].ToString());
-                            // The stream is closed after the Bitmap is built, while the Bitmap is
-                            // still in use on pBoxFoto.
                             MemoryStream stmBLOBData = new MemoryStream(bytBlob);
-                            System.Drawing.Bitmap _img = new System.Drawing.Bitmap(stmBLOBData);
+                            System.Drawing.Bitmap _img;
+                            using (System.Drawing.Bitmap tmp = new System.Drawing.Bitmap(stmBLOBData)) _img = new System.Drawing.Bitmap(tmp);
+                            // The Bitmap is a copy of one read from the stream, so it does not depend on
+                            // the stream, which is closed right after.
 
                             pBoxFoto.Image = _img;
                             pBoxFoto.BackgroundImage = null;
@@ -595,7 +596,7 @@ namespace Cyvolor
                     // Gruppen uses the same comma-wrapped list as AccessList: "," means no groups,
                     // otherwise both edge commas are cut, for example ",12,40," becomes "12,40",
                     // and the result goes into an "In (...)" filter.
-                    if (sGruppen != ",")
+                    if (sGruppen != "," && sGruppen != "")
                     {
                         sGruppen = sGruppen.Substring(1, sGruppen.Length - 1);
                         sGruppen = sGruppen.Substring(0, sGruppen.Length - 1);
