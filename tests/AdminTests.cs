@@ -270,6 +270,27 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void EinmalpasswortEinesAngemeldetenComputersWirdGeloescht()
+        {
+            frmBase Basis = TestUmgebung.Hauptfenster();
+            try
+            {
+                // ein schon angemeldeter Computer (Hash gesetzt), dessen Einmalpasswort noch gespeichert ist
+                clsSQL.DS_Neu("tblComputer", new List<MyOleDBParameter> { new MyOleDBParameter("Computer", "rechner1"), new MyOleDBParameter("Einmalpasswort", "einmal"),
+                    new MyOleDBParameter("Aktiv", true), new MyOleDBParameter("Kommentar", ""), new MyOleDBParameter("Hash", "abc") }, Basis);
+                Menue(Basis, "Menue_lblAdmin_pnlSub_lblPCKonten_C");
+                pnlAdminPC P = Panel<pnlAdminPC>(Basis);
+                P.dgvComputer.Rows[0].Selected = true;
+                Basis.Button1_C();
+                Rufe(P, "LlblZugangsPWdel_Click", null, EventArgs.Empty);
+                using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK)) { Basis.Button1_C(); }
+                Assert.Equal("admPC", Basis.TabcontainerAktiv.Status);
+                Assert.Equal("", Lies("tblComputer").Rows[0]["Einmalpasswort"].ToString());
+            }
+            finally { Basis.Dispose(); }
+        }
+
+        [Fact]
         public void AllgemeineEinstellungenWerdenGespeichertUndNachNeustartGelesen()
         {
             frmBase Basis = TestUmgebung.Hauptfenster();

@@ -223,6 +223,24 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void ErsetzenMitDemSuchwortImErsatzSpringtZumNaechstenTreffer()
+        {
+            frmBase Basis = Hauptfenster();
+            try
+            {
+                // der Ersatz enthält das Suchwort: das zweite Ersetzen trifft das zweite Wort, nicht den eingefügten Text
+                RichTextBox Text = new RichTextBox { Text = "Papier, Papier.", Size = new System.Drawing.Size(400, 100) };
+                pnlSuchen Suche = Suchpanel(Basis, Text, true);
+                Suche.txtText.Text = "papier";
+                Suche.txtErsetzen.Text = "Altpapier";
+                Rufe(Suche, "tsiErsetzen_Click", null, EventArgs.Empty);
+                Rufe(Suche, "tsiErsetzen_Click", null, EventArgs.Empty);
+                Assert.Equal("Altpapier, Altpapier.", Text.Text);
+            }
+            finally { MessiNotizenDateienTests.Ende(Basis); }
+        }
+
+        [Fact]
         public void AdminsucheNachGruppeListetDieDatensaetzeDerGruppe()
         {
             frmBase Basis = Hauptfenster();

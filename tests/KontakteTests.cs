@@ -191,6 +191,34 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void ExportNurDesMobiltelefonsOhneEintraegeEndetOhneFehler()
+        {
+            frmBase B = TestUmgebung.Hauptfenster();
+            string Ordner = Path.Combine(Path.GetTempPath(), "Export_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Ordner);
+            try
+            {
+                int G = Gruppe(B, "Alt");
+                Kontakt(B, "Müller", "," + G + ",");
+                using (var M = new TestUmgebung.Meldungen(cyvolorResult.No))
+                {
+                    pnlPers P = Panel(B, new pnlPers(B, B.TabcontainerAktiv), "perS");
+                    P.pnlPers_GruppeSuchen(G, false);
+                    frmPersExport X = new frmPersExport(B, P.dgvNamen);
+                    X.Show();
+                    // nur ein Feld mit mehreren Werten, das kein Kontakt der Liste gefüllt hat
+                    Feld<CheckBox>(X, "chkTelMobil_D").Checked = true;
+                    X.txtZiel.Text = Ordner;
+                    X.txtZiel2.Text = "Kontakte";
+                    Rufe(X, "tsiGo_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "Cyvolor! - Export beendet" }, M.Titel);
+                }
+                Assert.Equal(new[] { "", "" }, File.ReadAllLines(Path.Combine(Ordner, "Kontakte.csv")));
+            }
+            finally { Schliessen(B); Directory.Delete(Ordner, true); }
+        }
+
+        [Fact]
         public void AlleAuswaehlenKreuztBeimErstenKlickAlleFelderAnUndBeimZweitenKeines()
         {
             frmBase B = TestUmgebung.Hauptfenster();

@@ -237,6 +237,28 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void NachDemLoeschvorschlagEinesNichtRedakteursLaeuftDerTimerWieder()
+        {
+            Warten();
+            frmBase B = TestUmgebung.Hauptfenster();
+            using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.OK))
+            try
+            {
+                pnlLsg Lsg = (pnlLsg)B.TabcontainerAktiv.PanelRef("pnlLsg");
+                int a = Eintrag(B, "Drucker", "Text");
+                Assert.True(Lsg.Suche_DatensatzID(a, ""));
+                Warten();
+                Lsg.dgvThemen.CurrentCell = Lsg.dgvThemen.Rows[0].Cells.Cast<DataGridViewCell>().First(Z => Z.Visible);
+                B.Benutzer_Redakteur = false;
+                Lsg.DatensatzLoeschen(false);
+                // der Vorschlag steht in der Revisionsliste, der Timer ist wieder an
+                Assert.Equal("," + a + "-d,", clsSQL.DS_Suchen("tblSpecial", "Revision", "").Rows[0][0].ToString());
+                Assert.True(B.frmBase_Timer.Enabled);
+            }
+            finally { B.Close(); Warten(); }
+        }
+
+        [Fact]
         public void KategorienUndKontakteErscheinenImGroesserenFensterWoIndexUndDateienStehen()
         {
             Warten();

@@ -588,6 +588,28 @@ namespace Cyvolor.Tests
         }
 
         [Fact]
+        public void DateiauswahlUebernimmtDieUeberAlleAngekreuztenDateienOhneMarkierteZeile()
+        {
+            frmBase Basis = Hauptfenster();
+            try
+            {
+                string Quelle = Path.Combine(Path.GetTempPath(), "Handbuch.txt");
+                File.WriteAllText(Quelle, "Seite 1");
+                foreach (string Name in new[] { "Handbuch.txt", "Anhang.txt" }) Basis.DateiNeuDB(Quelle, Name, true, false, true, -1, ",");
+                DataGridView Liste = new DataGridView { AllowUserToAddRows = false };
+                foreach (string Spalte in new[] { "id", "Symbol", "Name", "Leer" }) Liste.Columns.Add(Spalte, Spalte);
+                frmDateiAuswahl D = new frmDateiAuswahl(Basis.TabcontainerAktiv, Liste, Basis, null);
+                D.Show();
+                Rufe(Feld<CheckBox>(D, "chkAlle"), "OnClick", EventArgs.Empty);
+                Assert.Empty(Feld<DataGridView>(D, "dgvDateien").SelectedRows);
+                Rufe(D, "tsiIGo_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Anhang.txt", "Handbuch.txt" }, Liste.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()));
+                D.Close();
+            }
+            finally { Ende(Basis); }
+        }
+
+        [Fact]
         public void KlickInDieErsetzenZelleErsetztDieDateiDieserZeile()
         {
             frmBase Basis = Hauptfenster();
