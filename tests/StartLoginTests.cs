@@ -233,5 +233,35 @@ namespace Cyvolor.Tests
             Assert.StartsWith(@"{\rtf1", Basis.ds.Tables["tblLoesungen"].Rows[0]["Loesung"].ToString());
             Schliessen(Basis);
         }
+
+        [Fact]
+        public void KonvertierungBehaeltDenAnhangWennEntschluesselnScheitert()
+        {
+            string Datei = TestUmgebung.NeueDatenbank();
+            clsSQL.ConnDBClose();
+            string Skript = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(Skript, "db", "version9.sql"))) { Skript = Path.GetDirectoryName(Skript); }
+            using (Mono.Data.Sqlite.SqliteConnection Verbindung = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Datei))
+            {
+                Verbindung.Open();
+                new Mono.Data.Sqlite.SqliteCommand(File.ReadAllText(Path.Combine(Skript, "db", "version9.sql")), Verbindung).ExecuteNonQuery();
+                // Anhang mit passender CRC-32 ("123456789"), aber kein gültiges 3DES
+                new Mono.Data.Sqlite.SqliteCommand("INSERT INTO tblLinks (LinkName, LinkDatei, CRC) VALUES ('Anhang.txt', 'Anhang.bin', '3421780262')", Verbindung).ExecuteNonQuery();
+            }
+            FileInfo FI = new FileInfo(Datei);
+            string Anhang = Path.Combine(FI.DirectoryName, "Dateien", "Anhang.bin");
+            File.WriteAllText(Anhang, "123456789");
+            clsSQL.ConnDBOpen();
+
+            Cyvolor.Forms.frmKonvertDB Konvert = new Cyvolor.Forms.frmKonvertDB { DBFolderCurr = FI.DirectoryName, DBFolderBackup = FI.DirectoryName + "_V9", DBName = FI.Name };
+            using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+            {
+                Konvert.ShowDialog();
+                Assert.Contains("Cyvolor! - Dateifehler!", M.Titel);
+            }
+            // die einzige Kopie im Datenbankordner bleibt, die Konvertierung bricht ab
+            Assert.True(File.Exists(Anhang));
+            Assert.False(Konvert.KonvertOk);
+        }
     }
 }

@@ -21,8 +21,8 @@ namespace Cyvolor.Tests
         private const string Crc = "3421780262";
 
         /// <summary>
-        /// Ordner mit update.xml (Layout wie clsUpdate es liest, wie im README: Patch Cyvolor_99999 für alle Programmversionen,
-        /// dahinter der Teil der portablen Version) und
+        /// Ordner mit update.xml (Layout wie clsUpdate es liest, wie im README: Patch Cyvolor_99999 für die Programmversionen
+        /// ab Von, standardmäßig alle, davor die Elemente aus Davor, dahinter der Teil der portablen Version) und
         /// patch/Cyvolor_99999.bin, bereitgestellt über http://127.0.0.1:port
         /// </summary>
         private sealed class Webserver : IDisposable
@@ -30,13 +30,13 @@ namespace Cyvolor.Tests
             internal readonly string Adresse;
             private readonly Process Server;
 
-            internal Webserver(string CrcInXml)
+            internal Webserver(string CrcInXml, string Von = "0.0.0.0", string Davor = "")
             {
                 string Ordner = Path.Combine(Path.GetTempPath(), "CyvolorWeb_" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(Path.Combine(Ordner, "patch"));
                 File.WriteAllText(Path.Combine(Ordner, "patch", "Cyvolor_99999.bin"), Inhalt);
                 File.WriteAllText(Path.Combine(Ordner, "update.xml"),
-                    "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Update>\n <Version version=\"99.9.9.9\" von=\"0.0.0.0\" bis=\"99.9.9.9\">\n" +
+                    "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Update>\n" + Davor + " <Version version=\"99.9.9.9\" von=\"" + Von + "\" bis=\"99.9.9.9\">\n" +
                     "  <Datei Typ=\"Patch\"><Name>Cyvolor_99999.bin</Name><CRC>" + CrcInXml + "</CRC><Pfad>/patch</Pfad><LastWrite>14.12.2026</LastWrite></Datei>\n" +
                     "  <Portabel><DateiP Name=\"Cyvolor!.bin\"><CRCP>1</CRCP><PfadP>/portabel</PfadP></DateiP></Portabel>\n" +
                     " </Version>\n</Update>\n");
@@ -101,6 +101,25 @@ namespace Cyvolor.Tests
                 {
                     Assert.Equal(0, clsUpdate.WebUpdateDownload(Updates, Web.Adresse, Basis.UpdateAnwendung, true, null, Basis, out string SetupDir));
                     Assert.Contains("Cyvolor! - Download fehlgeschlagen!", M.Titel);
+                }
+                Assert.Empty(Directory.GetFiles(Updates));
+            }
+            finally { Basis.Close(); Application.DoEvents(); }
+        }
+
+        [Fact]
+        public void WebUpdateLaedtNichtsWennKeineVersionZurProgrammversionPasst()
+        {
+            frmBase Basis = Hauptfenster();
+            try
+            {
+                string Updates = new FileInfo(clsSQL.strConn).DirectoryName + "\\Updates";
+                // zwei Versionen nur für die Programmversion 99.9.9.9, die zweite mit dem Patch
+                using (Webserver Web = new Webserver(Crc, "99.9.9.9", " <Version version=\"99.9.9.8\" von=\"99.9.9.9\" bis=\"99.9.9.9\"></Version>\n"))
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.Yes))
+                {
+                    Assert.Equal(0, clsUpdate.WebUpdateDownload(Updates, Web.Adresse, Basis.UpdateAnwendung, true, null, Basis, out string SetupDir));
+                    Assert.Empty(M.Titel);
                 }
                 Assert.Empty(Directory.GetFiles(Updates));
             }
