@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Cyvolor
 {
 	/// <summary>
-	/// Hauptmenü (Menueleiste). Das Tag des Items ist der Zustand aus frmBase.2.cs
+	/// Hauptmenü (Menueleiste). Das Tag des Items ist der Zustand aus frmBase.FensterMenue.cs
 	/// (Menue_Button_MouseMove/Down/Up): 0 Ruhe, 1 Maus über dem Hauptteil, 2 Hauptteil gedrückt,
 	/// 3 Maus über dem "neuer Tab"-Bereich rechts, 4 dieser Bereich gedrückt.
 	/// </summary>

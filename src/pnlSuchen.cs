@@ -636,7 +636,7 @@ namespace Cyvolor
 
         /// <summary>
         /// Färbt den Hintergrund der Auswahl. Mono zeichnet SelectionBackColor nicht: die Farbe wird wie im
-        /// Vergleich (pnlLsg.12.cs) auch Schriftfarbe; die alte Schriftfarbe jedes Zeichens wird gemerkt.
+        /// Vergleich (pnlLsg.LoeschenVergleichen.cs) auch Schriftfarbe; die alte Schriftfarbe jedes Zeichens wird gemerkt.
         /// </summary>
         private void TrefferFaerben(Color Farbe)
         {
