@@ -160,7 +160,7 @@ namespace Cyvolor
             this.TabreiterLsg.Name = "TabreiterLsg";
             this.TabreiterLsg.Size = new Size(250, 35);
             this.TabreiterLsg.TabIndex = 835;
-            this.TabreiterLsg.Tag = (object)"True";
+            this.TabreiterLsg.Tag = "True";
             this.TabreiterLsg.Text = "Thema/Text/Termine ...";
             this.TabreiterLsg.TextAlign = ContentAlignment.MiddleCenter;
             this.TabreiterLsg.Click += new EventHandler(this.TabreiterLsg_Click);
@@ -177,7 +177,7 @@ namespace Cyvolor
             this.TabreiterListen.Name = "TabreiterListen";
             this.TabreiterListen.Size = new Size(400, 35);
             this.TabreiterListen.TabIndex = 836;
-            this.TabreiterListen.Tag = (object)"False";
+            this.TabreiterListen.Tag = "False";
             this.TabreiterListen.Text = "Kategorien/Dateien/Berechtigungen ...";
             this.TabreiterListen.TextAlign = ContentAlignment.MiddleCenter;
             this.TabreiterListen.Click += new EventHandler(this.TabreiterListen_Click);
@@ -212,7 +212,7 @@ namespace Cyvolor
             this.msButtons.Size = new Size(140, 41);
             this.msButtons.TabIndex = 832;
             this.msButtons.TabStop = true;
-            this.msButtons.Tag = (object)"false";
+            this.msButtons.Tag = "false";
             this.msButtons.Text = "menuStrip2";
             // 
             // tsiClose
@@ -221,7 +221,7 @@ namespace Cyvolor
             this.tsiClose.AutoSize = false;
             this.tsiClose.Name = "tsiClose";
             this.tsiClose.Size = new Size(130, 40);
-            this.tsiClose.Tag = (object)"false";
+            this.tsiClose.Tag = "false";
             this.tsiClose.Text = "&schließen";
             this.tsiClose.Click += new EventHandler(this.tsiClose_Click);
             this.tsiClose.MouseDown += new MouseEventHandler(this.tsiClose_MouseDown);
@@ -465,8 +465,8 @@ namespace Cyvolor
             this.chkListGroupsADM.IntegralHeight = false;
             this.chkListGroupsADM.Items.AddRange(new object[2]
             {
-        (object) "Administratoren",
-        (object) "Alle"
+        "Administratoren",
+        "Alle"
             });
             this.chkListGroupsADM.Location = new Point(594, 40);
             this.chkListGroupsADM.Name = "chkListGroupsADM";
@@ -560,7 +560,7 @@ namespace Cyvolor
             // 
             // dgvKontakte_colIcon
             // 
-            dataGridViewCellStyle3.NullValue = (object)null;
+            dataGridViewCellStyle3.NullValue = null;
             this.dgvKontakte_colIcon.DefaultCellStyle = dataGridViewCellStyle3;
             this.dgvKontakte_colIcon.HeaderText = "";
             this.dgvKontakte_colIcon.Name = "dgvKontakte_colIcon";
@@ -701,7 +701,7 @@ namespace Cyvolor
             this.lblUserGroups.Name = "lblUserGroups";
             this.lblUserGroups.Size = new Size(220, 35);
             this.lblUserGroups.TabIndex = 924;
-            this.lblUserGroups.Tag = (object)"True";
+            this.lblUserGroups.Tag = "True";
             this.lblUserGroups.Text = "freigegeben für:";
             this.lblUserGroups.TextAlign = ContentAlignment.BottomLeft;
             // 
@@ -714,7 +714,7 @@ namespace Cyvolor
             this.lblDateien.Name = "lblDateien";
             this.lblDateien.Size = new Size(220, 35);
             this.lblDateien.TabIndex = 817;
-            this.lblDateien.Tag = (object)"True";
+            this.lblDateien.Tag = "True";
             this.lblDateien.Text = "Dateien (0)";
             this.lblDateien.TextAlign = ContentAlignment.BottomLeft;
             // 
@@ -727,7 +727,7 @@ namespace Cyvolor
             this.lblKontakte.Name = "lblKontakte";
             this.lblKontakte.Size = new Size(220, 35);
             this.lblKontakte.TabIndex = 818;
-            this.lblKontakte.Tag = (object)"False";
+            this.lblKontakte.Tag = "False";
             this.lblKontakte.Text = "Kontakte (0)";
             this.lblKontakte.TextAlign = ContentAlignment.BottomLeft;
             // 
@@ -740,7 +740,7 @@ namespace Cyvolor
             this.lblKategorien.Name = "lblKategorien";
             this.lblKategorien.Size = new Size(220, 35);
             this.lblKategorien.TabIndex = 821;
-            this.lblKategorien.Tag = (object)"False";
+            this.lblKategorien.Tag = "False";
             this.lblKategorien.Text = "Kategorien (0)";
             this.lblKategorien.TextAlign = ContentAlignment.BottomLeft;
             // 
@@ -753,7 +753,7 @@ namespace Cyvolor
             this.lblIndex.Name = "lblIndex";
             this.lblIndex.Size = new Size(220, 35);
             this.lblIndex.TabIndex = 820;
-            this.lblIndex.Tag = (object)"True";
+            this.lblIndex.Tag = "True";
             this.lblIndex.Text = "Suchwörter (0)";
             this.lblIndex.TextAlign = ContentAlignment.BottomLeft;
             // 

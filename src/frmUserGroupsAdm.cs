@@ -304,12 +304,12 @@ namespace Cyvolor
         /// </summary>
         private void tsi_MouseDown(object sender, MouseEventArgs e)
         {
-            (sender as ToolStripItem).Tag = (object)true;
+            (sender as ToolStripItem).Tag = true;
         }
 
         private void tsi_MouseUp(object sender, MouseEventArgs e)
         {
-            (sender as ToolStripItem).Tag = (object)false;
+            (sender as ToolStripItem).Tag = false;
         }
 
 

@@ -618,7 +618,7 @@ namespace Cyvolor
                     {
                         foreach (string str2 in dataRowArray[0]["Mail"].ToString().Split(",".ToCharArray(), System.StringSplitOptions.RemoveEmptyEntries))
                         {
-                            this.dgvMailD.Rows.Add((object)str2);
+                            this.dgvMailD.Rows.Add(str2);
                         }
                         // Mono starts editing row 0 inside Rows.Add, before the value is set (see KontaktSuche)
                         this.dgvMailD.CancelEdit();
@@ -678,7 +678,7 @@ namespace Cyvolor
                     }
                     // The row holds the level-3 id, the display path and the marker "alt". The
                     // group grid uses the same layout as GruppenSuchen.
-                    this.dgvGruppen.Rows.Add((object)Convert.ToInt32(gru3Rows[index]["tblGruppen3_id"]), (object)str2, (object)"alt");
+                    this.dgvGruppen.Rows.Add(Convert.ToInt32(gru3Rows[index]["tblGruppen3_id"]), str2, "alt");
                 }
             }
             // Sorting by the path column makes the group that GruppenSuchen added first take its
@@ -747,7 +747,7 @@ namespace Cyvolor
                 return false;
             // Example: "Kunden", "Nord" and "Hamburg" give "Kunden > Nord > Hamburg".
             string str4 = str1 + " > " + str2 + " > " + str3;
-            this.dgvGruppen.Rows.Add((object)Gruppe3, (object)str4, (object)"alt");
+            this.dgvGruppen.Rows.Add(Gruppe3, str4, "alt");
             this.dgvGruppen.ClearSelection();
             return true;
         }

@@ -22,8 +22,8 @@ namespace Cyvolor
       else if (this.Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - Homepage ersetzen?", "Soll die Homepage bei allen ausgewählten Datensätzen ersetzt werden?") == cyvolorResult.No)
         return;
       Hashtable hashtable = new Hashtable();
-      hashtable.Add((object) "ChangeDetail", (object) pnlPersGruppe.ChangeDetail.Homepage);
-      hashtable.Add((object) "Homepage", (object) this.pnlTab_pnlD_cboHomepage.Text.Trim());
+      hashtable.Add("ChangeDetail", pnlPersGruppe.ChangeDetail.Homepage);
+      hashtable.Add("Homepage", this.pnlTab_pnlD_cboHomepage.Text.Trim());
       this.Speichern(hashtable);
     }
 
@@ -38,8 +38,8 @@ namespace Cyvolor
       else if (this.Basisform.MsgShow(msgTyp.Frage, msgButton.JaNein, "Cyvolor! - " + this.Basisform.ZusatzD + " ersetzen?", "Soll das Feld " + this.Basisform.ZusatzD + " bei allen ausgewählten Datensätzen ersetzt werden?") == cyvolorResult.No)
         return;
       Hashtable hashtable = new Hashtable();
-      hashtable.Add((object) "ChangeDetail", (object) pnlPersGruppe.ChangeDetail.Zusatz);
-      hashtable.Add((object) "Zusatz1", (object) this.pnlTab_pnlD_cboZusatz.Text.Trim());
+      hashtable.Add("ChangeDetail", pnlPersGruppe.ChangeDetail.Zusatz);
+      hashtable.Add("Zusatz1", this.pnlTab_pnlD_cboZusatz.Text.Trim());
       this.Speichern(hashtable);
     }
 
@@ -68,15 +68,15 @@ namespace Cyvolor
     {
       this.Basisform.frmBase_Timer.Stop();
       Hashtable hashtable1 = (Hashtable) e.Argument;
-      pnlPersGruppe.ChangeDetail changeDetail = (pnlPersGruppe.ChangeDetail) hashtable1[(object) "ChangeDetail"];
+      pnlPersGruppe.ChangeDetail changeDetail = (pnlPersGruppe.ChangeDetail) hashtable1["ChangeDetail"];
       int num1 = 0;
       short num2 = 0;
       Hashtable hashtable2 = new Hashtable();
       // "ChangeDetail" only chooses the branch and is not a column. ChangeDate and ChangeFrom
       // are written with every changed contact.
-      hashtable1.Remove((object) "ChangeDetail");
-      hashtable1.Add((object) "ChangeDate", (object) DateTime.Now);
-      hashtable1.Add((object) "ChangeFrom", (object) this.Basisform.lblLogin.Text);
+      hashtable1.Remove("ChangeDetail");
+      hashtable1.Add("ChangeDate", DateTime.Now);
+      hashtable1.Add("ChangeFrom", this.Basisform.lblLogin.Text);
       this.aktualisierenThis = false;
       int num3 = -1;
       DataTable dataTable = (DataTable) null;
@@ -105,7 +105,7 @@ namespace Cyvolor
             string str4 = str3 + DateTime.Now.ToShortDateString() + " - " + DateTime.Now.ToShortTimeString() + "  " + this.Basisform.lblLogin.Text + "\r\nDatensatz geändert:";
             if (changeDetail == pnlPersGruppe.ChangeDetail.Firma)
             {
-              str1 = hashtable1[(object) "Firma"].ToString();
+              str1 = hashtable1["Firma"].ToString();
               str2 = dataTable.Rows[0]["Firma"].ToString();
               if (str2 != str1)
               {
@@ -119,7 +119,7 @@ namespace Cyvolor
             }
             else if (changeDetail == pnlPersGruppe.ChangeDetail.Abteilung)
             {
-              str1 = hashtable1[(object) "Abteilung"].ToString();
+              str1 = hashtable1["Abteilung"].ToString();
               str2 = dataTable.Rows[0]["Abteilung"].ToString();
               if (str2 != str1)
               {
@@ -130,7 +130,7 @@ namespace Cyvolor
             }
             else if (changeDetail == pnlPersGruppe.ChangeDetail.PLZ_Ort)
             {
-              str1 = hashtable1[(object) "PLZ"].ToString();
+              str1 = hashtable1["PLZ"].ToString();
               str2 = dataTable.Rows[0]["PLZ"].ToString();
               if (str2 != str1)
               {
@@ -138,7 +138,7 @@ namespace Cyvolor
                 str4 = !(str2 == "") || !(str1 != "") ? (!(str2 != "") || !(str1 == "") ? str4 + "\r\n- Postleitzahl(D) geändert" : str4 + "\r\n- Postleitzahl(D) entfernt") : str4 + "\r\n- Postleitzahl(D) hinzugefügt";
                 flag = true;
               }
-              str1 = hashtable1[(object) "Ort"].ToString();
+              str1 = hashtable1["Ort"].ToString();
               str2 = dataTable.Rows[0]["Ort"].ToString();
               if (str2 != str1)
               {
@@ -149,7 +149,7 @@ namespace Cyvolor
             }
             else if (changeDetail == pnlPersGruppe.ChangeDetail.Land)
             {
-              str1 = hashtable1[(object) "Land"].ToString();
+              str1 = hashtable1["Land"].ToString();
               str2 = dataTable.Rows[0]["Land"].ToString();
               if (str2 != str1)
               {
@@ -160,7 +160,7 @@ namespace Cyvolor
             }
             else if (changeDetail == pnlPersGruppe.ChangeDetail.Strasse)
             {
-              str1 = hashtable1[(object) "Strasse"].ToString();
+              str1 = hashtable1["Strasse"].ToString();
               str2 = dataTable.Rows[0]["Strasse"].ToString();
               if (str2 != str1)
               {
@@ -168,7 +168,7 @@ namespace Cyvolor
                 str4 = !(str2 == "") || !(str1 != "") ? (!(str2 != "") || !(str1 == "") ? str4 + "\r\n- Straße(D) geändert" : str4 + "\r\n- Straße(D) entfernt") : str4 + "\r\n- Straße(D) hinzugefügt";
                 flag = true;
               }
-              str1 = hashtable1[(object) "StrasseNr"].ToString();
+              str1 = hashtable1["StrasseNr"].ToString();
               str2 = dataTable.Rows[0]["StrasseNr"].ToString();
               if (str2 != str1)
               {
@@ -176,7 +176,7 @@ namespace Cyvolor
                 str4 = !(str2 == "") || !(str1 != "") ? (!(str2 != "") || !(str1 == "") ? str4 + "\r\n- Hausnummer(D) geändert" : str4 + "\r\n- Hausnummer(D) entfernt") : str4 + "\r\n- Hausnummer(D) hinzugefügt";
                 flag = true;
               }
-              str1 = hashtable1[(object) "Raum"].ToString();
+              str1 = hashtable1["Raum"].ToString();
               str2 = dataTable.Rows[0]["Raum"].ToString();
               if (str2 != str1)
               {
@@ -187,7 +187,7 @@ namespace Cyvolor
             }
             else if (changeDetail == pnlPersGruppe.ChangeDetail.Fax)
             {
-              str1 = hashtable1[(object) "Fax"].ToString();
+              str1 = hashtable1["Fax"].ToString();
               str2 = dataTable.Rows[0]["Fax"].ToString();
               if (str2 != str1)
               {
@@ -198,7 +198,7 @@ namespace Cyvolor
             }
             else if (changeDetail == pnlPersGruppe.ChangeDetail.Homepage)
             {
-              str1 = hashtable1[(object) "Homepage"].ToString();
+              str1 = hashtable1["Homepage"].ToString();
               str2 = dataTable.Rows[0]["Homepage"].ToString();
               if (str2 != str1)
               {
@@ -209,7 +209,7 @@ namespace Cyvolor
             }
             else if (changeDetail == pnlPersGruppe.ChangeDetail.Zusatz)
             {
-              str1 = hashtable1[(object) "Zusatz1"].ToString();
+              str1 = hashtable1["Zusatz1"].ToString();
               str2 = dataTable.Rows[0]["Zusatz1"].ToString();
               if (str2 != str1)
               {
@@ -221,7 +221,7 @@ namespace Cyvolor
             else if (changeDetail == pnlPersGruppe.ChangeDetail.MailAdd)
             {
               str2 = dataTable.Rows[0]["Mail"].ToString();
-              str1 = hashtable1[(object) "Wert"].ToString();
+              str1 = hashtable1["Wert"].ToString();
               if (!str2.Contains("," + str1 + ","))
               {
                 parameters.Add(new MyOleDBParameter("Mail", str2 + str1 + ","));
@@ -232,7 +232,7 @@ namespace Cyvolor
             else if (changeDetail == pnlPersGruppe.ChangeDetail.MailDel)
             {
               str2 = dataTable.Rows[0]["Mail"].ToString();
-              str1 = hashtable1[(object) "Wert"].ToString();
+              str1 = hashtable1["Wert"].ToString();
               if (str2.Contains("," + str1 + ","))
               {
                 parameters.Add(new MyOleDBParameter("Mail", str2.Replace("," + str1 + ",", ",")));
@@ -243,14 +243,14 @@ namespace Cyvolor
             else if (changeDetail == pnlPersGruppe.ChangeDetail.MailStandard)
             {
               str2 = dataTable.Rows[0]["Mail"].ToString();
-              str1 = hashtable1[(object) "Wert"].ToString();
+              str1 = hashtable1["Wert"].ToString();
               // The first entry counts as the standard one. The value is removed from its old
               // place and put in front: ",a,b,c," with "b" gives ",a,c," and then ",b,a,c,". If
               // the value was not in the list, it is added at the front.
               if (!str2.StartsWith("," + str1 + ","))
               {
                 string str5 = str2.Replace("," + str1 + ",", ",");
-                string str6 = "," + (object) str1 + str5;
+                string str6 = "," + str1 + str5;
                 parameters.Add(new MyOleDBParameter("Mail", str6));
                 str4 += "\r\n- Mailadressen(D) geändert";
                 flag = true;
@@ -259,10 +259,10 @@ namespace Cyvolor
             else if (changeDetail == pnlPersGruppe.ChangeDetail.TelAdd)
             {
               str2 = dataTable.Rows[0]["Telefon1"].ToString();
-              str1 = hashtable1[(object) "Wert"].ToString();
+              str1 = hashtable1["Wert"].ToString();
               if (!str2.Contains("," + str1 + ","))
               {
-                string str7 = str2 + (object) str1 + ",";
+                string str7 = str2 + str1 + ",";
                 parameters.Add(new MyOleDBParameter("Telefon1", str7));
                 str4 += "\r\n- Telefonnummer(D) hinzugefügt";
                 flag = true;
@@ -271,10 +271,10 @@ namespace Cyvolor
             else if (changeDetail == pnlPersGruppe.ChangeDetail.TelDel)
             {
               str2 = dataTable.Rows[0]["Telefon1"].ToString();
-              str1 = hashtable1[(object) "Wert"].ToString();
+              str1 = hashtable1["Wert"].ToString();
               if (str2.Contains("," + str1 + ","))
               {
-                string str8 = str2.Replace("," + (object) str1 + ",", ",");
+                string str8 = str2.Replace("," + str1 + ",", ",");
                 parameters.Add(new MyOleDBParameter("Telefon1", str8));
                 str4 += "\r\n- Telefonnummer(D) entfernt";
                 flag = true;
@@ -283,7 +283,7 @@ namespace Cyvolor
             else if (changeDetail == pnlPersGruppe.ChangeDetail.TelStandard)
             {
               str2 = dataTable.Rows[0]["Telefon1"].ToString();
-              str1 = hashtable1[(object) "Wert"].ToString();
+              str1 = hashtable1["Wert"].ToString();
               if (!str2.StartsWith("," + str1 + ","))
               {
                 string str9 = str2.Replace("," + str1 + ",", ",");
@@ -364,9 +364,9 @@ namespace Cyvolor
                 cyvolorResult answer = this.Basisform.MsgShow(msgTyp.Frage, msgButton.JaNeinAbbruch, "Cyvolor! - Datensatzzugriff einschränken?", "Folgender Kontakt war bisher für alle Gruppen freigegeben:\r\n" + "\"" + this.Basisform.KontaktAnzeigeLang(null, num3, false) + "\"\r\n" + "Soll der Datensatz jetzt nur noch für die angegebenen Gruppen zugänglich sein?");
                 if (answer == cyvolorResult.Abort)
                 {
-                  hashtable2.Add((object) "intKontakte", (object) num1);
-                  hashtable2.Add((object) "bolAbbruch", (object) true);
-                  e.Result = (object) hashtable2;
+                  hashtable2.Add("intKontakte", num1);
+                  hashtable2.Add("bolAbbruch", true);
+                  e.Result = hashtable2;
                   this.Basisform.bgwStop(this.bgw_Safe);
                   return;
                 }
@@ -424,9 +424,9 @@ namespace Cyvolor
                     cyvolorResult cyvolorResult = this.Basisform.MsgShow(msgTyp.Frage, msgButton.JaNeinAbbruch, "Cyvolor! - Kontakt komplett freigeben?", "Folgender Kontakt war bisher nur für bestimmte Gruppen " + "zugänglich. Alle diese Gruppen werden jetzt entfernt:\r\n" + "\"" + this.Basisform.KontaktAnzeigeLang(null, num3, false) + "\"\r\n" + "Damit wäre der Kontakt nur noch für Administratoren zugänglich? " + "Soll der Kontakt für alle Benutzer freigegeben werden?");
                     if (cyvolorResult == cyvolorResult.Abort)
                     {
-                      hashtable2.Add((object) "intKontakte", (object) num1);
-                      hashtable2.Add((object) "bolAbbruch", (object) true);
-                      e.Result = (object) hashtable2;
+                      hashtable2.Add("intKontakte", num1);
+                      hashtable2.Add("bolAbbruch", true);
+                      e.Result = hashtable2;
                       this.Basisform.bgwStop(this.bgw_Safe);
                       return;
                     }
@@ -457,8 +457,8 @@ namespace Cyvolor
             {
               string str15 = str4 + "\r\n---";
               parameters.Add(new MyOleDBParameter("ChangeLog", str15));
-              parameters.Add(new MyOleDBParameter("ChangeDate", (DateTime) hashtable1[(object) "ChangeDate"]));
-              parameters.Add(new MyOleDBParameter("ChangeFrom", (string) hashtable1[(object) "ChangeFrom"]));
+              parameters.Add(new MyOleDBParameter("ChangeDate", (DateTime) hashtable1["ChangeDate"]));
+              parameters.Add(new MyOleDBParameter("ChangeFrom", (string) hashtable1["ChangeFrom"]));
               try
               {
                 clsSQL.DS_Aendern("tblNamen", Convert.ToInt32(this.dgvPers.Rows[index1].Cells[0].Value), parameters, this.Basisform);
@@ -493,7 +493,7 @@ namespace Cyvolor
                 else if (changeDetail == pnlPersGruppe.ChangeDetail.GrpAdd && num1 < 1)
                 {
                   for (int index6 = 0; index6 < this.pnlTab_pnlGrp_dgvGruppeAdd.Rows.Count; ++index6)
-                    this.pnlTab_pnlGrp_dgvGruppeAdd.Rows[index6].Cells[2].Value = (object) "alt";
+                    this.pnlTab_pnlGrp_dgvGruppeAdd.Rows[index6].Cells[2].Value = "alt";
                 }
               }
               catch (Exception ex)
@@ -501,9 +501,9 @@ namespace Cyvolor
                 clsErrorLog.Fehler(14004, this.Tabcontainer.Status, "bgw_Safe_DoWork (Kontakt ändern)", ex.Message, this.Basisform.LogFile.ToString(), this.Basisform);
                 if (this.Basisform.MsgShow(msgTyp.Warnung, msgButton.JaNein, "Cyvolor! - Fehler 14003!", "Fehler beim Aktualisieren eines Kontaktes! Speichern abbrechen?" + ex.Message) == cyvolorResult.Yes)
                 {
-                  hashtable2.Add((object) "intKontakte", (object) num1);
-                  hashtable2.Add((object) "bolAbbruch", (object) true);
-                  e.Result = (object) hashtable2;
+                  hashtable2.Add("intKontakte", num1);
+                  hashtable2.Add("bolAbbruch", true);
+                  e.Result = hashtable2;
                   this.Basisform.bgwStop(this.bgw_Safe);
                   return;
                 }
@@ -520,9 +520,9 @@ namespace Cyvolor
         this.aktualisierenQuelle = true;
         this.DSFeld_Safed = changeDetail;
       }
-      hashtable2.Add((object) "intKontakte", (object) num1);
-      hashtable2.Add((object) "bolAbbruch", (object) false);
-      e.Result = (object) hashtable2;
+      hashtable2.Add("intKontakte", num1);
+      hashtable2.Add("bolAbbruch", false);
+      e.Result = hashtable2;
       this.Basisform.bgwStop(this.bgw_Safe);
     }
 
@@ -544,8 +544,8 @@ namespace Cyvolor
         return;
       }
       Hashtable result = (Hashtable) e.Result;
-      int num = (int) result[(object) "intKontakte"];
-      if ((bool) result[(object) "bolAbbruch"])
+      int num = (int) result["intKontakte"];
+      if ((bool) result["bolAbbruch"])
         this.Basisform.MsgShow(msgTyp.Info, msgButton.Ok, "Cyvolor! - Speichern abgebrochen!", "Speichern abgebrochen, es wurden " + num.ToString() + " Kontakte aktualisiert!");
       else
         this.Basisform.MsgShow(msgTyp.OK, msgButton.Ok, "Cyvolor! - Speichern beendet!", "Speichern beendet, es wurden " + num.ToString() + " Kontakte aktualisiert!");
@@ -568,7 +568,7 @@ namespace Cyvolor
           string Fehler;
           if (this.Basisform.KontaktLoeschen(Convert.ToInt32(this.dgvPers.Rows[index].Cells[0].Value), false, (UserControl) this, false, true, out Fehler))
           {
-            arrayList.Add((object) index);
+            arrayList.Add(index);
             this.Basisform.frmBaseSpeicherform.InfoProgbarPerformStep();
           }
           else
@@ -583,7 +583,7 @@ namespace Cyvolor
                 this.Basisform.MsgShow(msgTyp.Info, msgButton.Ok, "Cyvolor! - Löschen abgebrochen!", "Es wurde ein Kontakt gelöscht.");
               else
                 this.Basisform.MsgShow(msgTyp.Info, msgButton.Ok, "Cyvolor! - Löschen abgebrochen!", "Es wurden " + arrayList.Count.ToString() + " Kontakte gelöscht.");
-              e.Result = (object) arrayList;
+              e.Result = arrayList;
               this.Basisform.bgwStop(this.bgwDel);
               return;
             }
@@ -591,7 +591,7 @@ namespace Cyvolor
           }
         }
       }
-      e.Result = (object) arrayList;
+      e.Result = arrayList;
       this.Basisform.MsgShow(msgTyp.Info, msgButton.Ok, "Cyvolor! - Kontakte gelöscht!", "Es wurden " + arrayList.Count.ToString() + " Kontakte gelöscht.");
       this.Basisform.bgwStop(this.bgwDel);
     }
@@ -625,9 +625,9 @@ namespace Cyvolor
     {
       string path1 = this.Basisform.DBVerzeichnis + "\\Dateien\\";
       Hashtable argument = (Hashtable) e.Argument;
-      ArrayList arrayList = (ArrayList) argument[(object) "arNamen"];
-      string path2 = argument[(object) "sZiel"].ToString() + "\\";
-      int num1 = Convert.ToInt32(argument[(object) "intDateien"]);
+      ArrayList arrayList = (ArrayList) argument["arNamen"];
+      string path2 = argument["sZiel"].ToString() + "\\";
+      int num1 = Convert.ToInt32(argument["intDateien"]);
       int val1 = 0;
       string str1 = "";
       foreach (MyComboItem myComboItem in arrayList)
