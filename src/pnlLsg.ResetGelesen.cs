@@ -335,7 +335,7 @@ namespace Cyvolor
 		{
 			for (int i = 0; i < dgvThemen.Rows.Count; i++)
 			{
-				// This checks column 4, while the other methods read the type from column 3.
+				// Column 4 keeps the type the row was loaded with; column 3 turns to "s" once the row is read.
 				if (dgvThemen.Rows[i].Cells[4].Value.ToString() == "c" || dgvThemen.Rows[i].Cells[4].Value.ToString() == "d")
 				{
 					string value = dgvThemen.Rows[i].Cells[4].Value.ToString();
