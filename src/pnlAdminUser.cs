@@ -357,13 +357,13 @@ namespace Cyvolor
 
                     if (chkInternOnly.Checked == false)
                     {
-                        // Despite the option's name, the filter is on nachname. The list keeps the
-                        // database order by benutzername, which is why Sorted is off here.
-                        drSuche = clsDataSet.Suchen("tblBenutzer", "nachname like '" + _SearchText + "%'", "benutzername ASC", Basisform);
+                        // The list keeps the database order by benutzername, which is why Sorted
+                        // is off here.
+                        drSuche = clsDataSet.Suchen("tblBenutzer", "benutzername like '" + _SearchText + "%'", "benutzername ASC", Basisform);
                     }
                     else
                     {
-                        drSuche = clsDataSet.Suchen("tblBenutzer", "nachname like '" + _SearchText + "%'  AND (gruppe = 1 OR gruppe = 2 OR gruppe = 3 OR gruppe = 4)", "benutzername ASC", Basisform);
+                        drSuche = clsDataSet.Suchen("tblBenutzer", "benutzername like '" + _SearchText + "%'  AND (gruppe = 1 OR gruppe = 2 OR gruppe = 3 OR gruppe = 4)", "benutzername ASC", Basisform);
                     }
                     chkListUser.Sorted = false;
                 }

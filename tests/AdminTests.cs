@@ -147,6 +147,14 @@ namespace Cyvolor.Tests
                 using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button1_C(); }
                 Assert.False(Convert.ToBoolean(Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Id)).Rows[0]["aktiv"]));
 
+                // "Benutzernamen suchen" sucht im Benutzernamen, nicht im Nachnamen
+                ComboBox Opt = Feld<ComboBox>(U, "cboSuchOpt");
+                Opt.SelectedIndex = Opt.Items.IndexOf("Benutzernamen suchen");
+                Feld<TextBox>(U, "txtSuche").Text = "ma";
+                Assert.Equal(new[] { "max" }, U.chkListUser.Items.Cast<MyComboItem>().Select(i => i.Text));
+                U.chkListUser.SelectedIndex = 0;
+                Warten();
+
                 // löschen
                 using (new TestUmgebung.Meldungen(cyvolorResult.Yes)) { Basis.Button3_C(); Warten(30); }
                 Assert.Empty(Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Id)).Rows);
@@ -351,6 +359,17 @@ namespace Cyvolor.Tests
                 }
                 Assert.Equal("Netze", Lies("tblKategorien1").Rows.Cast<DataRow>().Single()["Kategorie1"].ToString());
 
+                // scheitert das Umbenennen in der Datenbank, endet die Statusanzeige und die Eingabe bleibt offen
+                Aendere("CREATE TRIGGER Sperre BEFORE UPDATE ON tblKategorien1 BEGIN SELECT RAISE(ABORT, 'gesperrt'); END");
+                using (TestUmgebung.Meldungen M = new TestUmgebung.Meldungen(cyvolorResult.OK))
+                {
+                    Umbenennen1(D, "Netze", "Netz");
+                    Assert.Contains("Cyvolor! - Speicherfehler 2008!", M.Titel);
+                }
+                Assert.True(D.pnlKat_dgvKat_pnlNew.Visible);
+                Assert.False(Basis.frmBase_pnlInfo.Visible);
+                Rufe(D, "pnlKat_dgvKat_pnlNew_cmdExit_Click", null, EventArgs.Empty);
+
                 Basis.Button3_C();
                 Assert.Equal("admDB_Grp", Basis.TabcontainerAktiv.Status);
                 using (new TestUmgebung.Meldungen(cyvolorResult.OK))
@@ -462,8 +481,10 @@ namespace Cyvolor.Tests
                 C.chkAutostart.Checked = true;
                 ComboBox K3 = Feld<ComboBox>(C, "cboKontaktDetails3");
                 K3.Text = "Fax(p)";
+                C.chkWebUpdate.Checked = false;   // abgeschaltet, die Erlaubnis des Administrators bleibt
                 using (new TestUmgebung.Meldungen(cyvolorResult.OK)) { Basis.Button1_C(); }
                 DataRow R = Lies("tblBenutzer", "id_Benutzer = ?", new MyOleDBParameter("id_Benutzer", Basis.Benutzer_ID)).Rows[0];
+                Assert.True(Convert.ToBoolean(R["Webupdate"]));
                 Assert.Equal("Person", R["Startpanel"].ToString());
                 Assert.EndsWith(",7,", R["KontaktAnzeige"].ToString());
                 Assert.True(C.chkAutostart.Checked);
@@ -475,6 +496,7 @@ namespace Cyvolor.Tests
                 Assert.True(C.optPers.Checked);
                 Assert.Equal("Fax(p)", K3.Text);
                 Assert.True(C.chkAutostart.Checked);
+                Assert.True(C.chkWebUpdate.Enabled);
                 Assert.Single(K3.Items.Cast<object>(), i => i.ToString() == Basis.ZusatzD);   // reset fügt ZusatzD nicht noch einmal ein
             }
             finally { Basis.Dispose(); }
