@@ -114,9 +114,8 @@ namespace Cyvolor
             // the proposal is carried over.
             neuParalist.Add(new MyOleDBParameter("History", history + "\r\n" + "\r\n" + DateTime.Now.ToShortDateString() + " - " + DateTime.Now.ToShortTimeString() + "  " + Basisform.lblLogin.Text + "\r\n" + "Datensatzänderung freigegeben" + "\r\n" + "---"));
             // Appointment fields are only written for appointment entries. If the date conversion
-            // throws, Von and Bis are reset to 01.01.1900 and a second AccessList parameter of ","
-            // is added after the one already in the list; which of the two wins depends on
-            // DS_Aendern.
+            // throws, Von and Bis are reset to 01.01.1900 and the short text is cleared, as when
+            // an entry is saved without an appointment.
             try
             {
                 if (Convert.ToDateTime(dtfreigabe.Rows[0]["Von"]) > Convert.ToDateTime("01.01.1900"))
@@ -130,7 +129,7 @@ namespace Cyvolor
             {
                 neuParalist.Add(new MyOleDBParameter("Von", Convert.ToDateTime("01.01.1900")));
                 neuParalist.Add(new MyOleDBParameter("Bis", Convert.ToDateTime("01.01.1900")));
-                neuParalist.Add(new MyOleDBParameter("AccessList", ","));
+                neuParalist.Add(new MyOleDBParameter("Kurztext", ""));
             }
 
             // The old state is taken before the update, because it is needed later to build the

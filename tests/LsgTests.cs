@@ -141,6 +141,11 @@ namespace Cyvolor.Tests
                 string Revision = clsDataSet.Suchen("tblSpecial", "", "", B)[0]["Revision"].ToString();
                 Assert.Matches("^,[0-9]+-c,$", Revision);
                 Assert.Contains("alter Text", clsDataSet.Suchen("tblLoesungen", "tblLoesungen_id = " + a, "", B)[0]["Loesung"].ToString());
+                // ein Vorschlag mit leerem Termindatum behält bei der Freigabe seine Berechtigung
+                int G = clsSQL.DS_Neu("tblUsergroup", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe", "Technik") }, B);
+                int Neu = Convert.ToInt32(clsDataSet.Suchen("tblLoesungenNeu", "tblLoesungen_id = " + a, "", B)[0]["tblLoesungenNeu_id"]);
+                B.SetUsergroups("," + G + ",");
+                clsSQL.DS_Aendern("tblLoesungenNeu", Neu, new List<MyOleDBParameter> { new MyOleDBParameter("Von", DateTime.MinValue) { Wert = DBNull.Value }, new MyOleDBParameter("AccessList", "," + G + ",") }, B);
 
                 B.Benutzer_Redakteur = true;
                 using (new TestUmgebung.Meldungen(cyvolorResult.Yes, cyvolorResult.No))
@@ -152,6 +157,7 @@ namespace Cyvolor.Tests
                     Rev.Rev_Lsg_AenderungAnnehmen();
                 }
                 Assert.Contains("neuer Text", clsDataSet.Suchen("tblLoesungen", "tblLoesungen_id = " + a, "", B)[0]["Loesung"].ToString());
+                Assert.Equal("," + G + ",", clsDataSet.Suchen("tblLoesungen", "tblLoesungen_id = " + a, "", B)[0]["AccessList"].ToString());
                 Assert.Equal(",", clsDataSet.Suchen("tblSpecial", "", "", B)[0]["Revision"].ToString());
             }
             finally { B.Close(); Warten(); }
