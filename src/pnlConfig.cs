@@ -759,7 +759,8 @@ namespace Cyvolor
             }
 
             List<MyOleDBParameter> parameter = new List<MyOleDBParameter>();
-            parameter.Add(new MyOleDBParameter("Webupdate", chkWebUpdate.Checked));
+            // Webupdate is the permission the administrator grants; the box only goes to the XML config
+            parameter.Add(new MyOleDBParameter("Webupdate", Basisform.Benutzer_WebUpdate));
             parameter.Add(new MyOleDBParameter("mailinfoconfig", chkMailinfo.Checked));
             parameter.Add(new MyOleDBParameter("KontaktAnzeige", kontaktAnzeige));
             parameter.Add(new MyOleDBParameter("Startpanel", startpanel));
