@@ -398,8 +398,7 @@ namespace Cyvolor
                 }
                 #endregion
 
-                // The status display is started here and closed only on the success path after the
-                // save.
+                // The status display is started here and closed after the save, on failure too.
                 Basisform.SStart("speichern . . .");
 
                 List<MyOleDBParameter> parMOP = new List<MyOleDBParameter>();
@@ -431,10 +430,12 @@ namespace Cyvolor
                 }
                 catch (Exception ex)
                 {
+                    Basisform.SEnde();
                     // The failed rename is logged with error number 2008, the same number the user
                     // sees in the message.
                     clsErrorLog.Fehler(2008, Tabcontainer.Status, "pnlKat_dgvKat_pnlNew_cmdGo_C (" + KategorieGruppe + " ändern)", ex.Message, Basisform.LogFile.ToString(), Basisform);
                     Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherfehler 2008!", "Fehler beim Ändern der " + KategorieGruppe + "!" + "\r\n" + ex.Message);
+                    this.pnlKat_dgvKat_pnlNew.Visible = true;
                 }
             }
             #endregion
