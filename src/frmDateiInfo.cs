@@ -276,6 +276,8 @@ namespace Cyvolor
                 else
                 {
                     chkListGroupsADM.SetItemChecked(1, false);
+                    // beim Abbrechen zugefügte Gruppen abwählen
+                    for (int i = 0; i < chkListGroups.Items.Count; i++) { chkListGroups.SetItemChecked(i, false); }
                     string[] groups = ACLalt.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 
                     foreach (string Gruppe in groups)
@@ -460,6 +462,8 @@ namespace Cyvolor
             else
             {
                 chkListGroupsADM.SetItemChecked(1, false);
+                // beim Abbrechen zugefügte Gruppen abwählen
+                for (int i = 0; i < chkListGroups.Items.Count; i++) { chkListGroups.SetItemChecked(i, false); }
                 string[] groups = ACLalt.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 
                 foreach (string Gruppe in groups)
@@ -1903,6 +1907,15 @@ namespace Cyvolor
             DataRow[] dr = null; // Daten zur neuen Datei
             DataRow[] dr1 = null; // verknüpfte Lösungen
             DataRow[] dr2 = null; // ersetzte Datei
+
+            if (e.Error != null)
+            {
+                // Das Speicherformular schließt sonst nur das Ende der Arbeitsmethode; der Dialog wird wieder gezeigt
+                Basisform.SpeicherformClose();
+                Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Speicherfehler!", "Fehler beim Ersetzen der Datei!\r\n" + e.Error.Message);
+                Visible = true;
+                return;
+            }
 
             Hashtable htResultI = (Hashtable)e.Result;
 

@@ -510,14 +510,28 @@ namespace Cyvolor.Tests
                 Assert.Equal(Basis.DateiCRCstring(Basis.DateiPfad + Zeile["LinkDatei"]), Zeile["CRC"].ToString());
 
                 // Info aus dem Datei-Index: Erstellung und Historie der importierten Datei
+                int Einkauf = clsSQL.DS_Neu("tblUsergroup", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe", "Einkauf") }, Basis);
+                clsSQL.DS_Neu("tblUsergroup", new List<MyOleDBParameter> { new MyOleDBParameter("Gruppe", "Technik") }, Basis);
+                clsSQL.DS_Aendern("tblLinks", Convert.ToInt32(Zeile["tblLinks_id"]), new List<MyOleDBParameter> { new MyOleDBParameter("AccessList", "," + Einkauf + ",") }, Basis);
                 Rufe(Basis, "frmBase_Timer_Tick", null, EventArgs.Empty);
                 DataGridViewRow Reihe = IndexZeile(D, "Zwei.txt");
                 D.pnlDatIndex_dgvDateien.CurrentCell = Reihe.Cells[4];
                 frmDateiInfo Info = null;
-                GruppenFavoritenTests.Dialog<frmDateiInfo>(F => { Info = F; Warten(); F.Close(); });
+                bool[] Gruppen = null;
+                GruppenFavoritenTests.Dialog<frmDateiInfo>(F =>
+                {
+                    Info = F; Warten();
+                    // bearbeiten, "Technik" ankreuzen, abbrechen: die gespeicherte Berechtigung gilt wieder
+                    Rufe(F, "tsiIGo_Click", null, EventArgs.Empty);
+                    F.chkListGroups.SetItemChecked(1, true);
+                    Rufe(F, "tsiIExit_Click", null, EventArgs.Empty);
+                    Gruppen = new[] { F.chkListGroups.GetItemChecked(0), F.chkListGroups.GetItemChecked(1) };
+                    F.Close();
+                });
                 Rufe(D, "pnlDatIndex_dgvDateien_CellClick", D.pnlDatIndex_dgvDateien, new DataGridViewCellEventArgs(7, Reihe.Index));
                 Assert.Equal(DateTime.Now.ToShortDateString(), Info.pnlAllg_lblErstellt.Text);
                 Assert.Contains("Datei erstellt", Info.txtLog.Text);
+                Assert.Equal(new[] { true, false }, Gruppen);
                 Assert.Equal(new[] { "Cyvolor! - keine Daten!" }, M.Titel); // nur der noch leere Datei-Index
             }
             finally { Ende(Basis); }
