@@ -24,6 +24,9 @@ class clsIconLoader
 
     [DllImport("user32.dll")]
     static extern bool GetIconInfo(IntPtr hIcon, out ICONINFO piconinfo);
+
+    [DllImport("gdi32.dll")]
+    static extern bool DeleteObject(IntPtr hObject);
     public static Bitmap DataToAlphaBitmap(byte[] a_data,int sizeX,int sizeY)
     {
             using (var ms = new MemoryStream(a_data, false))
@@ -41,8 +44,8 @@ class clsIconLoader
 
             Bitmap bmp = Image.FromHbitmap(ii.hbmColor);
 
-            DestroyIcon(ii.hbmColor);
-            DestroyIcon(ii.hbmMask);
+            DeleteObject(ii.hbmColor);
+            DeleteObject(ii.hbmMask);
 
             if (Image.GetPixelFormatSize(bmp.PixelFormat) < 32)
                 return ico.ToBitmap();
@@ -76,10 +79,12 @@ class clsIconLoader
                     break;
             }
 
+            // dstBitmap liest aus dem gesperrten Puffer: das Vorschaubild entsteht vor UnlockBits
+            Image alphaBild = IsAlphaBitmap ? dstBitmap.GetThumbnailImage(16, 16, null, System.IntPtr.Zero) : null;
             bmp.UnlockBits(bmData);
 
             if (IsAlphaBitmap)
-                return new Bitmap(dstBitmap.GetThumbnailImage(16, 16, null, System.IntPtr.Zero));
+                return new Bitmap(alphaBild);
             else
                 return new Bitmap(ico.ToBitmap().GetThumbnailImage(16, 16, null, System.IntPtr.Zero));
         
