@@ -235,7 +235,7 @@ namespace Cyvolor
                             parameter.Clear();
                             clsErrorLog.Fehler(10007, Tabcontainer.Status, "bgwSafeIndex_DoWork (Datensatz von Index entfernen)", ex.Message, Basisform.LogFile.ToString(), Basisform);
                             Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 10007!", "Fehler beim Entfernen eines Keywords!\r\n" + ex.Message);
-                            Refresh();
+                            Invoke(new System.Windows.Forms.MethodInvoker(Refresh));
                         }
                     }
                 }
@@ -265,7 +265,7 @@ namespace Cyvolor
                     {
                         IndexID = clsSQL.DS_Neu("tblIndex", parameterNeu, this.Basisform);
                         KeywordNeu = KeywordNeu + 1;
-                        pnlTab_pnlIndex_dgvNew.Rows[i].Cells[0].Value = IndexID;
+                        Invoke((System.Windows.Forms.MethodInvoker)(() => pnlTab_pnlIndex_dgvNew.Rows[i].Cells[0].Value = IndexID));
                         Basisform.AlloneKeyword(IndexID);
                         foreach (int datensatz in Datensaetze_int)
                         {
@@ -313,7 +313,7 @@ namespace Cyvolor
                         {
                             clsErrorLog.Fehler(10009, Tabcontainer.Status, "bgwSafeIndex_DoWork (geänderten Index speichern)", ex.Message, Basisform.LogFile.ToString(), Basisform);
                             Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 10009!", "Fehler beim Entfernen eines Keywords!\r\n" + ex.Message);
-                            Refresh();
+                            Invoke(new System.Windows.Forms.MethodInvoker(Refresh));
                         }
                     }
                 }
@@ -381,7 +381,7 @@ namespace Cyvolor
                         {
                             clsErrorLog.Fehler(10013, Tabcontainer.Status, "bgwSafeIndex_DoWork (Historie eines geänderten speichern)", ex.Message, Basisform.LogFile.ToString(), Basisform);
                             Basisform.MsgShow(msgTyp.Warnung, msgButton.Ok, "Cyvolor! - Fehler 10013!", "Fehler beim Aktualisieren der Historie eines Datensatzes!\r\n" + ex.Message);
-                            Refresh();
+                            Invoke(new System.Windows.Forms.MethodInvoker(Refresh));
                         }
                         //Start: Progressbar - 1 Schrittweite
                         Basisform.frmBaseSpeicherform.InfoProgbarPerformStep();

@@ -102,12 +102,15 @@ namespace Cyvolor
                     else
                     {
                         // The row gets its stored id, so the add loop writes a real id instead of
-                        // -1.
-                        pnlTab_pnlKontakte_dgvNew.Rows[i].Cells[0].Value = xTabID;
-                        // This drops the first six characters of the display text. That matches
-                        // the "_Neu: " prefix put in front of unreleased contact names elsewhere
-                        // in this panel.
-                        pnlTab_pnlKontakte_dgvNew.Rows[i].Cells[2].Value = pnlTab_pnlKontakte_dgvNew.Rows[i].Cells[2].Value.ToString().Remove(0, 6);
+                        // -1. The grid belongs to the UI thread, so the cells are set there.
+                        Invoke((MethodInvoker)(() =>
+                        {
+                            pnlTab_pnlKontakte_dgvNew.Rows[i].Cells[0].Value = xTabID;
+                            // This drops the first six characters of the display text. That matches
+                            // the "_Neu: " prefix put in front of unreleased contact names elsewhere
+                            // in this panel.
+                            pnlTab_pnlKontakte_dgvNew.Rows[i].Cells[2].Value = pnlTab_pnlKontakte_dgvNew.Rows[i].Cells[2].Value.ToString().Remove(0, 6);
+                        }));
                     }
                 }
             }
