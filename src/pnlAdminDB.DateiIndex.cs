@@ -88,8 +88,8 @@ namespace Cyvolor
                         int intFileID = Convert.ToInt32(pnlDatIndex_dgvDateien.Rows[e.RowIndex].Cells[0].Value);
                         FileInfo fiD = new FileInfo(Basisform.frmBase_openFileDialog1.FileName);
                         String strDateiNameDupl = fiD.Name;
-                        // The old file's data is removed before the replacement dialog opens, so
-                        // cancelling that dialog leaves the record without the removed data.
+                        // This only reports another stored file with the chosen name. Nothing is
+                        // deleted before the replacement dialog, so cancelling it keeps the old file.
                         Basisform.DateiDuplikatLsg(false, strDateiNameDupl, intFileID, true);
 
                         // Datei in Db neu aufnehmen - extern aufrufen
