@@ -9,9 +9,6 @@ class clsIconLoader
     [DllImport("SHELL32.dll")]
     public static extern System.IntPtr ExtractIcon(int hInstance, string FileName, int iconIndex);
 
-    [DllImport("user32.dll", SetLastError=true)]
-    static extern int DestroyIcon(IntPtr hIcon);
-
     [StructLayout(LayoutKind.Sequential)]
     public struct ICONINFO
     {

@@ -61,8 +61,6 @@ int GetIconInfo(void *hIcon, ICONINFO *info)
     return 0;
 }
 
-int DestroyIcon(void *hIcon) { return hIcon != NULL; }
-
 /* mpr: Netzwerkname eines Einhängepunkts, sonst "kein Netzlaufwerk" */
 int WNetGetConnection(const char *localName, char *remoteName, int *remoteSize)
 {
