@@ -156,8 +156,9 @@ namespace Cyvolor.Tests
                     Assert.Equal("Revision-C-lsgA", B.TabcontainerAktiv.Status);
                     Rev.Rev_Lsg_AenderungAnnehmen();
                 }
-                Assert.Contains("neuer Text", clsDataSet.Suchen("tblLoesungen", "tblLoesungen_id = " + a, "", B)[0]["Loesung"].ToString());
-                Assert.Equal("," + G + ",", clsDataSet.Suchen("tblLoesungen", "tblLoesungen_id = " + a, "", B)[0]["AccessList"].ToString());
+                DataRow Freigegeben = clsDataSet.Suchen("tblLoesungen", "tblLoesungen_id = " + a, "", B)[0];
+                Assert.Contains("neuer Text", Freigegeben["Loesung"].ToString());
+                Assert.Equal("," + G + ",", Freigegeben["AccessList"].ToString());
                 Assert.Equal(",", clsDataSet.Suchen("tblSpecial", "", "", B)[0]["Revision"].ToString());
             }
             finally { B.Close(); Warten(); }
